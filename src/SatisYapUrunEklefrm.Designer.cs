@@ -1,0 +1,62 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Csharp_Elnovan_Muhasebe
+{
+    public partial class SatisYapUrunEklefrm : Form
+    {
+        
+        #region Windows Form Designer generated code
+
+        private TextBox txtOtv;
+        public TextBox txtIskontoTL;
+        private RadioButton rbIskontoYuzde;
+        public TextBox txtKdv;
+        public TextBox txtBirimFiyati;
+        public TextBox txtMiktar;
+        private void cbKdvDurumu_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            if ((txtKdv.Text != "" & txtBirimFiyati.Text != "" & txtMiktar.Text != "" & txtIskontoTL.Text != "" & txtIskontoYuzde.Text != "" & txtOtv.Text != ""))
+            {
+                hesapla(rbIskontoYuzde.Checked);
+            }
+        }
+        public TextBox txtIskontoYuzde;
+
+        #endregion
+        public static object[] FindByValueAdOtv(ComboBox radComboBox, object value)
+        {
+            object[] adKodu = new object[2];
+
+            foreach (ComboboxItem itm in radComboBox.Items)
+            {
+                if ((Convert.ToString(itm.Kodu) == value.ToString()))
+                {
+                    adKodu[0] = itm.Adi;
+                    return adKodu;
+                }
+            }
+
+            adKodu[0] = ((ComboboxItem)radComboBox.Items[0]).Adi;
+            return adKodu;
+        }
+
+        public static object[] FindByValueAdOtvKodu(ComboBox radComboBox, object value)
+        {
+            object[] adKodu = new object[2];
+
+            foreach (ComboboxItem itm in radComboBox.Items)
+            {
+                if (Convert.ToString(itm.Kodu) == value.ToString())
+                {
+                    adKodu[0] = itm.Adi;
+                    return adKodu;
+                }
+            }
+
+            adKodu[0] = ((ComboboxItem)radComboBox.Items[0]).Adi;
+            return adKodu;
+        }
+    }
+}

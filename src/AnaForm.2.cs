@@ -79,7 +79,7 @@ namespace Csharp_Elnovan_Muhasebe
 
             // This menu item is hidden only when Settings.Default.LocalMi is set; in that case the
             // grid is cut down to just the title and balance columns.
-            if (!güncellemeKontrolEtToolStripMenuItem.Visible)
+            if (!güncellemeKontrolEtToolStripMenuItem.Available)
             {
                 for (int i = 0; i < dgv.ColumnCount; i++)
                 {
@@ -490,10 +490,10 @@ namespace Csharp_Elnovan_Muhasebe
                 // the load.
                 DateTime sonTarih = Convert.ToDateTime(dtpSonTarih.Value);
                 sonTarih = sonTarih.AddDays(7);
-                dtpSonTarih.Text = sonTarih.ToString();
+                dtpSonTarih.Value = sonTarih;
                 DateTime ilkTarih = Convert.ToDateTime(dtpIlkTarih.Value);
                 ilkTarih = ilkTarih.AddDays(-7);
-                dtpIlkTarih.Text = ilkTarih.ToString();
+                dtpIlkTarih.Value = ilkTarih;
                 AnaBasligiDuzenle();
 
                 #region kullanıcı yetkileri

@@ -12,6 +12,7 @@ using System.ServiceModel;
 using System.Xml.Serialization;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
+using FirmaBilgileri = Csharp_Elnovan_Muhasebe.FirmaFormlari.FirmaBilgileri;
 
 namespace Csharp_Elnovan_Muhasebe
 {
@@ -346,11 +347,11 @@ namespace Csharp_Elnovan_Muhasebe
                     }
                     if (VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["cari_btnTaksitliSatis"].ToString() == "True")
                     {
-                        Application.OpenForms["CariHesaplarfrm"].Controls["groupBox3"].Controls["btnTaksitliSatis"].Enabled = true;
+                        Application.OpenForms["CariHesaplarfrm"].Controls["groupBox2"].Controls["btnTaksitliSatis"].Enabled = true;
                     }
                     else
                     {
-                        Application.OpenForms["CariHesaplarfrm"].Controls["groupBox3"].Controls["btnTaksitliSatis"].Enabled = false;
+                        Application.OpenForms["CariHesaplarfrm"].Controls["groupBox2"].Controls["btnTaksitliSatis"].Enabled = false;
                     }
                     if (VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["cari_btnTahsilatMakbuzuKes"].ToString() == "True")
                     {

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using VERITABANI_SERVISLERI;
 
 namespace Csharp_Elnovan_Muhasebe
 {
@@ -311,7 +310,7 @@ namespace Csharp_Elnovan_Muhasebe
         private void cariİşlemRaporuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             VeriServisleri.aramaBilgisi = "";
-            if (Application.OpenForms["CariIslRapor"] == null)
+            if (Application.OpenForms["RaporTarihSec"] == null)
             {
                 VeriServisleri.RaporSubeHangiTablo = "cari_isl";
                 RaporServisleri.RaporTuru = "CariIslRapor";
@@ -663,7 +662,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void cariİşlemRaporuToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            if (Application.OpenForms["CariIslRapor"] == null)
+            if (Application.OpenForms["RaporTarihSec"] == null)
             {
                 VeriServisleri.aramaBilgisi = "";
                 VeriServisleri.RaporSubeHangiTablo = "cari_isl";

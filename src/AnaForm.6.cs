@@ -1,21 +1,7 @@
-using BilgiBankasi;
 using Dapper;
-using FastReport;
-using FastReport.Bars;
-using FNakkas_Stok_Muhasebe_Sistemi;
-using IndikatorCozumleyici;
 using Ionic.Zip;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
-using PCPOS.Archive;
-using PCPOS.Classes.Print;
-using PCPOS.Import;
-using PCPOS.Services;
-using PCPOSOKC.Relations.Export;
-using ProductService;
-using ServisSube;
-using StokForm;
-using StokForm.Dto;
 using System;
 using System.Data;
 using System.Diagnostics;
@@ -26,7 +12,6 @@ using System.ServiceModel;
 using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using YerelTicariOtomasyon;
 
 namespace Csharp_Elnovan_Muhasebe
 {

@@ -7,20 +7,14 @@ using System.IO;
 using System.Net.NetworkInformation;
 using System.Diagnostics;
 using Ionic.Zip;
-using Csharp_Elnovan_Muhasebe.EFatura;
-using FastReport;
-using FastReport.Data;
-using FastReport.Export.Pdf;
 
-using FastReport.Utils;
 using System.Net.Mail;
 using System.Drawing.Drawing2D;
 using System.Management;
 using Csharp_Elnovan_Muhasebe.Verifone;
+using Parametre = Csharp_Elnovan_Muhasebe.Verifone.Parametre;
 using PCPOSOKC;
 using System.ComponentModel;
-using Csharp_Elnovan_Muhasebe.Servisler.Entities.Siparis;
-using Csharp_Elnovan_Muhasebe.Servisler;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting;
 
@@ -230,7 +224,7 @@ namespace Csharp_Elnovan_Muhasebe
             frmm.tASLAKLArToolStripMenuItem.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["efatura_tASLAKLArToolStripMenuItem"]);
             frmm.onayBekleyenlerToolStripMenuItem.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["efatura_onayBekleyenlerToolStripMenuItem"]);
             frmm.faturaListesiToolStripMenuItem.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["efatura_faturaListesiToolStripMenuItem"]);
-            frmm.onayBekleyenlerToolStripMenuItem.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["efatura_onayBekliyorToolStripMenuItem"]);
+            frmm.onayBekliyorToolStripMenuItem.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["efatura_onayBekliyorToolStripMenuItem"]);
             frmm.onayBekleyenlerToolStripMenuItem1.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["efatura_onayBekleyenlerToolStripMenuItem1"]);
             frmm.faturaListesiToolStripMenuItem1.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["efatura_faturaListesiToolStripMenuItem1"]);
             frmm.mÜKELLEFLİSTESİToolStripMenuItem.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["efatura_muKELLEFLiSTESiToolStripMenuItem"]);

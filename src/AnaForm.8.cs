@@ -15,15 +15,6 @@ namespace Csharp_Elnovan_Muhasebe
 {
     public partial class AnaForm : Form
     {
-        private FlowLayoutPanel flpButonlar;
-        private Button btnToplamPara;
-        public GroupBox gbToplamPara;
-        private System.Windows.Forms.DataVisualization.Charting.Chart chrToplamBakiye;
-        bool tasarimModu;
-        string[] dahiletme;
-        bool OturumuKapat = false;
-        private System.ComponentModel.IContainer components;
-        public static LogNesnesi logNesnesi = null;
         #region Cari Satış
         private void dtpIlkTarihSatis_ValueChanged(object sender, EventArgs e)
         {

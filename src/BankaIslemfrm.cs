@@ -65,12 +65,12 @@ namespace Csharp_Elnovan_Muhasebe
 
             if (VeriServisleri.bankaKrediHavaleMi == "Kredi")
             {
-                cbOdemeSekli.SelectedIndex = 0;
+                cbOdemeSekli.SelectedIndex = 1;
             }
 
             if (VeriServisleri.bankaKrediHavaleMi == "Havale")
             {
-                cbOdemeSekli.SelectedIndex = 1;
+                cbOdemeSekli.SelectedIndex = 0;
             }
 
             if (VeriServisleri.cari_islden_BankaIslemeMi == "evet")
@@ -79,7 +79,7 @@ namespace Csharp_Elnovan_Muhasebe
                 txtTutar.Text = VeriServisleri.cari_isl_tahsilEdilen;
                 cbOdemeSekli.Text = VeriServisleri.cari_isl_odeme_sekli;
                 txtAciklama.Text = VeriServisleri.cari_isl_aciklama;
-                dtpTarih.Text = VeriServisleri.cari_isl_tarih;
+                dtpTarih.Value = Convert.ToDateTime(VeriServisleri.cari_isl_tarih);
                 txtEvrakNo.Text = VeriServisleri.cari_isl_evrak_no;
                 txtUnvan.Text = VeriServisleri.fatura_unvan;
 
@@ -118,7 +118,7 @@ namespace Csharp_Elnovan_Muhasebe
                 {
                     btnCariAra.Enabled = false;
                     if(VeriServisleri.banka_isl_cari_id != "") VeriServisleri.secilencari = Convert.ToInt32(VeriServisleri.banka_isl_cari_id);
-                    dtpTarih.Text = VeriServisleri.banka_isl_tarih;
+                    dtpTarih.Value = Convert.ToDateTime(VeriServisleri.banka_isl_tarih);
                     cbTip.Text = VeriServisleri.banka_isl_tip;
                     cbOdemeSekli.Text = VeriServisleri.banka_isl_odeme_sekli;
                     txtAciklama.Text = VeriServisleri.banka_isl_aciklama;

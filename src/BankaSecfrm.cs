@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FonkKutuphanesi;
 using System.Diagnostics;
 using System.Data.SqlClient;
 using System.IO;
@@ -121,6 +120,7 @@ namespace Csharp_Elnovan_Muhasebe
                         VeriServisleri.satisSeciliCariBankaId = id;
                         DialogResult = DialogResult.OK;
                         Close();
+                        return;
 
                     }
 

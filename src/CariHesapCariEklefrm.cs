@@ -507,7 +507,7 @@ namespace Csharp_Elnovan_Muhasebe
         private void btnKargoFisiCikart_Click(object sender, EventArgs e)
         {
             RaporServisleri.DizaynMi = "Hayir";
-            RaporServisleri.KargoFisiCikart(cbGrup.Text, txtYetkili.Text, txtTelefon.Text, txtCep.Text, txtAdres.Text, txtEmail.Text, txtFax.Text, txtIl.Text, txtIlce.Text, txtVergiDairesi.Text, txtVergiNo.Text, txtUnvan.Text, txtWebAdres.Text, txtPostaKodu.Text, txtRiskLimiti.Text, txtRiskLimiti.Text, txtSevkAdres.Text, txtTicaretSicilNo.Text, txtCariKod.Text);
+            RaporServisleri.KargoFisiCikart(cbGrup.Text, txtYetkili.Text, txtTelefon.Text, txtCep.Text, txtAdres.Text, txtEmail.Text, txtFax.Text, txtIl.Text, txtIlce.Text, txtVergiDairesi.Text, txtVergiNo.Text, txtUnvan.Text, txtWebAdres.Text, txtPostaKodu.Text, txtRiskLimiti.Text, VeriServisleri.risk_islemi, txtSevkAdres.Text, txtTicaretSicilNo.Text, txtCariKod.Text);
             Close();
         }
         Thread threadMukellefBilgiKontrolu;

@@ -1,4 +1,3 @@
-using ElnovanPKModels.PKModel.LogModel;
 using Csharp_Elnovan_Muhasebe.EFaturaApiWS;
 using Csharp_Elnovan_Muhasebe.EIrsaliyeApiWS;
 using Ionic.Zip;
@@ -108,6 +107,7 @@ namespace Csharp_Elnovan_Muhasebe
             dgvCariler.DataSource = dgvcari.Tables[0];
             if (dgvCariler.Rows.Count > 0)
             {
+                if (CariRowIndexTemp >= dgvCariler.Rows.Count) CariRowIndexTemp = dgvCariler.Rows.Count - 1;
                 var args = new DataGridViewCellEventArgs(0, CariRowIndexTemp);
                 dgvCariler_RowEnter(dgvCariler, args);
                 dgvCariler.Rows[CariRowIndexTemp].Selected = true;
@@ -160,7 +160,7 @@ namespace Csharp_Elnovan_Muhasebe
             }
             else
             {
-                lblAlacakToplam.Text = borc.ToString("N");
+                lblAlacakToplam.Text = alacak.ToString("N");
             }
 
             if (alacak == 0 && borc == 0)
@@ -398,14 +398,17 @@ namespace Csharp_Elnovan_Muhasebe
                     linkYükleToolStripMenuItem.Enabled = false;
                     evrağıSilToolStripMenuItem.Enabled = false;
                 }
-                //*Textboxlara ipucu yazısı yazıyor
-                SendMessage(txtAraCariGrup.Handle, EM_SETCUEBANNER, 0, "Grup");
-                SendMessage(txtAraCariUnvan.Handle, EM_SETCUEBANNER, 0, "Unvan");
-                SendMessage(txtAraCariCep.Handle, EM_SETCUEBANNER, 0, "Cep");
-                SendMessage(txtAraCariYetkili.Handle, EM_SETCUEBANNER, 0, "Yetkili");
-                SendMessage(txtAraCariBakiye.Handle, EM_SETCUEBANNER, 0, "Bakiye");
-                SendMessage(txtAraCariKodu.Handle, EM_SETCUEBANNER, 0, "Cari Kod");
-                SendMessage(txtBasitArama.Handle, EM_SETCUEBANNER, 0, "Tüm Alanlarda Arama");
+                //*Textboxlara ipucu yazısı yazıyor (user32.dll yalnız Windows'ta var; başka yerde ipucusuz kalır)
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                {
+                    SendMessage(txtAraCariGrup.Handle, EM_SETCUEBANNER, 0, "Grup");
+                    SendMessage(txtAraCariUnvan.Handle, EM_SETCUEBANNER, 0, "Unvan");
+                    SendMessage(txtAraCariCep.Handle, EM_SETCUEBANNER, 0, "Cep");
+                    SendMessage(txtAraCariYetkili.Handle, EM_SETCUEBANNER, 0, "Yetkili");
+                    SendMessage(txtAraCariBakiye.Handle, EM_SETCUEBANNER, 0, "Bakiye");
+                    SendMessage(txtAraCariKodu.Handle, EM_SETCUEBANNER, 0, "Cari Kod");
+                    SendMessage(txtBasitArama.Handle, EM_SETCUEBANNER, 0, "Tüm Alanlarda Arama");
+                }
 
                 dgvCariGuncelle();
                 chkbBakiyeGoster.Checked = Properties.Settings.Default.CariIslBakiyeGoster;
@@ -1425,7 +1428,7 @@ namespace Csharp_Elnovan_Muhasebe
                 RaporServisleri.RaporTuru = "CariRapor";
                 RaporServisleri.DizaynMi = "Hayir";
                 RaporSecimfrm secim = new RaporSecimfrm();
-                secim.dtpilkTarih.Text = "2000-01-01";
+                secim.dtpilkTarih.Value = Convert.ToDateTime("2000-01-01");
                 secim.Show();
                 secim.BringToFront();
 

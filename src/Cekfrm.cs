@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Csharp_Elnovan_Muhasebe.Classlar;
 using FastReport;
 using MySql.Data.MySqlClient;
 
@@ -57,8 +56,6 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                Close();
-
                 grbArama.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["cek_btnAra"]);
                 btnYeniVerilenCek.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["cek_btnYeniVerilenCek"]);
                 btnYeniAlinanCek.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["cek_btnYeniAlinanCek"]);
@@ -698,11 +695,11 @@ namespace Csharp_Elnovan_Muhasebe
                                 var tip3 = "";
                                 if (gt4.Tables[0].Rows[0]["tip"].ToString() == "GİRİŞ(+)")
                                 {
-                                    tip3 = "GİRİŞ(+)";
+                                    tip3 = "ÇIKIŞ(-)";
                                 }
                                 else if (gt4.Tables[0].Rows[0]["tip"].ToString() == "ÇIKIŞ(-)")
                                 {
-                                    tip3 = "ÇIKIŞ(-)";
+                                    tip3 = "GİRİŞ(+)";
                                 }
 
                                 var q3 = "insert into kasalar_isl(kasalar_id,tip,tarih,tutar,cari_isl_id,aciklama,evrak_no,cek_id,subeAdi) values (" +
@@ -796,7 +793,7 @@ namespace Csharp_Elnovan_Muhasebe
 
                         VeriServisleri.calistir(sqlstr);
 
-                        VeriServisleri.cek_ResimYolu = path;
+                        VeriServisleri.cek_ResimYolu = Application.StartupPath + "\\Resim\\" + ofd1.SafeFileName;
                     }
                 }
                 catch (Exception hata)

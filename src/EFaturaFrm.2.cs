@@ -39,7 +39,7 @@ namespace Csharp_Elnovan_Muhasebe
                 txtGondericiKapiNo.Text = veri.Rows[0]["kapiNo"].ToString();
                 txtGondericiBinaNo.Text = veri.Rows[0]["binaNo"].ToString();
                 txtGondericiMail.Text = veri.Rows[0]["email"].ToString();
-                txtGondericiTelefon.Text = veri.Rows[0]["sabit_tel"].ToString();
+                txtGondericiTelefon.Text = veri.Rows[0]["cep"].ToString();
                 txtGondericiIlce.Text = veri.Rows[0]["ilce"].ToString();
                 txtGondericiIl.Text = veri.Rows[0]["sehir"].ToString();
                 txtGondericiUlke.Text = veri.Rows[0]["ulke"].ToString();
@@ -392,9 +392,7 @@ namespace Csharp_Elnovan_Muhasebe
         public void PdfEfaturaIndir(string eFaturaID, SenaryoEnum senaryo, bool gelenMi, bool taslakMi)
         {
             ElnovanEfaturaApi elnovan = CreateElnovanApiClient();
-            // The file kind passed here depends on taslakMi, through the enum's underlying values
-            // 1 and 0.
-            SonucOfInvoiceDataResponse sonuc = elnovan.eFaturaYazdir(eFaturaID, senaryo, gelenMi ? GidenGelenEnum.Gelen : GidenGelenEnum.Giden, (DosyaTuruEnum)(taslakMi ? 1 : 0), taslakMi);
+            SonucOfInvoiceDataResponse sonuc = elnovan.eFaturaYazdir(eFaturaID, senaryo, gelenMi ? GidenGelenEnum.Gelen : GidenGelenEnum.Giden, DosyaTuruEnum.Pdf, taslakMi);
             if (sonuc.basariliMi)
             {
                 FolderBrowserDialog fbd = new FolderBrowserDialog();
@@ -634,20 +632,20 @@ namespace Csharp_Elnovan_Muhasebe
                 {
                     renk = Color.FromArgb(198, 255, 193);
                 }
-                else if (Convert.ToString(DgvIsmi.Rows[i].Cells[kolonIsmi].Value) == "Kısmi Onaylı")
+                else if (Convert.ToString(DgvIsmi.Rows[i].Cells[kolonIsmi].Value) == "Kısmi Onaylandı")
                 {
                     // Partly approved invoices share the colour used for approved ones.
                     renk = Color.FromArgb(198, 255, 193);
                 }
-                else if (Convert.ToString(DgvIsmi.Rows[i].Cells[kolonIsmi].Value) == "Onay Bekleniyor")
+                else if (Convert.ToString(DgvIsmi.Rows[i].Cells[kolonIsmi].Value) == "Onay Bekliyor")
                 {
                     renk = Color.LightSeaGreen;
                 }
-                else if (Convert.ToString(DgvIsmi.Rows[i].Cells[kolonIsmi].Value) == "Rededildi")
+                else if (Convert.ToString(DgvIsmi.Rows[i].Cells[kolonIsmi].Value) == "Reddedildi")
                 {
                     renk = Color.RoyalBlue;
                 }
-                else if (Convert.ToString(DgvIsmi.Rows[i].Cells[kolonIsmi].Value) == "İade")
+                else if (Convert.ToString(DgvIsmi.Rows[i].Cells[kolonIsmi].Value) == "İade Edildi")
                 {
                     renk = Color.Teal;
                 }

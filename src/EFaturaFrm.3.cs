@@ -88,7 +88,7 @@ namespace Csharp_Elnovan_Muhasebe
                 }
                 else
                 {
-                    VeriServisleri.calistir("insert into firma (sirken_unvan,ad_soyad,vergi_no,mersisNo,ticaretSicilNo,vergi_dairesi," +
+                    VeriServisleri.calistir("insert into firma (sirket_unvan,ad_soyad,vergi_no,mersisNo,ticaretSicilNo,vergi_dairesi," +
                          "caddeSokakBulvar,kapiNo,binaNo,email,cep,ilce,sehir,ulke,web_sitesi,sirket_adres) values ('" + SqlKacis(txtGondericiUnvan.Text) + "','"
                              + SqlKacis(txtGondericiAdSoyad.Text) + "','" + SqlKacis(txtGondericiVkn.Text) + "','" + SqlKacis(txtGondericiMersisNo.Text) + "','" + SqlKacis(txtGondericiTicaretSicilNo.Text) + "','"
                              + SqlKacis(txtGondericiVergiDairesi.Text) + "','" + SqlKacis(txtGondericiCaddeSokak.Text) + "','" + SqlKacis(txtGondericiKapiNo.Text) + "','"
@@ -236,15 +236,15 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                taslakObjeKitleCoz(dgvTaslaklari: true);
+                taslakObjeKitleCoz(Kitle: true, cokluIslem: false);
                 DgvTaslakGuncelle(TaslakAraCumlesiHazirla(tarihli: true));
-                taslakObjeKitleCoz();
+                taslakObjeKitleCoz(Kitle: false, cokluIslem: false);
                 DgvTaslakHucreDuzenle();
 
             }
             catch (Exception ex)
             {
-                taslakObjeKitleCoz();
+                taslakObjeKitleCoz(Kitle: false, cokluIslem: false);
                 MessageBox.Show(ex.HataCek(logNesnesi).Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -272,7 +272,7 @@ namespace Csharp_Elnovan_Muhasebe
 
                 dgvTaslaklar.Columns["EVRAK_NO"].Width = 120;
                 dgvTaslaklar.Columns["FAT_TARIH"].Width = 100;
-                dgvTaslaklar.Columns["unvan"].Width = 120;
+                dgvTaslaklar.Columns["UNVAN"].Width = 120;
                 dgvTaslaklar.Columns["VN"].Width = 90;
                 dgvTaslaklar.Columns["TOPLAM"].Width = 90;
                 dgvTaslaklar.Columns["KDV"].Width = 90;

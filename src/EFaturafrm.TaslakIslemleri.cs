@@ -48,13 +48,13 @@ namespace Csharp_Elnovan_Muhasebe
         }
 
         /// <summary>
-        /// Resends the invoice in the current row of the outgoing grid, or row 0 when no row is
+        /// Resends the invoice in the current row of the drafts grid, or row 0 when no row is
         /// current. The grid must contain at least one row.
         /// </summary>
         public void TaslaktanTekrarGonder()
         {
-            int selectedindex = dgvGidenFaturalar.CurrentRow == null ? 0 : dgvGidenFaturalar.CurrentRow.Index;
-            string eFaturaGuid = dgvGidenFaturalar.Rows[selectedindex].Cells["eFaturaNo"].Value.ToString();
+            int selectedindex = dgvTaslaklar.CurrentRow == null ? 0 : dgvTaslaklar.CurrentRow.Index;
+            string eFaturaGuid = dgvTaslaklar.Rows[selectedindex].Cells["eFaturaNo"].Value.ToString();
             // The attempt is logged before the service call, so it is recorded even if the call
             // fails.
             VeriServisleri.EfaturaLogKaydet(eFaturaGuid, "Tekrar", "", "eFatura-Giden");
@@ -62,7 +62,7 @@ namespace Csharp_Elnovan_Muhasebe
             Console.WriteLine("efaturaNo: " + eFaturaGuid);
             var api = CreateElnovanApiClient();
             var efaturaGuid = eFaturaGuid;
-            int faturaId = EnumCeviri.ToInt(dgvGidenFaturalar.Rows[selectedindex].Cells["ID"].Value.ToString());
+            int faturaId = EnumCeviri.ToInt(dgvTaslaklar.Rows[selectedindex].Cells["ID"].Value.ToString());
             Console.WriteLine("id: " + faturaId.ToString());
             Sonuc sonuc = null;
             // Both tables are copied and renamed because faturaDondur reads them by the names

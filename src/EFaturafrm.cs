@@ -8,16 +8,11 @@ using System.Threading;
 using System.Windows.Forms;
 using Csharp_Elnovan_Muhasebe.EFaturaApiWS;
 using System.Web;
-using Csharp_Elnovan_Muhasebe.Raporlar;
-using Csharp_Elnovan_Muhasebe.Raporlar._2025;
 using System.Runtime.CompilerServices;
 using Microsoft.Win32;
-using JsonAlist.Efatura;
-using Csharp_Elnovan_Muhasebe.StrongTypedEntities.Common;
 using Newtonsoft.Json;
 using StatusType = Csharp_Elnovan_Muhasebe.EFaturaApiWS.StatusType;
 using System.Data.OleDb;
-using static Csharp_Elnovan_Muhasebe.uretimdetay;
 
 namespace Csharp_Elnovan_Muhasebe
 {

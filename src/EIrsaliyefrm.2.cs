@@ -21,7 +21,6 @@ using System.Xml.Serialization;
 using Csharp_Elnovan_Muhasebe;
 using System.Data.Odbc;
 using Csharp_Elnovan_Muhasebe.Properties;
-using Csharp_Elnovan_Muhasebe.Nesneler;
 using System.Web;
 
 namespace Csharp_Elnovan_Muhasebe
@@ -148,6 +147,7 @@ namespace Csharp_Elnovan_Muhasebe
                 VeriServisleri.eIrsaliyeGidenTipi = dgvGidenIrsaliyeler.Rows[e.RowIndex].Cells["eFaturaTipi"].Value.ToString();
                 VeriServisleri.eIrsaliyeGidenSenaryo = dgvGidenIrsaliyeler.Rows[e.RowIndex].Cells["eFaturaSenaryo"].Value.ToString();
                 VeriServisleri.eIrsaliyeGidenDurum = dgvGidenIrsaliyeler.Rows[e.RowIndex].Cells["eFaturaDurum"].Value.ToString();
+                eFaturaGidenSenaryo = EnumCeviri.ToEnum<EIrsaliyeApiWS.SenaryoEnum>(VeriServisleri.eIrsaliyeGidenSenaryoTipi);
 
                 // The cancel button is enabled only for rows whose scenario text is exactly
                 // "E-Arşiv".
@@ -493,7 +493,7 @@ namespace Csharp_Elnovan_Muhasebe
                 {
                     // The bool cast requires every Sec cell to hold a value. Unboxing a null cell
                     // throws NullReferenceException.
-                    var eFaturaID = dgvGidenIrsaliyeler.Rows.Cast<DataGridViewRow>()
+                    var eFaturaID = dgvTaslaklar.Rows.Cast<DataGridViewRow>()
                         .Where(x => (bool)x.Cells["Sec"].Value)
                         .Select(x => new PdfEfaturaCokluIndirme()
                         {

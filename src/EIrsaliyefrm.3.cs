@@ -82,15 +82,15 @@ namespace Csharp_Elnovan_Muhasebe
                                     try
                                     {
                                         DataTable dt = new DataTable();
-                                        dt = VeriServisleri.goster("select * from FATURA where efaturaNo = '" + SqlMetin(item.DespatchNumber) + "'", false).Tables[0];
+                                        dt = VeriServisleri.goster("select * from FATURA where efaturaNo = '" + SqlMetin(item.DespatchId) + "'", false).Tables[0];
                                         if (dt.Rows.Count > 0)
                                         {
                                             string MailBody = mailBodyDuzenle(dt.Rows[0]["UNVAN"].ToString(), dt.Rows[0]["FAT_TARIH"].ToString(), dt.Rows[0]["EVRAK_NO"].ToString(), dt.Rows[0]["GTOPLAM"].ToString(), dt.Rows[0]["eFaturaSenaryo"].ToString(), dt.Rows[0]["eFaturaTipi"].ToString(), dt.Rows[0]["eFaturaSenaryoTipi"].ToString());
                                             // The sent-mail flag is set only when sending reports
                                             // success.
-                                            if (GidenFaturaMailGonder(dt.Rows[0]["CARI_MAIL"].ToString(), "E-Fatura / E-Arşiv. Fatura No: " + dt.Rows[0]["EVRAK_NO"].ToString(), MailBody, EFaturaYazdir(item.DespatchNumber.ToString(), eFaturaGidenSenaryo, false, false, false)))
+                                            if (GidenFaturaMailGonder(dt.Rows[0]["CARI_MAIL"].ToString(), "E-Fatura / E-Arşiv. Fatura No: " + dt.Rows[0]["EVRAK_NO"].ToString(), MailBody, EFaturaYazdir(item.DespatchId.ToString(), eFaturaGidenSenaryo, false, false, false)))
                                             {
-                                                VeriServisleri.calistir("update FATURA set eFaturaMailGonderildiMi = true where eFaturaNo = '" + SqlMetin(item.DespatchNumber) + "'", "", false, true);
+                                                VeriServisleri.calistir("update FATURA set eFaturaMailGonderildiMi = true where eFaturaNo = '" + SqlMetin(item.DespatchId) + "'", "", false, true);
                                             }
                                         }
                                     }
@@ -160,7 +160,7 @@ namespace Csharp_Elnovan_Muhasebe
                             cevapIrsaliyen = cevapDetay.Tveri[0];
                             EFaturaYazdir(inboxDespatchListItem.DespatchId, eFaturaGelenSenaryo, true, true, false);
                             VeriServisleri.EfaturaLogKaydet(inboxDespatchListItem.DespatchId.ToString(), "Gelen-Görüntüle", "İşlem Başarılı", "E-Fatura", "");
-                            if (dgvGelenIrsaliyeler.Rows[secilisatir].Cells["InvoidceStatusName"].Value.ToString() == "Onaylandı")
+                            if (dgvGelenIrsaliyeler.Rows[secilisatir].Cells["invoidceStatusName"].Value.ToString() == "Onaylandı")
                             {
                                 DataSet dsirsaliyeler = new DataSet();
                                 dsirsaliyeler = VeriServisleri.goster("select * from FATURA where EVRAK_NO = '" + SqlMetin(dgvGelenIrsaliyeler.Rows[secilisatir].Cells["InvoiceId"].Value) + "' and eFaturaDurum = 'Onaylandı'", false);
@@ -404,7 +404,7 @@ namespace Csharp_Elnovan_Muhasebe
                     // scenario 0.
                     PdfEfaturaCokluIndirme[] benimcokluPDf = dgvGelenIrsaliyeler.Rows.Cast<DataGridViewRow>().Where(x => x.Cells["Sec"].Value != null ? (bool)x.Cells["Sec"].Value : false).
                    Select(x => new PdfEfaturaCokluIndirme
-                   { eFaturaID = ((InboxDespatchListItem)x.Tag).DespatchNumber, GelenMi = true, TaslakMi = false, Senaryo = x.Cells[eFaturaSenaryoTipiSutun].Value != null ? EnumCeviri.ToEnum<SenaryoEnum>(x.Cells[eFaturaSenaryoTipiSutun].Value.ToString()) : 0 }).ToArray();
+                   { eFaturaID = ((InboxDespatchListItem)x.Tag).DespatchId, GelenMi = true, TaslakMi = false, Senaryo = x.Cells[eFaturaSenaryoTipiSutun].Value != null ? EnumCeviri.ToEnum<SenaryoEnum>(x.Cells[eFaturaSenaryoTipiSutun].Value.ToString()) : 0 }).ToArray();
 
                     // Only two or more ticked rows use bulk download. With one or none ticked, the
                     // current row is downloaded, which may differ from the ticked one.

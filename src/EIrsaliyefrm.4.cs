@@ -98,7 +98,7 @@ namespace Csharp_Elnovan_Muhasebe
             }
             else
             {
-                VeriServisleri.calistir("insert into firma (sirken_unvan,ad_soyad,vergi_no,mersisNo,ticaretSicilNo,vergi_dairesi,caddeSokakBulvar,kapiNo,binaNo,email,cep,ilce,sehir,ulke,web_sitesi) values ('" + SqlMetin(txtGondericiUnvan.Text) + "','" +
+                VeriServisleri.calistir("insert into firma (sirket_unvan,ad_soyad,vergi_no,mersisNo,ticaretSicilNo,vergi_dairesi,caddeSokakBulvar,kapiNo,binaNo,email,cep,ilce,sehir,ulke,web_sitesi) values ('" + SqlMetin(txtGondericiUnvan.Text) + "','" +
                                         SqlMetin(txtGondericiAdSoyad.Text) + "','" + SqlMetin(txtGondericiVkn.Text) + "','" +
                                         SqlMetin(txtGondericiMersisNo.Text) + "','" + SqlMetin(txtGondericiTicaretSicilNo.Text) + "','" +
                                         SqlMetin(txtGondericiVergiDairesi.Text) + "','" + SqlMetin(txtGondericiCaddeSokak.Text) +
@@ -179,8 +179,8 @@ namespace Csharp_Elnovan_Muhasebe
                 Application.DoEvents();
 
                 // Lists purchase waybills ending in 'ALIŞ İRSALİYESİ' for this branch, excludes
-                // drafts, and appends the outgoing-list filter.
-                var frm = new Csharp_Elnovan_Muhasebe.EFaturaRaporufrm(" where FATURA_TURU like '%ALIŞ İRSALİYESİ' and subeAdi = '" + SqlMetin(VeriServisleri.kullanici_subeAdi) + "' and eFaturaDurum <> 'Taslak' " + GidenAraCumlesiHazirla(false));
+                // drafts, and appends the incoming-list filter.
+                var frm = new Csharp_Elnovan_Muhasebe.EFaturaRaporufrm(" where FATURA_TURU like '%ALIŞ İRSALİYESİ' and subeAdi = '" + SqlMetin(VeriServisleri.kullanici_subeAdi) + "' and eFaturaDurum <> 'Taslak' " + GelenAraCumlesiHazirla(false));
                 frm.ShowDialog();
                 frm.BringToFront();
                 GidenObjeKitleCoz(false, false);

@@ -207,7 +207,7 @@ namespace Csharp_Elnovan_Muhasebe
 
                 dgvGelenIrsaliyeler.Columns["EVRAK_NO"].Width = 110;
                 dgvGelenIrsaliyeler.Columns["FAT_TARIH"].Width = 100;
-                dgvGelenIrsaliyeler.Columns["unvan"].Width = 150;
+                dgvGelenIrsaliyeler.Columns["UNVAN"].Width = 150;
                 dgvGelenIrsaliyeler.Columns["TOPLAM"].Width = 90;
                 dgvGelenIrsaliyeler.Columns["KDV"].Width = 90;
                 dgvGelenIrsaliyeler.Columns["GTOPLAM"].Width = 90;
@@ -524,7 +524,7 @@ namespace Csharp_Elnovan_Muhasebe
             }
         }
 
-        public void taslakObjeKitleCoz(bool Kitle, bool cokluIslem)
+        public void taslakObjeKitleCoz(bool Kitle, bool cokluIslem = false)
         {
             try
             {
@@ -574,6 +574,7 @@ namespace Csharp_Elnovan_Muhasebe
                 VeriServisleri.eIrsaliyeTaslakTipi = dgvTaslaklar.Rows[e.RowIndex].Cells["eFaturaTipi"].Value.ToString();
                 VeriServisleri.eIrsaliyeTaslakSenaryo = dgvTaslaklar.Rows[e.RowIndex].Cells["eFaturaSenaryo"].Value.ToString();
                 VeriServisleri.eIrsaliyeTaslakDurum = dgvTaslaklar.Rows[e.RowIndex].Cells["eFaturaDurum"].Value.ToString();
+                eFaturaTaslakSenaryo = EnumCeviri.ToEnum<SenaryoEnum>(VeriServisleri.eIrsaliyeTaslakSenaryoTipi);
             }
             catch (Exception ex)
             {
@@ -581,7 +582,7 @@ namespace Csharp_Elnovan_Muhasebe
             }
         }
 
-        private void GidenObjeKitleCoz(bool Kitle, bool cokluIslem)
+        private void GidenObjeKitleCoz(bool Kitle, bool cokluIslem = false)
         {
             try
             {

@@ -883,3 +883,26 @@ namespace Csharp_Elnovan_Muhasebe
         };
     }
 }
+
+namespace Csharp_Elnovan_Muhasebe.Class
+{
+    /// <summary>
+    /// Result of an e-document operation: success flag, message, document number/identifier and
+    /// the returned value.
+    /// </summary>
+    public class Sonuc
+    {
+        public bool basariliMi { get; set; }
+        public string mesaj { get; set; }
+        public string efaturaNo { get; set; }
+        public string efaturaId { get; set; }
+        public object veri { get; set; }
+        public int fisNo { get; set; }
+    }
+
+    /// <summary>Result carrying a typed value in Tveri.</summary>
+    public class Sonuc<T> : Sonuc
+    {
+        public T Tveri { get; set; }
+    }
+}

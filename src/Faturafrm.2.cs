@@ -11,10 +11,7 @@ namespace Csharp_Elnovan_Muhasebe
 {
     public partial class Faturafrm : Form
     {
-        public static LogNesnesi logNesnesi;
 
-        static DataSet DSFatura;
-        static DataSet DSFatIsl;
 
 
         #region Metodlar
@@ -485,7 +482,7 @@ namespace Csharp_Elnovan_Muhasebe
                                 // Quotes in the stored note are doubled here too, and the chosen
                                 // document numbers are added.
                                 sf.txtAciklama.Text = DSFatura.Tables[0].Rows[0]["aciklama"].ToString().Replace("'", "''")+"\n Evrak Numaraları : "+irsaliyeEvrakNo;
-                                sf.dtpIrsaliyeTarihi.Text = DSFatura.Tables[0].Rows[0]["FAT_TARIH"].ToString();
+                                sf.dtpIrsaliyeTarihi.Value = Convert.ToDateTime(DSFatura.Tables[0].Rows[0]["FAT_TARIH"].ToString());
                                 sf.txtFaturaSevkTarih.Text = DSFatura.Tables[0].Rows[0]["SEVK_TARIH"].ToString();
                                 sf.txtFaturaSaat.Text = DSFatura.Tables[0].Rows[0]["SAAT"].ToString();
 
@@ -497,7 +494,7 @@ namespace Csharp_Elnovan_Muhasebe
                                 } 
                                 
                                 sf.txtSiparisNo.Text = DSFatura.Tables[0].Rows[0]["SiparisNo"].ToString();
-                                sf.dtpSiparisTarihi.Text = DSFatura.Tables[0].Rows[0]["SiparisTarihi"].ToString();
+                                sf.dtpSiparisTarihi.Value = Convert.ToDateTime(DSFatura.Tables[0].Rows[0]["SiparisTarihi"].ToString());
                                 sf.txtGenelToplam.Text = DSFatura.Tables[0].Rows[0]["GTOPLAM"].ToString();
                                 sf.txtOdenen.Text = DSFatura.Tables[0].Rows[0]["odenen"].ToString();
                                 sf.cbOdemeSekli.Text = DSFatura.Tables[0].Rows[0]["odeme_sekli"].ToString();

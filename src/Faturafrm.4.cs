@@ -9,9 +9,6 @@ namespace Csharp_Elnovan_Muhasebe
 {
     public partial class Faturafrm : Form
     {
-        public static LogNesnesi logNesnesi;
-        private static DataSet DSFatura;
-        private static DataSet DSFatIsl;
 
         public static void dgvSatisUrunDoldur(DespatchAdviceType despatch, EIrsaliyeOnayRed eIrsaliyeOnayRed,  SatisYapfrm yeniformadi = null)
         {

@@ -9,27 +9,18 @@ using System.Xml.Serialization;
 
 
 using Csharp_Elnovan_Muhasebe.EIrsaliyeApiWS;
-using Csharp_Elnovan_Muhasebe.OKSSignRef;
-using Csharp_Elnovan_Muhasebe.OKSSignRef.Models;
-using Csharp_Elnovan_Muhasebe.OksEArchiveRef;
-using Csharp_Elnovan_Muhasebe.OksOfflineApiWS;
 using FastReport;
 using FastReport.Design;
 using FastReport.Export.Image;
 using FastReport.Export.PdfSimple;
 using FastReport.Export.RichText;
 using FastReport.Utils;
-using static Csharp_Elnovan_Muhasebe.clCariIlac;
 
 
 namespace Csharp_Elnovan_Muhasebe
 {
     public partial class Faturafrm : Form
     {
-        /// <summary>
-        /// Holds the id the entry form reports as g.sonid once its modal dialog closes.
-        /// </summary>
-        public static int sonfaturaid;
         //------------------------------İRSALİYE SATIŞ YAP METODU---------------------------------//
         public static void IrsaliyeSatisYapDoldur(DespatchAdviceType despatch, EIrsaliyeOnayRed eIrsaliyeOnayRed)
         {

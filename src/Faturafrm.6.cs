@@ -12,7 +12,6 @@ namespace Csharp_Elnovan_Muhasebe
 {
     public partial class Faturafrm : Form
     {
-        public static LogNesnesi logNesnesi;
 
         public static bool cariKaydet(DespatchAdviceType despatch)
         {
@@ -94,6 +93,7 @@ namespace Csharp_Elnovan_Muhasebe
                 cari_Ara_Sec.disaridansql = "select cari_kart.*,cari_isl1.bakiye from cari_kart left join (select (sum(borc) - sum(alacak)) as bakiye, cari_id from cari_isl where cari_isl.subeAdi like '" + VeriServisleri.kullanici_subeAdi + "' group by cari_id) cari_isl1 on cari_kart.id = cari_isl1.cari_id where id in (" + vergiler + ")";
                 if (cari_Ara_Sec.ShowDialog() == DialogResult.OK)
                 {
+                    VeriServisleri.satisSecilenCariId = cari_Ara_Sec.id;
                     return true;
                 }
                 return false;
@@ -180,6 +180,7 @@ namespace Csharp_Elnovan_Muhasebe
                 cari_Ara_Sec.disaridansql = "select cari_kart.*,cari_isl1.bakiye from cari_kart left join (select (sum(borc) - sum(alacak)) as bakiye, cari_id from cari_isl where cari_isl.subeAdi like '" + VeriServisleri.kullanici_subeAdi + "' group by cari_id) cari_isl1 on cari_kart.id = cari_isl1.cari_id where id in (" + vergiler + ")";
                 if (cari_Ara_Sec.ShowDialog() == DialogResult.OK)
                 {
+                    VeriServisleri.satisSecilenCariId = cari_Ara_Sec.id;
                     return true;
                 }
                 return false;
@@ -332,7 +333,7 @@ namespace Csharp_Elnovan_Muhasebe
                         string sql = "update FATURA set faturaResimYolu ='" + (Application.StartupPath + "\\Resim\\" + open_file.SafeFileName).Replace("'", "''") + "' where ID = " + VeriServisleri.fatura_id;
                         sql = sql.Replace("\\", "=");
                         VeriServisleri.calistir(sql, "", false, true);
-                        VeriServisleri.fatura_ResimYolu = filename;
+                        VeriServisleri.fatura_ResimYolu = Application.StartupPath + "\\Resim\\" + open_file.SafeFileName;
                     }
                 }
                 catch (Exception ex)

@@ -10,10 +10,6 @@ namespace Csharp_Elnovan_Muhasebe
 {
     public partial class Faturafrm : Form
     {
-        /// <summary>
-        /// Static, so one log object is shared by all instances of this form.
-        /// </summary>
-        public static LogNesnesi logNesnesi = new LogNesnesi();
         private void evrağıSilToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (dgvFaturalar.Rows.Count > 0)
@@ -62,9 +58,9 @@ namespace Csharp_Elnovan_Muhasebe
         }
         private void txtAraFaturaUnvan_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyData.ToString() equals "Return" only for Enter with no modifiers. Shift+Enter
-            // gives "Return, Shift" and does not search.
-            if (e.KeyData.ToString() == "Return")
+            // KeyData equals Keys.Return only for Enter with no modifiers. Shift+Enter
+            // adds the Shift flag and does not search.
+            if (e.KeyData == Keys.Return)
             {
                 dgvFaturaArama(false);
             }
@@ -76,7 +72,7 @@ namespace Csharp_Elnovan_Muhasebe
             // order. The date box spans both FAT_TARIH and SAAT.
             if (Properties.Settings.Default.FormGenislet)
             {
-                txtAraFaturaUnvan.Width = dgvFaturalar.Columns["unvan"].Width;
+                txtAraFaturaUnvan.Width = dgvFaturalar.Columns["UNVAN"].Width;
                 txtAraFaturaTarih.Location = new Point(txtAraFaturaUnvan.Location.X + txtAraFaturaUnvan.Width, txtAraFaturaTarih.Location.Y);
                 txtAraFaturaTarih.Width = dgvFaturalar.Columns["FAT_TARIH"].Width + dgvFaturalar.Columns["SAAT"].Width;
                 txtAraFaturaAraToplam.Location = new Point(txtAraFaturaTarih.Location.X + txtAraFaturaTarih.Width, txtAraFaturaAraToplam.Location.Y);
@@ -95,12 +91,6 @@ namespace Csharp_Elnovan_Muhasebe
                 txtAraFaturaAciklama.Width = dgvFaturalar.Columns["aciklama"].Width;
             }
         }
-        /// <summary>
-        /// Static, so one copy is shared by every Faturafrm instance. Each copy or merge overwrites
-        /// it.
-        /// </summary>
-        static System.Data.DataSet DSFatura;
-        static System.Data.DataSet DSFatIsl;
         private void btnFaturaKopyala_Click(object sender, EventArgs e)
         {
             try
@@ -305,7 +295,7 @@ namespace Csharp_Elnovan_Muhasebe
             System.Windows.Forms.Application.OpenForms["SatisYapfrm"].Controls["gbxMusteriBilgileri"].Controls["txtVN"].Text = DSFatura.Tables[0].Rows[0]["VN"].ToString();
             System.Windows.Forms.Application.OpenForms["SatisYapfrm"].Controls["gbxMusteriBilgileri"].Controls["txtIl"].Text = DSFatura.Tables[0].Rows[0]["IL"].ToString();
             System.Windows.Forms.Application.OpenForms["SatisYapfrm"].Controls["gbxMusteriBilgileri"].Controls["txtIlce"].Text = DSFatura.Tables[0].Rows[0]["ILCE"].ToString();
-            System.Windows.Forms.Application.OpenForms["SatisYapfrm"].Controls["gbxMusteriBilgileri"].Controls["txtEmail"].Text = DSFatura.Tables[0].Rows[0]["postakodu"].ToString();
+            System.Windows.Forms.Application.OpenForms["SatisYapfrm"].Controls["gbxMusteriBilgileri"].Controls["txtEmail"].Text = DSFatura.Tables[0].Rows[0]["CARI_MAIL"].ToString();
             frm.txtAciklama.Text = DSFatura.Tables[0].Rows[0]["aciklama"].ToString().Replace("'", "''") + "\n Evrak Numaraları : " + evrakNolar;
 
             // Dates are parsed from their string form in the current culture and written back as
@@ -335,9 +325,9 @@ namespace Csharp_Elnovan_Muhasebe
             // A database null reads as an empty string here, so an empty period leaves its picker
             // unchanged.
             if (DSFatura.Tables[0].Rows[0]["PeriyotBaslangic"].ToString() != "")
-                frm.dtpPeriyotBas.Text = EnumCeviri.ToDatetime(DSFatura.Tables[0].Rows[0]["PeriyotBaslangic"]).ToString("dd/MM/yyyy");
+                frm.dtpPeriyotBas.Value = EnumCeviri.ToDatetime(DSFatura.Tables[0].Rows[0]["PeriyotBaslangic"]).Date;
             if (DSFatura.Tables[0].Rows[0]["PeriyotBitis"].ToString() != "")
-                frm.dtpPeriyotBit.Text = EnumCeviri.ToDatetime(DSFatura.Tables[0].Rows[0]["PeriyotBitis"]).ToString("dd/MM/yyyy");
+                frm.dtpPeriyotBit.Value = EnumCeviri.ToDatetime(DSFatura.Tables[0].Rows[0]["PeriyotBitis"]).Date;
 
             // Special codes are read for VeriServisleri.fatura_id, not from DSFatura. The caller
             // must keep the two pointing at the same invoice.
@@ -352,14 +342,14 @@ namespace Csharp_Elnovan_Muhasebe
         }
         private void txtBasitArama_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.ToString() == "Return")
+            if (e.KeyData == Keys.Return)
             {
                 dgvFaturaArama(true);
             }
         }
         private void bilgiFişiBasToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            VeriServisleri.cariBakiyeHesapla(VeriServisleri.satisSecilenCariId);
+            VeriServisleri.cariBakiyeHesapla(VeriServisleri.fatura_cari_id);
             // DizaynMi is set to "Hayir" before each report call in this form.
             RaporServisleri.DizaynMi = "Hayir";
             RaporServisleri.BilgiFisi(VeriServisleri.fatura_id, Csharp_Elnovan_Muhasebe.Properties.Settings.Default.TanımlananBilgiFisiYazici, 1, false);
@@ -554,7 +544,7 @@ namespace Csharp_Elnovan_Muhasebe
             }
             else
             {
-                araTarih = "and (FAT_TARIH between '" + VeriServisleri.tarihFormatla(DateTime.Now, "bas", false) + "' and '" + VeriServisleri.tarihFormatla(DateTime.Now, "bit", false) + "') ";
+                tarih = "and (FAT_TARIH between '" + VeriServisleri.tarihFormatla(DateTime.Now, "bas", false) + "' and '" + VeriServisleri.tarihFormatla(DateTime.Now, "bit", false) + "') ";
             }
 
 
@@ -663,7 +653,7 @@ namespace Csharp_Elnovan_Muhasebe
                 Csharp_Elnovan_Muhasebe.Gider.FaturaGelirGiderIslefrm frm = new Csharp_Elnovan_Muhasebe.Gider.FaturaGelirGiderIslefrm();
                 frm.tip = "GİRİŞ";
                 frm.btnGiderIsle.Text = "Gelir İşle";
-                frm.odemeSekli = odemeSekli;
+                frm.odemeSekli = VeriServisleri.faturaGelirGiderOdemeSekli;
                 frm.Show();
             }
             else if (VeriServisleri.faturaTuru.Contains("ALIŞ"))
@@ -672,7 +662,7 @@ namespace Csharp_Elnovan_Muhasebe
                 Csharp_Elnovan_Muhasebe.Gider.FaturaGelirGiderIslefrm frm = new Csharp_Elnovan_Muhasebe.Gider.FaturaGelirGiderIslefrm();
                 frm.tip = "ÇIKIŞ";
                 frm.btnGiderIsle.Text = "Gider İşle";
-                frm.odemeSekli = odemeSekli;
+                frm.odemeSekli = VeriServisleri.faturaGelirGiderOdemeSekli;
                 frm.Show();
             }
            

@@ -8,7 +8,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using static Csharp_Elnovan_Muhasebe.EFaturaApiWS;
+using Csharp_Elnovan_Muhasebe.EFaturaApiWS;
 
 namespace Csharp_Elnovan_Muhasebe
 {
@@ -73,7 +73,6 @@ namespace Csharp_Elnovan_Muhasebe
         public Button btnAlisIrsaliyesi;
         public Button btnGiderIsle;
         private System.ComponentModel.IContainer components = null;
-        public static LogNesnesi logNesnesi;
         public Faturafrm()
         {
             InitializeComponent();
@@ -184,10 +183,10 @@ namespace Csharp_Elnovan_Muhasebe
                     }
                 }
                 DateTime ilkTarih = new DateTime(), sonTarih = new DateTime();
-                if (dgvFaturalar.SutunVarmi("tarih"))
+                if (dgvFaturalar.SutunVarmi("FAT_TARIH"))
                 {
-                    DateTimePicker dtpBir = dgvFaturalar.GetTarihHucreDeger("tarih", true);
-                    DateTimePicker dtpIki = dgvFaturalar.GetTarihHucreDeger("tarih", false);
+                    DateTimePicker dtpBir = dgvFaturalar.GetTarihHucreDeger("FAT_TARIH", true);
+                    DateTimePicker dtpIki = dgvFaturalar.GetTarihHucreDeger("FAT_TARIH", false);
                     if (dtpBir != null && dtpIki != null)
                     {
                         DateTime dtBir = DateTime.Now, dtIki = DateTime.Now;
@@ -263,7 +262,7 @@ namespace Csharp_Elnovan_Muhasebe
         }
         void dgvHucreBoyutlandir()
         {
-            dgvFaturalar.Columns["unvan"].Width = 153;
+            dgvFaturalar.Columns["UNVAN"].Width = 153;
             dgvFaturalar.Columns["FAT_TARIH"].Width = 80;
             dgvFaturalar.Columns["TOPLAM"].Width = 80;
             dgvFaturalar.Columns["KDV"].Width = 80;

@@ -147,7 +147,7 @@ namespace Csharp_Elnovan_Muhasebe
                 {
                     VeriServisleri.calistir(item, "", false, true);
                 }
-                Bildirimfrm.Goster($"Alış fiyatları güncelleme başarılı",Bildirimfrm.BildirimTip.Basari,5000);
+                Bildirimfrm.Goster($"Satış fiyatları güncelleme başarılı",Bildirimfrm.BildirimTip.Basari,5000);
                 // The form closes only after a confirmed save.
                 Close();
             }

@@ -27,10 +27,7 @@ namespace Csharp_Elnovan_Muhasebe
                 //-- Varsayılan cari seçiliyorsa --//
                 if (VeriServisleri.VarsayilanCariSec == "evet")
                 {
-                    // This block runs before satisSecilenCariId is set to id further down. It
-                    // saves whatever that field held before this click, not necessarily the row
-                    // picked now.
-                    Properties.Settings.Default.TanimlananCariId = VeriServisleri.satisSecilenCariId;
+                    Properties.Settings.Default.TanimlananCariId = id;
                     Properties.Settings.Default.Save();
                     // The flag is reset so the next pick does not overwrite the stored default
                     // again.

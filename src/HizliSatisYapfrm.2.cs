@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using System.Windows;
 using System.Collections.Generic;
-using TorbaKlavye;
 using PCPOSOKC;
 using System.Threading;
 using System.IO.Ports;
@@ -54,6 +52,8 @@ namespace Csharp_Elnovan_Muhasebe
 
                                 while (Convert.ToDecimal(VeriServisleri.agirlikTem) == 0)
                                 {
+                                    // lets the scale's BeginInvoke (and F6) through while waiting
+                                    Application.DoEvents();
                                     if (temTeraziOkuma)
                                     {
                                         break;

@@ -232,12 +232,13 @@ namespace Csharp_Elnovan_Muhasebe
                     txtVerilenPara.Text = verilinParaTutari.ToString("N");
 
                     OdemeSekli = "Açık Hesap";
-                    satisRiskIslemi = VeriServisleri.risk_islemi;
-                    satisRiskLimiti = VeriServisleri.risk_limiti;
+                    satisRiskIslemi = VeriServisleri.IstenilenBilgiVer("cari_kart", "id", "risk_islemi", cariId.ToString());
+                    satisRiskLimiti = VeriServisleri.IstenilenBilgiVer("cari_kart", "id", "risk_limiti", cariId.ToString());
+                    if (String.IsNullOrWhiteSpace(satisRiskLimiti)) satisRiskLimiti = "0";
 
                     // Recalculates the customer's balance before the limit check, so the check
                     // uses the current figure.
-                    VeriServisleri.cariBakiyeHesapla(VeriServisleri.satisSecilenCariId);
+                    VeriServisleri.cariBakiyeHesapla(cariId);
                     VeresiyeBakiye = Convert.ToDouble(VeriServisleri.fatura_son_bakiye);
 
                     // Passes when limit >= balance + this sale. For example, with a limit of 1000,
@@ -508,6 +509,7 @@ namespace Csharp_Elnovan_Muhasebe
                                 DataTable dt = frmCoklu.gelenCokluOdeme;
                                 decimal toplamTutar = 0;
                                 decimal dtTutar = 0;
+                                foreach (DataRow satir in dt.Rows) { dtTutar = Convert.ToDecimal(satir["Tutar"]); toplamTutar += dtTutar; }
                                 lblVTutar.Text = toplamTutar.ToString("N");
                                 decimal pusula = 0;
                                 pusula = Convert.ToDecimal(lblVTutar.Text) - Convert.ToDecimal(txtGenelToplamTL.Text);

@@ -17,7 +17,6 @@ namespace Csharp_Elnovan_Muhasebe
     {
         private void HizliSatisYapfrm_Load(object sender, EventArgs e)
         {
-            this.Close();
             VeriServisleri.FormYetkilendirme(this);
             txtTaksitTutar.Text = "1";
             // Turning this off lets other threads touch controls without an exception, so any
@@ -149,13 +148,14 @@ namespace Csharp_Elnovan_Muhasebe
                                         gir.gelenVeri = listem(dgvSatisUrun);
                                     }
                                     gir.GenelToplamTL = txtGenelToplamTL.Text;
-                                    // The euro total is sent to the dollar property and the dollar
-                                    // total to the euro property.
-                                    gir.GenelToplamEuro = txtGenelToplamDolar.Text;
-                                    gir.GenelToplamDolar = txtGenelToplamEuro.Text;
+                                    gir.GenelToplamEuro = txtGenelToplamEuro.Text;
+                                    gir.GenelToplamDolar = txtGenelToplamDolar.Text;
                                     gir.ParaUstu = lblParaUstu.Text;
                                     gir.VerilenTutar = lblVerilenTutar.Text;
                                     gir.Doldur();
+                                    gir.StartPosition = FormStartPosition.Manual;
+                                    gir.Bounds = VeriServisleri.GetSecondaryScreen().WorkingArea;
+                                    gir.Show();
                                 }
                                 else
                                 {
@@ -166,8 +166,8 @@ namespace Csharp_Elnovan_Muhasebe
                                         doldur.gelenVeri = listem(dgvSatisUrun);
                                     }
                                     doldur.GenelToplamTL = txtGenelToplamTL.Text;
-                                    doldur.GenelToplamEuro = txtGenelToplamDolar.Text;
-                                    doldur.GenelToplamDolar = txtGenelToplamEuro.Text;
+                                    doldur.GenelToplamEuro = txtGenelToplamEuro.Text;
+                                    doldur.GenelToplamDolar = txtGenelToplamDolar.Text;
                                     doldur.ParaUstu = lblParaUstu.Text;
                                     doldur.VerilenTutar = lblVerilenTutar.Text;
                                     doldur.Doldur();

@@ -114,7 +114,7 @@ namespace Csharp_Elnovan_Muhasebe
                 if (VeriServisleri.kasaDuzenleYeni == "Düzenle")
                 {
                     cbTip.Text = VeriServisleri.kasalarIsl.tip;
-                    dtpTarih.Text = VeriServisleri.kasalarIsl.tarih.ToString();
+                    dtpTarih.Value = VeriServisleri.kasalarIsl.tarih;
                     string tutar = VeriServisleri.kasalarIsl.tutar.ToString();
                     txtAciklama.Text = VeriServisleri.kasalarIsl.aciklama;
                     txtEvrakNo.Text = VeriServisleri.kasalarIsl.evrak_no;
@@ -684,6 +684,18 @@ namespace Csharp_Elnovan_Muhasebe
             this.KeyDown += new KeyEventHandler(this.KasaHareketlerifrm_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+    }
+    /// <summary>
+    /// Dapper sorgularında tek değerli parametre nesnesi (KasaGetir: ?subeAdi?).
+    /// </summary>
+    public class a<T>
+    {
+        public T subeAdi { get; set; }
+
+        public a(T deger)
+        {
+            subeAdi = deger;
         }
     }
 }

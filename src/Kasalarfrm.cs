@@ -319,7 +319,7 @@ namespace Csharp_Elnovan_Muhasebe
                     VeriServisleri.KasaEkleDuzenleMi = "Düzenle";
                     KasaEklefrm frm = new KasaEklefrm();
                     frm.txtKasaAdi.Text = VeriServisleri.kasalar_adi;
-                    frm.txtAciklama.Text = VeriServisleri.kasalar_aciklama.Replace("'", "''");
+                    frm.txtAciklama.Text = VeriServisleri.kasalar_aciklama;
                     frm.ShowDialog();
                     frm.BringToFront();
                 }

@@ -1,4 +1,3 @@
-using Csharp_Btf;
 using System;
 using System.Windows.Forms;
 

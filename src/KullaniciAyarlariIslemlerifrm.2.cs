@@ -283,7 +283,7 @@ namespace Csharp_Elnovan_Muhasebe
                         pbKullaniciIslemIlerle.Maximum = kullaniciDuzenle.Count();
                         VeriServisleri.CokluCalistir(kullaniciDuzenle.ToArray(), pbKullaniciIslemIlerle);
                         kul_id = VeriServisleri.kullanici_id_KullaniciAyar;
-                        if (Properties.Settings.Default.LocalMi == false && VeriServisleri.veritabaniTuru == VeritabaniTuru.MySql)
+                        if (Properties.Settings.Default.LocalMi == false && VeriServisleri.veritabaniTuru == VeritabaniTuru.Mysql)
                         {
                             string dataString = "";
                             using (var client = new WebClient())

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 namespace Csharp_Elnovan_Muhasebe
 {
     public partial class KullaniciAyarlariIslemlerifrm : Form
@@ -57,6 +61,65 @@ namespace Csharp_Elnovan_Muhasebe
                     }
                 }
             }
+        }
+
+        private void KullaniciAyarlariIslemlerifrm_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                KullaniciSubeAdiGiris = "%";
+
+                cbSubeler.Items.Clear();
+                cbSubeler.Items.Add("Tüm Şubeler");
+                DataTable dtSubeler = VeriServisleri.goster("select subeAdi from subeler", false).Tables[0];
+                foreach (DataRow satir in dtSubeler.Rows)
+                {
+                    cbSubeler.Items.Add(satir["subeAdi"].ToString());
+                }
+                cbSubeler.SelectedIndex = 0;
+
+                int id = 0;
+                if (VeriServisleri.kullaniciAyarDuzenleMi == "Düzenle")
+                {
+                    id = VeriServisleri.kullanici_id_KullaniciAyar;
+                    txtKullaniciAdi.Text = VeriServisleri.kullanici_kullanici_KullaniciAyar;
+                    txtSifre.Text = VeriServisleri.kullanici_sifre_KullaniciAyar;
+                    string sube = VeriServisleri.kullanici_subeAdi_KullaniciAyar;
+                    if (!string.IsNullOrEmpty(sube) && sube != "%" && cbSubeler.Items.Contains(sube))
+                    {
+                        cbSubeler.SelectedItem = sube;
+                    }
+                    chbYonetim.Checked = VeriServisleri.kullanici_yonetim == "True";
+                    YetkiDoldur();
+                }
+
+                // The tagged CheckBoxes come back from users_yetki.
+                List<VeriServisleri.SQLParametre> p = new List<VeriServisleri.SQLParametre>();
+                p.Add(new VeriServisleri.SQLParametre { ParametreAdi = "@kullanici_id", ParametreDeger = id });
+                KullaniciYetki = new DataSet();
+                KullaniciYetki.Tables.Add(VeriServisleri.ParametreliGoster("select Tag, Deger from users_yetki where kullanici_id = @kullanici_id", p));
+                FormYetkilendirme(this);
+
+                if (VeriServisleri.ProgramGenelAyarlarListeKullanciDuzenle == null)
+                {
+                    VeriServisleri.ProgramGenelAyarlarListeKullanciDuzenle = JsonConvert.DeserializeObject<List<VeriServisleri.ProgramGenelAyarlar>>(VeriServisleri.JsonYetki);
+                }
+                txtSatisFrmMaxIskonto.Text = AyarDegeri("SatisYapfrmIskontoOranMax");
+                txtFaturaIlkAcilisLimit.Text = AyarDegeri("FaturafrmdgvFaturalarIlkAcilisLimit");
+                chkSatisSonFiyatGoster.Checked = AyarDegeri("SatisYapUrunEklefrmSonSatisFiyat") == "True";
+                chkSatisMustahsilStopajGenelToplamDus.Checked = AyarDegeri("SatisYapfrmStopajMustahsilGenelToplamDus") == "True";
+                chkHizliSatisProgramKurCek.Checked = AyarDegeri("HizliSatisYapfrmKurProgramCek") == "True";
+            }
+            catch (Exception hata)
+            {
+                MessageBox.Show(EnumCeviri.HataCek(hata, logNesnesi).Message);
+            }
+        }
+
+        private string AyarDegeri(string ayarAdi)
+        {
+            VeriServisleri.ProgramGenelAyarlar ayar = VeriServisleri.ProgramGenelAyarlarListeKullanciDuzenle.Where(x => x.AyarAdi == ayarAdi).FirstOrDefault();
+            return ayar == null || ayar.AyarDeger == null ? "" : ayar.AyarDeger.ToString();
         }
 
         protected override void Dispose(bool disposing)

@@ -369,6 +369,7 @@ namespace Csharp_Elnovan_Muhasebe
         private bool durBakalim = false;
         private int kul_id = 0;
         private IContainer components = null;
+        public static LogNesnesi logNesnesi = new LogNesnesi { ClassAdi = "KullaniciAyarlariIslemlerifrm.cs" };
 
 
         #region [KullanıcıİşlemleriFormu]
@@ -377,16 +378,6 @@ namespace Csharp_Elnovan_Muhasebe
             InitializeComponent();
         }
 
-
-        /// <summary>
-        /// Doubles each single quote so the value can sit inside a '...' literal. This works both
-        /// in the SQL text and in the DataTable.Select filter below. For example, a value of O'Neil
-        /// becomes O''Neil. Null passes through, and C# concatenation then turns it into nothing.
-        /// </summary>
-        private static string SqlMetin(string deger)
-        {
-            return deger == null ? null : deger.Replace("'", "''");
-        }
 
         private static List<Control> GetAllControls(Control container)
         {

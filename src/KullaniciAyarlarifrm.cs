@@ -445,7 +445,7 @@ namespace Csharp_Elnovan_Muhasebe
                                 MessageBox.Show(EnumCeviri.HataCek(hata, logNesnesi).Message);
                             }
                         }
-                        if (VeriServisleri.veritabaniTuru != VeritabaniTuru.Mysql && !Properties.Settings.Default.LocalMi)
+                        if (VeriServisleri.veritabaniTuru != VeritabaniTuru.Mysql || Properties.Settings.Default.LocalMi)
                         {
                             string cmdText = "delete from users where id = " + VeriServisleri.kullanici_id_KullaniciAyar.ToString();
                             VeriServisleri.calistir(cmdText, "", false, true);

@@ -34,7 +34,7 @@ namespace Csharp_Elnovan_Muhasebe
 				List<ucAyar> ucAyarlar = flpAyarlar.Controls.Cast<ucAyar>().ToList();
 				foreach (ucAyar ucAyarControl in ucAyarlar)
 				{
-					var ayar = VeriServisleri.AyarGetir(ucAyarControl.AyarAdi);
+					var ayar = AyarGetir(ucAyarControl.AyarAdi);
 					if (ayar != null)
 					{
 						ucAyarControl.AyarDeger = ayar.AyarDeger;
@@ -66,8 +66,10 @@ namespace Csharp_Elnovan_Muhasebe
 				}
 
 				string ayarlar = JsonConvert.SerializeObject(ayarListe, Newtonsoft.Json.Formatting.Indented);
-				// Single quotes are doubled so the JSON stays inside the SQL string literal.
-				VeriServisleri.calistir("update users set programAyarListe = '" + ayarlar.Replace("'", "''") + "' where id = " + VeriServisleri.kullanici_id_KullaniciAyar.ToString(), "", false, true);
+				// A user being added has no row yet; KullaniciAyarlariIslemlerifrm writes the list with it.
+				if (VeriServisleri.kullaniciAyarDuzenleMi == "Düzenle")
+					// Single quotes are doubled so the JSON stays inside the SQL string literal.
+					VeriServisleri.calistir("update users set programAyarListe = '" + ayarlar.Replace("'", "''") + "' where id = " + VeriServisleri.kullanici_id_KullaniciAyar.ToString(), "", false, true);
         // Deserializing again gives the shared list its own objects, apart from ayarListe.
         VeriServisleri.ProgramGenelAyarlarListeKullanciDuzenle = JsonConvert.DeserializeObject<List<VeriServisleri.ProgramGenelAyarlar>>(ayarlar);
 

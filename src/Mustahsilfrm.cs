@@ -1,4 +1,3 @@
-using BilMuh;
 using Csharp_Elnovan_Muhasebe.EFaturaApiWS;
 using Csharp_Elnovan_Muhasebe.EMustahsilApiWS;
 using Dapper;
@@ -111,7 +110,7 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 if (dgvFaturalar.SutunVarmi("FAT_TARIH"))
                 {
-                    var ilkTarih = dgvFaturalar.GetTarihHucreDeger("FAT_TARIH");
+                    var ilkTarih = dgvFaturalar.GetTarihHucreDeger("FAT_TARIH", true);
                     var sonTarih = dgvFaturalar.GetTarihHucreDeger("FAT_TARIH", false);
                     if (ilkTarih != null && sonTarih != null)
                     {
@@ -689,7 +688,6 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                Close();
                 // The free edition shows a licence warning but still loads the list.
                 if (VeriServisleri.ProgramTuru == ProgramTuru.Ucretsiz)
                 {
@@ -861,7 +859,7 @@ namespace Csharp_Elnovan_Muhasebe
                 {
                     VeriServisleri.cariBakiyeHesapla(VeriServisleri.fatura_cari_id);
                     RaporServisleri.DizaynMi = "Hayir";
-                    RaporServisleri.Mustahsil(VeriServisleri.fatura_id, "TL");
+                    RaporServisleri.Mustahsil(VeriServisleri.fatura_id, "TL", "", 1);
                 }
                 else
                 {
@@ -1063,7 +1061,7 @@ namespace Csharp_Elnovan_Muhasebe
                 }
 
                 ElnovanEmustahsilApi emustahsilApi = CreateElnovanApiClient();
-                Sonuc sonuc = emustahsilApi.eMustahsilTaslakOnayla(dgvFaturalar.CurrentRow.Cells["eFaturaNo"].Value.ToString());
+                EMustahsilApiWS.Sonuc sonuc = emustahsilApi.eMustahsilTaslakOnayla(dgvFaturalar.CurrentRow.Cells["eFaturaNo"].Value.ToString());
                 if (sonuc.basariliMi)
                 {
                     // The status is written by the receipt number the service returns. The grid
@@ -1088,7 +1086,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void btnIptalEt_Click(object sender, EventArgs e)
         {
-            Csharp_Elnovan_Muhasebe.EMustahsilApiWS.Sonuc bilSonuc = new Sonuc() { basariliMi = false };
+            Csharp_Elnovan_Muhasebe.EMustahsilApiWS.Sonuc bilSonuc = new EMustahsilApiWS.Sonuc() { basariliMi = false };
             ElnovanEmustahsilApi emustahsilApi = CreateElnovanApiClient();
             // A draft uses the draft cancel call. Any other status uses the receipt cancel call.
             if (dgvFaturalar.CurrentRow.Cells["eFaturaDurum"].Value.ToString() == "Taslak")
@@ -1542,6 +1540,7 @@ namespace Csharp_Elnovan_Muhasebe
             this.btnCikis.Tag = "btnFaturafrmbtnCikis";
             this.btnCikis.Text = "ÇIKIŞ";
             this.btnCikis.UseVisualStyleBackColor = false;
+            this.btnCikis.Click += (s, ev) => Close();
             // 
             // btnFaturaSil
             // 

@@ -119,8 +119,8 @@ namespace Csharp_Elnovan_Muhasebe
             dgvCarilerSec.Columns["yetkili"].HeaderText = "YETKİLİ";
             dgvCarilerSec.Columns["bakiye"].HeaderText = "BAKİYE";
 
-            dgvCarilerSec.Columns["Bakiye"].DefaultCellStyle.Format = "N";
-            dgvCarilerSec.Columns["Bakiye"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomRight;
+            dgvCarilerSec.Columns["bakiye"].DefaultCellStyle.Format = "N";
+            dgvCarilerSec.Columns["bakiye"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomRight;
             // Puts the e-invoice label column at display position 27. DisplayIndex must be below
             // the column count, so the result set needs at least 28 columns.
             dgvCarilerSec.Columns["SeciliPKEtiketi"].DisplayIndex = 27;

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using VeriServisleri;
+using static Csharp_Elnovan_Muhasebe.VeriServisleri;
 
 
 namespace Csharp_Elnovan_Muhasebe

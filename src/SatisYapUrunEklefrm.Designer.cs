@@ -9,12 +9,6 @@ namespace Csharp_Elnovan_Muhasebe
         
         #region Windows Form Designer generated code
 
-        private TextBox txtOtv;
-        public TextBox txtIskontoTL;
-        private RadioButton rbIskontoYuzde;
-        public TextBox txtKdv;
-        public TextBox txtBirimFiyati;
-        public TextBox txtMiktar;
         private void cbKdvDurumu_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if ((txtKdv.Text != "" & txtBirimFiyati.Text != "" & txtMiktar.Text != "" & txtIskontoTL.Text != "" & txtIskontoYuzde.Text != "" & txtOtv.Text != ""))
@@ -22,7 +16,6 @@ namespace Csharp_Elnovan_Muhasebe
                 hesapla(rbIskontoYuzde.Checked);
             }
         }
-        public TextBox txtIskontoYuzde;
 
         #endregion
         public static object[] FindByValueAdOtv(ComboBox radComboBox, object value)

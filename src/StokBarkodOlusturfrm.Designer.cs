@@ -155,6 +155,7 @@ namespace Csharp_Elnovan_Muhasebe
             this.rbGramajliUrun.TabStop = true;
             this.rbGramajliUrun.Text = "Gramajlı Ürün";
             this.rbGramajliUrun.UseVisualStyleBackColor = true;
+            this.rbGramajliUrun.CheckedChanged += new System.EventHandler(this.rbGramajliUrun_CheckedChanged);
             // 
             // rbStandartUrun
             // 
@@ -166,6 +167,7 @@ namespace Csharp_Elnovan_Muhasebe
             this.rbStandartUrun.TabStop = true;
             this.rbStandartUrun.Text = "Standart Ürün";
             this.rbStandartUrun.UseVisualStyleBackColor = true;
+            this.rbStandartUrun.CheckedChanged += new System.EventHandler(this.rbStandartUrun_CheckedChanged);
             // 
             // StokBarkodOlusturfrm
             // 

@@ -8,7 +8,7 @@ namespace Csharp_Elnovan_Muhasebe
 {                
       public partial class StokKartlarifrm : Form
     {
-        public static LogNesnesi logNesnesi;
+        public static LogNesnesi logNesnesi = new LogNesnesi { ClassAdi = "StokKartlarifrm.cs" };
 
         void StokKartlari_Load(object sender, EventArgs e)
         {

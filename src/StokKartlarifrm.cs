@@ -237,7 +237,7 @@ namespace Csharp_Elnovan_Muhasebe
                 if (arananlar.Contains("Bakiye"))
                 {
                     arananlar = "";
-                    arananlar = " and ROUND((IF(ISNULL(stok_islGiris.girisBakiye), 0, stok_islGiris.girisBakiye) - IF(ISNULL(stok_islCikis.cikisBakiye), 0, stok_islCikis.cikisBakiye)), 2) LIKE " + string.Join("ROUND((IF(ISNULL(stok_islGiris.girisBakiye),0,stok_islGiris.girisBakiye)-IF(ISNULL(stok_islCikis.cikisBakiye),0,stok_islCikis.cikisBakiye)),2) LIKE ", dgvStoklar.GetDoluTextBoxList().Select(x => "'%" + MySqlHelper.EscapeString(x.Text) + "%'").ToArray());
+                    arananlar = " and ROUND((IF(ISNULL(stok_islGiris.girisBakiye), 0, stok_islGiris.girisBakiye) - IF(ISNULL(stok_islCikis.cikisBakiye), 0, stok_islCikis.cikisBakiye)), 2) LIKE " + string.Join(" and ROUND((IF(ISNULL(stok_islGiris.girisBakiye),0,stok_islGiris.girisBakiye)-IF(ISNULL(stok_islCikis.cikisBakiye),0,stok_islCikis.cikisBakiye)),2) LIKE ", dgvStoklar.GetDoluTextBoxList().Select(x => "'%" + MySqlHelper.EscapeString(x.Text) + "%'").ToArray());
                 }
                 if (arananlar.Trim() == "and")
                     arananlar = "";
@@ -314,19 +314,19 @@ namespace Csharp_Elnovan_Muhasebe
             }
                 
                 string arananlar = " and " + string.Join(" and ", dgvStokIslem.GetDoluTextBoxList().Select(x => "stok_isl." + x.Name + " like '%" + MySqlHelper.EscapeString(x.Text) + "%'").ToArray());
-                string[] strIdBul = arananlar.Split('%');
+                Control depoKutusu = dgvStokIslem.GetDoluTextBoxList().FirstOrDefault(x => x.Name == "depo");
                 int DepoID = 0;
 
                 if (arananlar.Trim() == "and")
                     arananlar = "";
                 arananlar = arananlar.Replace("stok_isl.UNVAN", "FATURA.UNVAN");
 
-                if (arananlar.Contains("depo"))
+                if (depoKutusu != null)
                 {
-                    DataTable dtbl = VeriServisleri.goster("select id from stok_depo where depo like '%" + strIdBul[1] + "%'",false).Tables[0];
+                    DataTable dtbl = VeriServisleri.goster("select id from stok_depo where depo like '%" + MySqlHelper.EscapeString(depoKutusu.Text) + "%'",false).Tables[0];
                     if (dtbl.Rows.Count > 0)
                         DepoID = Convert.ToInt32(dtbl.Rows[0][0]);
-                    arananlar = " and stok_isl.depo_id = " + DepoID.ToString() + "";
+                    arananlar = arananlar.Replace("stok_isl.depo like '%" + MySqlHelper.EscapeString(depoKutusu.Text) + "%'", "stok_isl.depo_id = " + DepoID.ToString());
                 }
 
                 string sqlCumlesiStokIsl = "select stok_isl.*,stok_depo.depo,FATURA.UNVAN from (stok_isl  left join stok_depo on stok_isl.depo_id = stok_depo.id) left join FATURA on stok_isl.fat_id = FATURA.ID where stok_isl.stok_id = " + VeriServisleri.stok_id.ToString() + " and stok_isl.subeAdi like '" + VeriServisleri.kullanici_subeAdi + "' and (stok_isl.id > 0 " + ggg + arananlar + ") order by tarih desc";

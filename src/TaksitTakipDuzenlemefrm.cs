@@ -273,7 +273,7 @@ namespace Csharp_Elnovan_Muhasebe
             "(15 GÜN) 2 Haftalık",
             "(30 GÜN) Aylık",
             "(60 GÜN) 2 Aylık",
-            "(90 GÜN) 2 Aylık"});
+            "(90 GÜN) 3 Aylık"});
             this.cbTaksitPeriyodu.Location = new Point(117, 131);
             this.cbTaksitPeriyodu.Name = "cbTaksitPeriyodu";
             this.cbTaksitPeriyodu.Size = new Size(139, 24);

@@ -1,4 +1,3 @@
-using IndikatorCozumleyici;
 using System;
 using System.Windows.Forms;
 

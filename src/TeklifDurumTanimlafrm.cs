@@ -1,4 +1,3 @@
-using IndikatorCozumleyici;
 using System;
 using System.Data;
 using System.Linq;
@@ -39,7 +38,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void btnDurumDuzenle_Click(object sender, EventArgs e)
         {
-            if (dgvTeklifDurum.Rows.Count > 1)
+            if (dgvTeklifDurum.Rows.Count > 0)
             {
                 if (Application.OpenForms["TeklifDurumEklefrm"] == null)
                 {
@@ -60,7 +59,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                if (dgvTeklifDurum.Rows.Count > 1)
+                if (dgvTeklifDurum.Rows.Count > 0)
                 {
                     DialogResult dialog = MessageBox.Show("Durumu silmek istediğinizden emin misiniz?", "Durum Silme", MessageBoxButtons.OKCancel);
                     if (dialog == DialogResult.OK)

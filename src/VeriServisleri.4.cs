@@ -275,11 +275,11 @@ namespace Csharp_Elnovan_Muhasebe
 
             if (database != null)
             {
-                baglantiFirmaOlustur.ConnectionString = "Server=" + server + ";Port=" + port + "; Database=" + database + "; Uid=" + kullanici + "; Pwd=" + sifre + ";Encrypt=false; AllowUserVariables=True; UseCompression=True; Character Set=latin5;Convert Zero Datetime=True";
+                baglantiFirmaOlustur.ConnectionString = "Server=" + server + ";Port=" + port + "; Database=" + database + "; Uid=" + kullanici + "; Pwd=" + sifre + ";SslMode=None; AllowUserVariables=True; UseCompression=True; Character Set=latin5;Convert Zero Datetime=True";
             }
             else
             {
-                baglantiFirmaOlustur.ConnectionString = "Server=" + server + ";Port=" + port + "; Uid=" + kullanici + "; Pwd=" + sifre + ";Encrypt=false; AllowUserVariables=True; UseCompression=True; Character Set=latin5;Convert Zero Datetime=True";
+                baglantiFirmaOlustur.ConnectionString = "Server=" + server + ";Port=" + port + "; Uid=" + kullanici + "; Pwd=" + sifre + ";SslMode=None; AllowUserVariables=True; UseCompression=True; Character Set=latin5;Convert Zero Datetime=True";
             }
 
             DataSet daset = new DataSet();
@@ -565,7 +565,7 @@ namespace Csharp_Elnovan_Muhasebe
             string dateTarih = String.Format("{0:yyyy-MM-dd}", tarih).Replace(".", "/");
 
             string sql = "insert into kullanici_islemler (kullanici,tarih,saat,islem,sorgu,bolum,sube,islemId,kriterNo) values ('" + SqlMetni(kullanici_kullanici) + "','" + dateTarih + "','" + DateTime.Now.ToShortTimeString() + "','" + SqlMetni(islemTuru) + "','" + SqlMetni(sorgu) + "','" + SqlMetni(bolum) + "','" + SqlMetni(kullanici_subeAdi) + "','" + SqlMetni(sonId) + "','" + SqlMetni(kriterNo) + "')";
-            VeriServisleri.calistir(sql, "",false,true);
+            VeriServisleri.calistir(sql, "",false,false);
         }
 
         private static string SqlMetni(string deger)
@@ -711,6 +711,7 @@ namespace Csharp_Elnovan_Muhasebe
             //okuma yaptığı için
             dr.Close();
             baglanti2.Close();
+            VeriServisleri.faturaCariAlacakBorc = "";
             if (toplamBorc > toplamAlacak)
             {//notlar-Bu şart sağlanırsa   bakiye.Text = "Borçlu" + (toplamborc- toplamalacak)
                 bakiye = toplamBorc - toplamAlacak;

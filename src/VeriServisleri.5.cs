@@ -81,17 +81,17 @@ namespace Csharp_Elnovan_Muhasebe
                         {
                             taksitislid = Convert.ToInt32(ds4.Tables[0].Rows[0]["taksit_id"]);
                         }
-
-                        if (Application.OpenForms["TaksitTakipfrm"]!=null)
-                        {
-                            ((TaksitTakipfrm)Application.OpenForms["TaksitTakipfrm"]).dgvTaksitGuncelle();
-                        }
                     }
 
                     temizle11 = "delete from taksit where cari_isl_id = " + taksitid.ToString();
                     VeriServisleri.calistir(temizle11, "",false,true);
                     temizle22 = "delete from taksit_isl where taksit_id = " + taksitislid.ToString();
                     VeriServisleri.calistir(temizle22, "", false,true);
+
+                    if (Application.OpenForms["TaksitTakipfrm"]!=null)
+                    {
+                        ((TaksitTakipfrm)Application.OpenForms["TaksitTakipfrm"]).dgvTaksitGuncelle();
+                    }
                 }
 
                 string temizle1 = "delete from banka_isl where fat_id = '" + faturaID.ToString() + "'";
@@ -122,7 +122,7 @@ namespace Csharp_Elnovan_Muhasebe
             if (faturaID != 0)
             {
 
-                if (fatura_turu.Contains("İRSALİYESİ"))
+                if (!fatura_turu.Contains("İRSALİYESİ"))
                 {
                     DataSet ds4 = new DataSet();
                     string Sql4;

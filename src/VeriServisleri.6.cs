@@ -1,12 +1,7 @@
-using Ayarlar;
-using CekSenetBusiness;
-using CekSenetTakip.Classlar;
+using Csharp_Elnovan_Muhasebe.Class;
 using Csharp_Elnovan_Muhasebe.HataLogApi;
 using Dapper;
-using DataAccessLayer;
-using FastReport.VisualBasic;
 using IndikatorCozumleyici;
-using IpTool;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
@@ -22,7 +17,6 @@ using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
-using static MASLAK.Classlar.EInvoice;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 namespace Csharp_Elnovan_Muhasebe

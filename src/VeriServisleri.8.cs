@@ -17,7 +17,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Web.UI;
 
 using MySql.Data.MySqlClient;
-using static MySqlX.XDevAPI.Common.SettingsDeclarations;
 using FastReport.Table;
 using System.Management;
 

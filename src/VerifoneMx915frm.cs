@@ -498,13 +498,13 @@ namespace Csharp_Elnovan_Muhasebe
 
             if (((ComboBox)obj).Items.Count > 0)
             {
-                if (String.IsNullOrWhiteSpace(VeriServisleri.IstenilenBilgiVer("PosMakineBilgileri", "Id","ComPort" ,VeriServisleri.kullanici_id.ToString())))
+                if (String.IsNullOrWhiteSpace(VeriServisleri.IstenilenBilgiVer("PosMakineBilgileri", "kullaniciId","ComPort" ,VeriServisleri.kullanici_id.ToString())))
                 {
                     ((ComboBox)obj).SelectedIndex = 0;
                 }
                 else
                 {
-                    ((ComboBox)obj).Text = VeriServisleri.IstenilenBilgiVer("PosMakineBilgileri", "Id", "ComPort",VeriServisleri.kullanici_id.ToString());
+                    ((ComboBox)obj).Text = VeriServisleri.IstenilenBilgiVer("PosMakineBilgileri", "kullaniciId", "ComPort",VeriServisleri.kullanici_id.ToString());
                 }
             }
             else

@@ -171,7 +171,7 @@ namespace Csharp_Elnovan_Muhasebe
                     item.HeaderCell = new DataGridViewAutoFilterColumnHeaderCell(item.HeaderCell);
                 // When the column count and every width are unchanged, it returns here. The search
                 // texts are not reapplied and the percentage widths are not run again.
-                if (DataGridView.Columns.Count == toplam && DataGridView.Columns.Cast<DataGridViewColumn>().Where(x => sutunBoyut[x.Name] != x.Width).Count() == 0)
+                if (DataGridView.Columns.Count == toplam && DataGridView.Columns.Cast<DataGridViewColumn>().Where(x => !sutunBoyut.ContainsKey(x.Name) || sutunBoyut[x.Name] != x.Width).Count() == 0)
                     return;
                     
                 // Texts are restored by control name; names missing from the new layout are
@@ -830,7 +830,9 @@ namespace Csharp_Elnovan_Muhasebe
                     txt.Left = e.CellBounds.Left;
                     // EM_SETCUEBANNER shows the header text as placeholder text in the empty box.
                     // Reading txt.Handle forces the window to exist before the message is sent.
-                    SendMessage(txt.Handle, EM_SETCUEBANNER, 0, column.HeaderText);
+                    // user32.dll exists only on Windows; elsewhere the box stays without placeholder.
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                        SendMessage(txt.Handle, EM_SETCUEBANNER, 0, column.HeaderText);
                 }
                 // SutunlarOlustu fires when the number of search controls equals the number of
                 // visible columns. SutunOlustu fires once for each control created.

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Csharp_Elnovan_Muhasebe
+{
+    /// <summary>
+    /// Renames the stock group chosen in StokGruplarfrm (stok_Grup_id / stok_Grup_grup), then
+    /// refreshes StokGruplarfrm and the group lists of the open stock forms.
+    /// </summary>
+    public class StokGrupDuzenlemefrm : Form
+    {
+        public static LogNesnesi logNesnesi = new LogNesnesi { ClassAdi = "StokGrupDuzenlemefrm.cs" };
+
+        private Label label1;
+        private TextBox txtGrup;
+        private Button btnTamam;
+        private Button btnIptal;
+
+        public StokGrupDuzenlemefrm()
+        {
+            InitializeComponent();
+        }
+
+        private static VeriServisleri.SQLParametre P(string ad, object deger)
+        {
+            return new VeriServisleri.SQLParametre { ParametreAdi = ad, ParametreDeger = deger };
+        }
+
+        private void StokGrupDuzenlemefrm_Load(object sender, EventArgs e)
+        {
+            txtGrup.Text = VeriServisleri.stok_Grup_grup;
+        }
+
+        private void btnTamam_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (txtGrup.Text.Trim() == "")
+                {
+                    MessageBox.Show("Grup adını boş bırakmayınız.");
+                    return;
+                }
+                VeriServisleri.ParametreliCalistir("update stok_grup set grup = @grup, kullaniciAdi = @kullaniciAdi where id = @id",
+                    new List<VeriServisleri.SQLParametre>
+                    {
+                        P("@grup", txtGrup.Text.Trim()),
+                        P("@kullaniciAdi", VeriServisleri.kullanici_kullanici ?? ""),
+                        P("@id", VeriServisleri.stok_Grup_id)
+                    });
+                VeriServisleri.stok_Grup_grup = txtGrup.Text.Trim();
+                Bildirimfrm.Goster("Stok grubu düzenleme işlemi başarılı", Bildirimfrm.BildirimTip.Basari, 5000);
+                StokGrupEklemefrm.GruplariYenile();
+                Close();
+            }
+            catch (Exception hata)
+            {
+                VeriServisleri.trTR();
+                MessageBox.Show(EnumCeviri.HataCek(hata, logNesnesi).Message);
+            }
+        }
+
+        private void btnIptal_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void InitializeComponent()
+        {
+            this.label1 = new Label();
+            this.txtGrup = new TextBox();
+            this.btnTamam = new Button();
+            this.btnIptal = new Button();
+            this.SuspendLayout();
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(10, 15);
+            this.label1.Name = "label1";
+            this.label1.Text = "Grup Adı";
+            this.txtGrup.Location = new System.Drawing.Point(90, 12);
+            this.txtGrup.Name = "txtGrup";
+            this.txtGrup.Size = new System.Drawing.Size(190, 20);
+            this.txtGrup.TabIndex = 0;
+            this.btnIptal.Location = new System.Drawing.Point(124, 48);
+            this.btnIptal.Name = "btnIptal";
+            this.btnIptal.Size = new System.Drawing.Size(75, 30);
+            this.btnIptal.TabIndex = 2;
+            this.btnIptal.Text = "İptal";
+            this.btnIptal.Click += new EventHandler(this.btnIptal_Click);
+            this.btnTamam.Location = new System.Drawing.Point(205, 48);
+            this.btnTamam.Name = "btnTamam";
+            this.btnTamam.Size = new System.Drawing.Size(75, 30);
+            this.btnTamam.TabIndex = 1;
+            this.btnTamam.Text = "Tamam";
+            this.btnTamam.Click += new EventHandler(this.btnTamam_Click);
+            this.AcceptButton = this.btnTamam;
+            this.CancelButton = this.btnIptal;
+            this.ClientSize = new System.Drawing.Size(292, 90);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.txtGrup);
+            this.Controls.Add(this.btnTamam);
+            this.Controls.Add(this.btnIptal);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "StokGrupDuzenlemefrm";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "Stok Grubu Düzenle";
+            this.Load += new EventHandler(this.StokGrupDuzenlemefrm_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

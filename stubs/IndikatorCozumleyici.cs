@@ -1,0 +1,130 @@
+// Stand-in for the scale-indicator decoder library "IndikatorCozumleyici" (Cozumleyici and
+// cProtokol). It reads the indicator's frames from a serial port and splits them into the
+// packets and variables described by a protocol file, then raises onPaketGrupGeldi with the
+// decoded cProtokol.PaketGrup as sender.
+//
+// Protocol file (XML):
+//   <Protokol>
+//     <Paket>                                  one <Paket> per line (frame) of a group
+//       <Degisken Ad="isaret" Baslangic="0" Uzunluk="1" />   fixed-position field of that line
+//     </Paket>
+//   </Protokol>
+// A group is complete when as many lines as there are <Paket> elements have arrived; an empty
+// line starts a new group.
+using System;
+using System.Collections.Generic;
+using System.IO.Ports;
+using System.Xml;
+
+namespace IndikatorCozumleyici
+{
+    public class cProtokol
+    {
+        public class Degisken
+        {
+            public string Ad = "";
+            public int Baslangic;
+            public int Uzunluk;
+            public object SimdikiDeger = "";
+        }
+
+        public class Paket
+        {
+            public List<Degisken> Degiskenler = new List<Degisken>();
+        }
+
+        public class PaketGrup
+        {
+            public List<Paket> Paketler = new List<Paket>();
+        }
+
+        /// <summary>Raised with the decoded PaketGrup as sender, on the serial port's thread.</summary>
+        public event EventHandler onPaketGrupGeldi;
+
+        readonly List<Paket> tanim = new List<Paket>();
+        readonly List<string> satirlar = new List<string>();
+
+        public cProtokol(string protokolDosyasi)
+        {
+            XmlDocument xml = new XmlDocument();
+            xml.Load(protokolDosyasi);
+            foreach (XmlNode paketDugum in xml.SelectNodes("/Protokol/Paket"))
+            {
+                Paket p = new Paket();
+                foreach (XmlNode d in paketDugum.SelectNodes("Degisken"))
+                {
+                    p.Degiskenler.Add(new Degisken
+                    {
+                        Ad = d.Attributes["Ad"] != null ? d.Attributes["Ad"].Value : "",
+                        Baslangic = Convert.ToInt32(d.Attributes["Baslangic"].Value),
+                        Uzunluk = Convert.ToInt32(d.Attributes["Uzunluk"].Value)
+                    });
+                }
+                tanim.Add(p);
+            }
+            if (tanim.Count == 0)
+                throw new FormatException("Protokol dosyasında paket tanımı yok: " + protokolDosyasi);
+        }
+
+        /// <summary>Takes one received line; when a group is complete it is decoded and reported.</summary>
+        public void SatirGeldi(string satir)
+        {
+            if (satir.Length == 0)
+            {
+                satirlar.Clear();
+                return;
+            }
+            satirlar.Add(satir);
+            if (satirlar.Count < tanim.Count) return;
+
+            PaketGrup grup = new PaketGrup();
+            for (int i = 0; i < tanim.Count; i++)
+            {
+                Paket p = new Paket();
+                foreach (Degisken t in tanim[i].Degiskenler)
+                {
+                    string s = satirlar[i];
+                    string deger = t.Baslangic < s.Length ? s.Substring(t.Baslangic, Math.Min(t.Uzunluk, s.Length - t.Baslangic)) : "";
+                    p.Degiskenler.Add(new Degisken { Ad = t.Ad, Baslangic = t.Baslangic, Uzunluk = t.Uzunluk, SimdikiDeger = deger.Trim() });
+                }
+                grup.Paketler.Add(p);
+            }
+            satirlar.Clear();
+            EventHandler h = onPaketGrupGeldi;
+            if (h != null) h(grup, EventArgs.Empty);
+        }
+    }
+
+    public class Cozumleyici
+    {
+        public cProtokol Protokol;
+        readonly SerialPort port;
+        string tampon = "";
+
+        /// <summary>Loads the protocol file and opens the port; either failure throws.</summary>
+        public Cozumleyici(string portAdi, string protokolDosyasi)
+        {
+            Protokol = new cProtokol(protokolDosyasi);
+            port = new SerialPort(portAdi, 9600, Parity.None, 8, StopBits.One);
+            port.DataReceived += Port_DataReceived;
+            port.Open();
+        }
+
+        void Port_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        {
+            tampon += port.ReadExisting();
+            int son;
+            while ((son = tampon.IndexOf('\n')) >= 0)
+            {
+                string satir = tampon.Substring(0, son).TrimEnd('\r');
+                tampon = tampon.Substring(son + 1);
+                Protokol.SatirGeldi(satir);
+            }
+        }
+
+        public void Kapat()
+        {
+            if (port.IsOpen) port.Close();
+        }
+    }
+}

@@ -13,10 +13,10 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             using (KullaniciGirisifrm frm = new KullaniciGirisifrm())
             {
-                Assert.False(frm.GirisYap("admin", "yanlis", "_2026"));
+                Assert.False(frm.GirisYap("admin", "yanlis", TestOrtami.Donem));
                 Assert.Equal("Kullanıcı adı veya şifre hatalı!", frm.HataMesaji);
 
-                Assert.True(frm.GirisYap("admin", "admin", "_2026"), frm.HataMesaji);
+                Assert.True(frm.GirisYap("admin", "admin", TestOrtami.Donem), frm.HataMesaji);
                 Assert.Equal("admin", VeriServisleri.kullanici_kullanici);
                 Assert.Equal(VeritabaniTuru.Mysql, VeriServisleri.veritabaniTuru);
                 DataTable firma = VeriServisleri.goster("select sirket_unvan from firma", false).Tables[0];

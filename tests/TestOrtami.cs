@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Csharp_Elnovan_Muhasebe.Tests
+{
+    // Every test that touches the database or the program's static state runs in this one collection, one at a time.
+    [CollectionDefinition("Veritabani", DisableParallelization = true)]
+    public class VeritabaniKoleksiyonu { }
+
+    /// <summary>
+    /// Test helpers: logs in through the real login form, and closes the message boxes and modal
+    /// windows that the program opens while a test drives it (a modal dialog would block the test),
+    /// keeping their texts so a test can check what the user was told.
+    /// </summary>
+    public static class TestOrtami
+    {
+        public static readonly List<string> Mesajlar = new List<string>();
+        static Timer kapatici;
+
+        /// <summary>The period (company database muhasebe + period) the tests log in to; MUHASEBE_DONEM overrides "_2026".</summary>
+        public static readonly string Donem = Environment.GetEnvironmentVariable("MUHASEBE_DONEM") ?? "_2026";
+
+        public static void Giris()
+        {
+            using (KullaniciGirisifrm frm = new KullaniciGirisifrm())
+                Assert.True(frm.GirisYap("admin", "admin", Donem), frm.HataMesaji);
+            DiyaloglariKapat();
+        }
+
+        /// <summary>Closes each modal dialog (message boxes included) as it appears; formAdlari: also these forms.</summary>
+        public static void DiyaloglariKapat(params string[] formAdlari)
+        {
+            Mesajlar.Clear();
+            if (kapatici == null)
+            {
+                kapatici = new Timer { Interval = 100 };
+                kapatici.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.GetType().Name == "MessageBoxForm" || (f.Modal && formAdlari.Contains(f.Name)))
+                        {
+                            Mesajlar.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + MetinOku(f));
+                            f.Close();
+                        }
+                    }
+                };
+            }
+            kapatici.Start();
+        }
+
+        static string MetinOku(Form f)
+        {
+            var alan = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return alan != null ? Convert.ToString(alan.GetValue(f)) : "";
+        }
+    }
+}

@@ -9,4 +9,9 @@ if [ -z "$DISPLAY" ]; then
   export DISPLAY=:99
 fi
 export MONO_IOMAP=all
+# The add-on programs are started by bare name, which Mono looks up in the working directory and PATH
+# (Windows also looks in the program's folder): their stand-ins lie next to Muhasebe.exe.
+export PATH="$PWD/bin/Release/net48:$PATH"
+# The stand-in licence/update server (Settings ServerYolu*); it exits at once when already running.
+python3 stubs/lisans_sunucusu.py >/dev/null 2>&1 &
 exec mono bin/Release/net48/Muhasebe.exe "$@"

@@ -119,8 +119,8 @@ namespace Csharp_Elnovan_Muhasebe
                 // ends in the empty catch rather than in the message box.
                 if (wb.Name.ToString() == "wbAlt")
                 {
-                    // Only the exact text "720x90" picks the small bottom page; any other size,
-                    // including the "728x90" sent from form load, gets the 970x250 page.
+                    // Only the exact text "720x90" picks the small bottom page; any other size
+                    // gets the 970x250 page.
                     if (reklamBoyut == "720x90")
                     {
                         url = "http://www.ads-portal.example/reklam_720x90.asp?firma="
@@ -596,14 +596,13 @@ namespace Csharp_Elnovan_Muhasebe
 
                 #region döviz
                 // The settings list is filled from the permission row only when it is still empty.
-                // FirstOrDefault below throws if "HizliSatisYapfrmKurProgramCek" is missing, which
-                // ends the load in the outer catch.
+                // A missing "HizliSatisYapfrmKurProgramCek" counts as off.
                 if (!(VeriServisleri.ProgramGenelAyarlarListe.Count > 0))
                 {
                     string ayarListe = izin["programAyarListe"].ToString();
                     VeriServisleri.ProgramGenelAyarlarListe = JsonConvert.DeserializeObject<List<VeriServisleri.ProgramGenelAyarlar>>(ayarListe);
                 }
-                if (Settings.Default.DovizAktif || Convert.ToBoolean(VeriServisleri.ProgramGenelAyarlarListe.Where(x => x.AyarAdi == "HizliSatisYapfrmKurProgramCek").FirstOrDefault().AyarDeger))
+                if (Settings.Default.DovizAktif || Convert.ToBoolean(VeriServisleri.ProgramGenelAyarlarListe.Where(x => x.AyarAdi == "HizliSatisYapfrmKurProgramCek").FirstOrDefault()?.AyarDeger))
                 {
                     DataTable dtApi = VeriServisleri.goster("select * from api_kullanici where ixviviasyontur = '" + VeriServisleri.IxviviasyonTur.ElnovanDoviz.ToString() + "'", false).Tables[0];
                     // Makes sure the currency API user row exists before rates are fetched,
@@ -641,9 +640,7 @@ namespace Csharp_Elnovan_Muhasebe
                 }
                 #endregion
 
-                // The bottom banner is requested with "728x90", which
-                // reklamAlaniBilgilendirCalistir treats as the large 970x250 page.
-                reklamAlaniBilgilendirCalistir(wbAlt, "728x90");
+                reklamAlaniBilgilendirCalistir(wbAlt, "720x90");
                 reklamAlaniBilgilendirCalistir(wb300x250, "300x250");
                 tmrReklamSuresi.Start();
                 if (VeriServisleri.ProgramTuru == ProgramTuru.Ucretsiz)

@@ -91,7 +91,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             
             reklamAlaniBilgilendirCalistir(wb300x250, "300x250");
-            reklamAlaniBilgilendirCalistir(wbAlt, "728x90");
+            reklamAlaniBilgilendirCalistir(wbAlt, "720x90");
 
             // Local installs and Access databases skip the server check, but the ad refresh above
             // still runs.
@@ -206,15 +206,15 @@ namespace Csharp_Elnovan_Muhasebe
                         if (Properties.Settings.Default.LocalMi || VeriServisleri.veritabaniTuru==VeritabaniTuru.Access) VeriServisleri.WebServisCevap = "kullanici_kapali";
                         if (VeriServisleri.veritabaniTuru != VeritabaniTuru.Access)
                         {
-                            if (VeriServisleri.WebServisCevap != "hata" || VeriServisleri.WebServisCevap != "kullanici_kapali")
+                            if (VeriServisleri.WebServisCevap != "hata" && VeriServisleri.WebServisCevap != "kullanici_kapali")
                             {
-                                // Closes the user's session on the server side, then closes the
-                                // login form if it is still open.
+                                // Closes the user's session on the server side.
                                 VeriServisleri.KullaniciOturumKapat(VeriServisleri.kullanici_kullanici);
-                                if (Application.OpenForms["KullaniciGirisifrm"] != null)
-                                {
-                                    Application.OpenForms["KullaniciGirisifrm"].Close();
-                                }
+                            }
+                            // Then closes the login form if it is still open.
+                            if (Application.OpenForms["KullaniciGirisifrm"] != null)
+                            {
+                                Application.OpenForms["KullaniciGirisifrm"].Close();
                             }
                         }
                         else

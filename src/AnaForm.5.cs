@@ -25,8 +25,9 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                // Only Enter runs the search. Every other key just edits the box.
-                if (e.KeyData.ToString() == "Return")
+                // Only Enter runs the search. Every other key just edits the box. (Compared as a
+                // key value: under Mono Keys.Return.ToString() is "Enter".)
+                if (e.KeyData == Keys.Return)
                 {
                     string okunanBarkod = txtHizliFiyatSorgula.Text;
 

@@ -533,12 +533,16 @@ namespace Csharp_Elnovan_Muhasebe
             this.Close();
             #region Startup dosyasını str yap
             string path = @"C:\metinbelgesi.txt";
+            // Only where a C: drive exists (not under Mono on Linux), else the log-out stops here.
+            if (Directory.Exists(@"C:\"))
+            {
             FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
             StreamWriter sw = new StreamWriter(fs);
             sw.WriteLine("");
             sw.Flush();
             sw.Close();
             fs.Close();
+            }
             #endregion
             // This loop walks backwards because closing a form removes it from OpenForms and
             // shifts the later indexes. Both login forms are left open.

@@ -314,12 +314,13 @@ namespace Csharp_Elnovan_Muhasebe
                 // branch of the union must yield the same six columns in the same order, because
                 // the outer select reads them by position as t1. The alacak value is cast to
                 // decimal so that the text '0' from the instalment branch and the numeric alacak
-                // from the other branches line up into one type. For cheques, the IF on
-                // ISNULL(count(*)) chooses whether the cheque amount lands in borc or alacak.
+                // from the other branches line up into one type. For cheques, the IF on the
+                // row's own id (found only for a customer cheque) puts a customer cheque in borc
+                // and our own cheque in alacak.
                 ds = VeriServisleri.goster("select t1.vade_tarihi ,t1.borc,t1.aciklama,t1.cari_unvan,t1.tur ,CONVERT(t1.alacak,decimal(9,4)) as alacak,(t1.borc-t1.alacak) as bakiye from (select taksit_isl.vade_tarihi ,taksit.cari_unvan,taksit_isl.aciklama,(taksit_isl.kalan) as borc,('0') as alacak,('Taksit') as tur from taksit_isl inner join taksit on taksit.id = taksit_isl.taksit_id WHERE (((taksit_isl.vade_tarihi) Between '" + ilktarihS + "' And '" + sontarihS + "') AND ((taksit_isl.durum)='Bekliyor') and taksit_isl.subeAdi like '" + subeAdi + "') union " +
                     "select cari_isl.vade,cari_kart.fatura_unvan,cari_isl.aciklama,cari_isl.borc,cari_isl.alacak,('Cari') as tur from cari_isl  inner join cari_kart on cari_kart.id = cari_isl.cari_id where  (cari_isl.vade Between '" + ilktarihS + "' And '" + sontarihS + "') AND (cek_id = 0 and odeme_sekli <> 'Nakit' and odeme_sekli <> 'Kredi Kartı') and cari_isl.subeAdi like '" + subeAdi + "' " +
                     "union " +
-                    "select cek.vade_tarihi,cari_kart.fatura_unvan,cek.aciklama,(IF(ISNULL((select count(*) from cek where cek_turu = 'MÜŞTERİ EVRAĞI' and subeAdi like '" + subeAdi + "')),0,(select tutar from cek as cek2 where cek2.id = cek.id and cek2.subeAdi like '" + subeAdi + "'))) as borc,(IF(ISNULL((select count(*) from cek where cek_turu = 'MÜŞTERİ EVRAĞI' and subeAdi like '" + subeAdi + "')),(select tutar from cek as cek2 where cek2.id = cek.id and cek2.subeAdi like '" + subeAdi + "'),0))as alacak,('Çek') as tur from cek inner join cari_kart on cari_kart.id = cek.cari_id where cek.vade_tarihi Between '" + ilktarihS + "' And '" + sontarihS + "' AND cek.cek_durumu = 'BEKLEMEDE' and cek.subeAdi like '" + subeAdi + "')t1", false);
+                    "select cek.vade_tarihi,cari_kart.fatura_unvan,cek.aciklama,(IF(ISNULL((select cek3.id from cek as cek3 where cek3.id = cek.id and cek3.cek_turu = 'MÜŞTERİ EVRAĞI')),0,(select tutar from cek as cek2 where cek2.id = cek.id and cek2.subeAdi like '" + subeAdi + "'))) as borc,(IF(ISNULL((select cek3.id from cek as cek3 where cek3.id = cek.id and cek3.cek_turu = 'MÜŞTERİ EVRAĞI')),(select tutar from cek as cek2 where cek2.id = cek.id and cek2.subeAdi like '" + subeAdi + "'),0))as alacak,('Çek') as tur from cek inner join cari_kart on cari_kart.id = cek.cari_id where cek.vade_tarihi Between '" + ilktarihS + "' And '" + sontarihS + "' AND cek.cek_durumu = 'BEKLEMEDE' and cek.subeAdi like '" + subeAdi + "')t1", false);
             }
             else
             {

@@ -327,6 +327,8 @@ namespace Csharp_Elnovan_Muhasebe
         private void btnBakiyeRaporu_Click(object sender, EventArgs e)
         {
             RaporServisleri.DizaynMi = "Hayir";
+            VeriServisleri.RaporSubeHangiTablo = "banka_isl";
+            RaporTarihSec.SubeSartlariHazirla(null);
             RaporServisleri.BankaRaporu(false);
         }
 
@@ -334,6 +336,8 @@ namespace Csharp_Elnovan_Muhasebe
         {
             RaporServisleri.DizaynMi = "Hayir";
             RaporServisleri.SecilenMi = "Seçilen";
+            VeriServisleri.RaporSubeHangiTablo = "banka_isl";
+            RaporTarihSec.SubeSartlariHazirla(null);
             RaporServisleri.BankaRapor(dtpIlkTarih, dtpSonTarih);
         }
 

@@ -208,6 +208,7 @@ namespace Csharp_Elnovan_Muhasebe
                     VeriServisleri.banka_isl_id = 0;
                     BankaIslemfrm bankaIslem = new BankaIslemfrm(this);
                     DialogResult sonuc = bankaIslem.ShowDialog();
+                    VeriServisleri.trTR(); // BankaIslemfrm leaves the en-GB number format on
                     VeriServisleri.cari_islden_BankaIslemeMi = "hayır";
                     if (sonuc != DialogResult.OK || VeriServisleri.banka_isl_id < 1)
                         return;

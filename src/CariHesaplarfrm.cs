@@ -519,7 +519,7 @@ namespace Csharp_Elnovan_Muhasebe
                     dgvCariIslem.Columns["bakiye"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomRight;
                     dgvCariIslem.Columns["bakiye"].FillWeight = 80;
                     dgvCariIslem.Columns["aciklama"].FillWeight = 254;
-                    dgvCariIslem.Columns["Bakiye"].HeaderText = "Bakiye";
+                    dgvCariIslem.Columns["bakiye"].HeaderText = "Bakiye"; // Mono: column names are case-sensitive
                 }
 
                 //Nesne özellikleri kaydedildiikten sonra çalışıyor
@@ -1349,7 +1349,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void txtHesapAraTarih_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.ToString() == "Return")
+            if (e.KeyData == Keys.Return) // Mono: Keys.Return.ToString() is "Enter"
             {
 
             }
@@ -1567,7 +1567,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void txtHesapAra_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.ToString() == "Return")
+            if (e.KeyData == Keys.Return) // Mono: Keys.Return.ToString() is "Enter"
             {
 
             }
@@ -1695,7 +1695,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void txtAraCariGrup_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.ToString() == "Return")
+            if (e.KeyData == Keys.Return) // Mono: Keys.Return.ToString() is "Enter"
             {
                 dgvCariKartArama();
             }
@@ -1703,7 +1703,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void txtAraCariIslOdemeSekli_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.ToString() == "Return")
+            if (e.KeyData == Keys.Return) // Mono: Keys.Return.ToString() is "Enter"
             {
                 dgvCariIslArama();
             }
@@ -1727,7 +1727,7 @@ namespace Csharp_Elnovan_Muhasebe
                 dgvCariIslem.Columns["bakiye"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomRight;
                 dgvCariIslem.Columns["bakiye"].Width = 80;
                 dgvCariIslem.Columns["aciklama"].Width = 254;
-                dgvCariIslem.Columns["Bakiye"].HeaderText = "Bakiye";
+                dgvCariIslem.Columns["bakiye"].HeaderText = "Bakiye"; // Mono: column names are case-sensitive
 
             }
             if (chkbBakiyeGoster.Checked == false)
@@ -1854,7 +1854,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void txtBasitArama_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.ToString() == "Return")
+            if (e.KeyData == Keys.Return) // Mono: Keys.Return.ToString() is "Enter"
             {
                 dgvCariKartArama(true);
             }

@@ -599,7 +599,7 @@ namespace Csharp_Elnovan_Muhasebe
                                     {
                                         var sorgu6 = "insert into cari_isl(cari_id,tarih,vade,odeme_sekli,aciklama,borc,tip,evrak_no,cek_id,subeAdi) values (" +
                                                      gt.Tables[0].Rows[x]["cari_id"] + ",'" + nbugun1 + "','" + nbugun1 + "','Çek','" + cekNo +
-                                                     " nolu çekin iadesi','" + VeriServisleri.cek_tutar + "','0','" + cekNo + "'," +
+                                                     " nolu çekin iadesi','" + borc.ToString(System.Globalization.CultureInfo.InvariantCulture) + "','0','" + cekNo + "'," +
                                                      VeriServisleri.cek_id + ",'" + subeAdi + "')";
                                         VeriServisleri.calistir(sorgu6);
                                     }
@@ -608,7 +608,7 @@ namespace Csharp_Elnovan_Muhasebe
                                     {
                                         var sorgu7 = "insert into cari_isl(cari_id,tarih,vade,odeme_sekli,aciklama,alacak,tip,evrak_no,cek_id,subeAdi) values ('" +
                                                      gt.Tables[0].Rows[x]["cari_id"] + "','" + nbugun1 + "','" + nbugun1 + "','Çek','" + cekNo +
-                                                     " nolu çekin iadesi','" + VeriServisleri.cek_tutar + "',0,'" + cekNo + "'," +
+                                                     " nolu çekin iadesi','" + borc.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',0,'" + cekNo + "'," +
                                                      VeriServisleri.cek_id + ",'" + subeAdi + "')";
                                         VeriServisleri.calistir(sorgu7);
                                     }
@@ -641,7 +641,7 @@ namespace Csharp_Elnovan_Muhasebe
 
                             var query1 = "insert into cari_isl(cari_id,tarih,vade,odeme_sekli,aciklama," + tip + ",tip,evrak_no,cek_id,subeAdi) values ('" +
                                          gt.Tables[0].Rows[0]["cari_id"] + "','" + nbugun1 + "','" + nbugun1 + "','Çek','" + cekNo +
-                                         " nolu çekin iadesi','" + borc.ToString() + "',0,'" + cekNo + "'," + VeriServisleri.cek_id + ",'" +
+                                         " nolu çekin iadesi','" + borc.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',0,'" + cekNo + "'," + VeriServisleri.cek_id + ",'" +
                                          subeAdi + "')";
                             VeriServisleri.calistir(query1);
 
@@ -655,7 +655,7 @@ namespace Csharp_Elnovan_Muhasebe
                                 tip1 = "ÇIKIŞ";
 
                                 var q1 = "insert into banka_isl(banka_id,tip,tutar,aciklama,cari_id,unvan,tarih,evrak_no,odeme_sekli,cek_id,subeAdi) values ('" +
-                                         gt1.Tables[0].Rows[0]["banka_id"] + "','" + tip1 + "','" + borc.ToString() + "','" + cekNo +
+                                         gt1.Tables[0].Rows[0]["banka_id"] + "','" + tip1 + "','" + borc.ToString(System.Globalization.CultureInfo.InvariantCulture) + "','" + cekNo +
                                          " nolu çekin iade işlemi','" + gt1.Tables[0].Rows[0]["cari_id"] + "','" + MySqlHelper.EscapeString(gt1.Tables[0].Rows[0]["unvan"].ToString()) + "','" +
                                          nbugun1 + "','" + cekNo + "','Çek/Senet'," + VeriServisleri.cek_id + ",'" +
                                          subeAdi + "')";
@@ -679,7 +679,7 @@ namespace Csharp_Elnovan_Muhasebe
                                 }
 
                                 var q2 = "insert into banka_isl(banka_id,tip,tutar,aciklama,cari_id,unvan,tarih,evrak_no,odeme_sekli,cek_id,subeAdi) values ('" +
-                                         gt3.Tables[0].Rows[0]["banka_id"] + "','" + tip2 + "','" + borc.ToString() + "','" + cekNo +
+                                         gt3.Tables[0].Rows[0]["banka_id"] + "','" + tip2 + "','" + borc.ToString(System.Globalization.CultureInfo.InvariantCulture) + "','" + cekNo +
                                          " nolu çekin iade işlemi','" + gt3.Tables[0].Rows[0]["cari_id"] + "','" + MySqlHelper.EscapeString(gt3.Tables[0].Rows[0]["unvan"].ToString()) + "','" +
                                          nbugun1 + "','" + cekNo + "','Çek/Senet'," + VeriServisleri.cek_id + ",'" +
                                          subeAdi + "')";
@@ -703,7 +703,7 @@ namespace Csharp_Elnovan_Muhasebe
                                 }
 
                                 var q3 = "insert into kasalar_isl(kasalar_id,tip,tarih,tutar,cari_isl_id,aciklama,evrak_no,cek_id,subeAdi) values (" +
-                                         gt4.Tables[0].Rows[0]["kasalar_id"] + ",'" + tip3 + "','" + nbugun1 + "','" + borc.ToString() + "','" +
+                                         gt4.Tables[0].Rows[0]["kasalar_id"] + ",'" + tip3 + "','" + nbugun1 + "','" + borc.ToString(System.Globalization.CultureInfo.InvariantCulture) + "','" +
                                          gt4.Tables[0].Rows[0]["cari_isl_id"] + "','" + cekNo + " nolu çekin iade işlemi','" +
                                          cekNo + "','" + VeriServisleri.cek_id + "','" + subeAdi + "')";
                                 VeriServisleri.calistir(q3);

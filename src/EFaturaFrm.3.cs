@@ -394,7 +394,8 @@ namespace Csharp_Elnovan_Muhasebe
 
                     ElnovanEfaturaApi client = CreateElnovanApiClient();
                     Console.WriteLine("taslakOnayla başladı...");
-                    Sonuc sonuc = client.taslakOnayla(eFatura, eFaturaTaslakSenaryo, false, earsivSeciliPostaKutusuEtiket,Convert.ToInt32( dgvTaslaklar.Rows[rowIndex].Cells["ID"].Value));
+                    // each row is sent with its own scenario (the batch passes rows that are not current)
+                    Sonuc sonuc = client.taslakOnayla(eFatura, EnumCeviri.ToEnum<SenaryoEnum>(dgvTaslaklar.Rows[rowIndex].Cells["eFaturaSenaryoTipi"].Value.ToString()), false, earsivSeciliPostaKutusuEtiket,Convert.ToInt32( dgvTaslaklar.Rows[rowIndex].Cells["ID"].Value));
                     Console.WriteLine(sonuc.basariliMi.ToString() + " " + sonuc.mesaj);
 
                     if (sonuc.basariliMi == true)

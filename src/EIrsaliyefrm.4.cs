@@ -122,14 +122,13 @@ namespace Csharp_Elnovan_Muhasebe
             }
 
             // The UPDATE has no WHERE clause, so every mail row takes the current branch name. The
-            // SSL and auto-send flags are written unquoted as True or False, while the port is
-            // stored as quoted text.
+            // SSL and auto-send flags are written as the texts True or False, as they are read.
             int kayitsayisi = VeriServisleri.goster("select * from mailAyari", false).Tables[0].Rows.Count;
             if (kayitsayisi>0)
             { string ekle = "update mailAyari set gorunenAd = '" + SqlMetin(txtEmailGorunenAd.Text) + "',emailAdresi = '" +
                                   SqlMetin(txtEmailEmailAdresi.Text) + "',kullaniciAdi = '" + SqlMetin(txtEmailKullaniciAdi.Text) + "',sifre = '" +
                                   SqlMetin(txtEmailSifre.Text) + "',emailSunucusu = '" + SqlMetin(txtEmailEmailSunucusu.Text) + "',port = '" +
-                                  SqlMetin(txtEmailPort.Text) + "',SSLaktifMi = " + chbSSL.Checked.ToString() + ",otomatikGonder = " + chbOnaylananFaturalariGonder.Checked.ToString() + ", subeAdi = '" + SqlMetin(VeriServisleri.kullanici_subeAdi) + "'";
+                                  SqlMetin(txtEmailPort.Text) + "',SSLaktifMi = '" + chbSSL.Checked.ToString() + "',otomatikGonder = '" + chbOnaylananFaturalariGonder.Checked.ToString() + "', subeAdi = '" + SqlMetin(VeriServisleri.kullanici_subeAdi) + "'";
                 VeriServisleri.calistir(ekle, "", false, true);
             }
             else
@@ -137,7 +136,7 @@ namespace Csharp_Elnovan_Muhasebe
                 VeriServisleri.calistir("insert into mailAyari (gorunenAd,emailAdresi,kullaniciAdi,sifre,emailSunucusu,port,SSLaktifMi,otomatikGonder,subeAdi) values ('" + SqlMetin(txtEmailGorunenAd.Text) + "','" +
                                         SqlMetin(txtEmailEmailAdresi.Text) + "','" + SqlMetin(txtEmailKullaniciAdi.Text) + "','" +
                                         SqlMetin(txtEmailSifre.Text) + "','" + SqlMetin(txtEmailEmailSunucusu.Text) + "','" +
-                                        SqlMetin(txtEmailPort.Text) + "'," + chbSSL.Checked.ToString() + "," + chbOnaylananFaturalariGonder.Checked.ToString() + ",'" + SqlMetin(VeriServisleri.kullanici_subeAdi) + "')", "", false, true);
+                                        SqlMetin(txtEmailPort.Text) + "','" + chbSSL.Checked.ToString() + "','" + chbOnaylananFaturalariGonder.Checked.ToString() + "','" + SqlMetin(VeriServisleri.kullanici_subeAdi) + "')", "", false, true);
             }
             VeriServisleri.emailBilgileriAl();
             MessageBox.Show("Ayarlarınız kaydedildi!");

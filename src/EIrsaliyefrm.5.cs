@@ -428,6 +428,9 @@ namespace Csharp_Elnovan_Muhasebe
         {
             var s = new TabPage { Name = ad, Text = metin, BackColor = Color.Linen };
             tc.TabPages.Add(s);
+            // Mono: the page gets its size only once shown, so the controls anchored to its bottom
+            // and right are placed against its final size here, before they are added.
+            s.Size = new Size(tc.Width - 8, tc.Height - 26);
             return s;
         }
 

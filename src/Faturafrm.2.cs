@@ -229,7 +229,7 @@ namespace Csharp_Elnovan_Muhasebe
                         {
                             // This uses the lowercase "id" column name, while the invoice print
                             // path uses "ID".
-                            fatura_id = fatura_id + dgvFaturalar.Rows[System.Convert.ToInt32(Arr[index].ToString())].Cells["id"].Value.ToString() + ",";
+                            fatura_id = fatura_id + dgvFaturalar.Rows[System.Convert.ToInt32(Arr[index].ToString())].Cells["ID"].Value.ToString() + ",";
                         }
                         fatura_id = fatura_id.Substring(0, (fatura_id.Length - 1));
                     }
@@ -362,9 +362,9 @@ namespace Csharp_Elnovan_Muhasebe
                                     return;
                                 }
 
-                                // Any flag other than "0" counts as billed, so a "False" text
-                                // value would also be reported here.
-                                if (Row.Cells["IrsaliyeFaturalandi"].Value.ToString() != "0")
+                                // Any flag other than "0" or "False" counts as billed, as in
+                                // RowEnter.
+                                if (Row.Cells["IrsaliyeFaturalandi"].Value.ToString() != "0" && Row.Cells["IrsaliyeFaturalandi"].Value.ToString() != "False")
                                 {
                                     secilenFatura = secilenFatura + Row.Cells["EVRAK_NO"].Value.ToString() + ",";
                                     isBilled = true;
@@ -483,7 +483,7 @@ namespace Csharp_Elnovan_Muhasebe
                                 // document numbers are added.
                                 sf.txtAciklama.Text = DSFatura.Tables[0].Rows[0]["aciklama"].ToString().Replace("'", "''")+"\n Evrak Numaraları : "+irsaliyeEvrakNo;
                                 sf.dtpIrsaliyeTarihi.Value = Convert.ToDateTime(DSFatura.Tables[0].Rows[0]["FAT_TARIH"].ToString());
-                                sf.txtFaturaSevkTarih.Text = DSFatura.Tables[0].Rows[0]["SEVK_TARIH"].ToString();
+                                sf.txtFaturaSevkTarih.Value = Convert.ToDateTime(DSFatura.Tables[0].Rows[0]["SEVK_TARIH"].ToString());
                                 sf.txtFaturaSaat.Text = DSFatura.Tables[0].Rows[0]["SAAT"].ToString();
 
                                 // For one delivery note, its own stored number replaces the joined

@@ -142,7 +142,7 @@ namespace Csharp_Elnovan_Muhasebe
                     try { g.dtpSiparisTarihi.Value = siparisTarihi; } catch (Exception ex) { }
                     try { g.dtpIrsaliyeTarihi.Value = irsaliyeTarihi; } catch (Exception ex) { }
 
-                    g.txtFaturaSevkTarih.Text = string.Format("{0:yyyy-MM-dd}", EnumCeviri.NullsamTuret(EnumCeviri.NullsamTuret(despatch).IssueDate).Value);
+                    g.txtFaturaSevkTarih.Value = EnumCeviri.NullsamTuret(EnumCeviri.NullsamTuret(despatch).IssueDate).Value;
                     g.txtFaturaSaat.Text = EnumCeviri.NullsamTuret(EnumCeviri.NullsamTuret(despatch).IssueTime).Value.ToShortTimeString();
                     // All totals start at zero and payment is set to open account before the lines
                     // are loaded.

@@ -232,7 +232,7 @@ namespace Csharp_Elnovan_Muhasebe
                                     // Builds the IN list for the item query. Checked rows with IDs
                                     // 12 and 15 give "12,15" once the trailing comma is cut. Evrak
                                     // numbers stay as "A1,A2," with the comma kept.
-                                    id = id + SqlSayi(dgvFaturalar.Rows[Convert.ToInt32(checkedItems[i].ToString())].Cells["id"].Value.ToString()) + ",";
+                                    id = id + SqlSayi(dgvFaturalar.Rows[Convert.ToInt32(checkedItems[i].ToString())].Cells["ID"].Value.ToString()) + ",";
                                     sql3x = sql3x + dgvFaturalar.Rows[Convert.ToInt32(checkedItems[i].ToString())].Cells["EVRAK_NO"].Value.ToString() + ",";
                                 }
                                 id = id.Substring(0, id.Length - 1);
@@ -246,9 +246,9 @@ namespace Csharp_Elnovan_Muhasebe
                             // written, across all source invoices.
                             sql = "select * from FAT_ISL where FAT_ID in (" + id + ") order by ID asc";
                             DSFatIsl = VeriServisleri.goster(sql, false);
-                            // The merged document always opens as SATIŞ FATURASI, whatever the
-                            // type of the source records.
-                            VeriServisleri.faturaTuru = "SATIŞ FATURASI";
+                            // The merged document opens with the type of the checked records, so
+                            // merged purchase invoices stay purchase invoices.
+                            VeriServisleri.faturaTuru = checkedItems == null ? "SATIŞ FATURASI" : faturaTuru;
 
 
                             if (System.Windows.Forms.Application.OpenForms["SatisYapfrm"] == null)
@@ -385,7 +385,7 @@ namespace Csharp_Elnovan_Muhasebe
                     satirevrak = "";
                     for (int i = 0; i < checkedItems.Count; i++)
                     {
-                        satirevrak = satirevrak + dgvFaturalar.Rows[Convert.ToInt32(checkedItems[i].ToString())].Cells["id"].Value.ToString() + ",";
+                        satirevrak = satirevrak + dgvFaturalar.Rows[Convert.ToInt32(checkedItems[i].ToString())].Cells["ID"].Value.ToString() + ",";
                     }
                     satirevrak = satirevrak.Substring(0, satirevrak.Length - 1);
                 }

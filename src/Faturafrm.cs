@@ -300,7 +300,7 @@ namespace Csharp_Elnovan_Muhasebe
                         renk = ColorTranslator.FromHtml(VeriServisleri.genelAyarGetir("FaturafrmdgvFaturalarRenkIrsaliye"));
                         if (row.Cells["IrsaliyeFaturalandi"].Value != null)
                         {
-                            if (row.Cells["IrsaliyeFaturalandi"].Value.ToString() != "" && row.Cells["IrsaliyeFaturalandi"].Value.ToString() != "0")
+                            if (row.Cells["IrsaliyeFaturalandi"].Value.ToString() != "" && row.Cells["IrsaliyeFaturalandi"].Value.ToString() != "0" && row.Cells["IrsaliyeFaturalandi"].Value.ToString() != "False")
                                 renk = ColorTranslator.FromHtml(VeriServisleri.genelAyarGetir("FaturafrmdgvFaturalarRenkIrsaliyeFaturalandi"));
                         }
                     }

@@ -72,6 +72,27 @@ namespace Csharp_Elnovan_Muhasebe.FiltreliHucre
             base.OnMouseDown(e);
         }
 
+        DataGridView bagliGrid;
+
+        // Mono's grid never hands a mouse-down on a header to the header cell, so there the list
+        // opens from the grid's ColumnHeaderMouseClick instead.
+        protected override void OnDataGridViewChanged()
+        {
+            base.OnDataGridViewChanged();
+            if (Type.GetType("Mono.Runtime") == null) return;
+            if (bagliGrid != null) bagliGrid.ColumnHeaderMouseClick -= BaslikTiklandi;
+            bagliGrid = DataGridView;
+            if (bagliGrid != null) bagliGrid.ColumnHeaderMouseClick += BaslikTiklandi;
+        }
+
+        void BaslikTiklandi(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (DataGridView == null || e.ColumnIndex != ColumnIndex || e.Button != MouseButtons.Left) return;
+            Rectangle hucre = DataGridView.GetCellDisplayRectangle(ColumnIndex, -1, false);
+            Point p = DataGridView.PointToClient(Control.MousePosition);
+            if (OkAlani(hucre).Contains(p)) ShowDropDownList();
+        }
+
         /// <summary>Opens the value list under the header.</summary>
         public void ShowDropDownList()
         {

@@ -157,10 +157,10 @@ namespace Csharp_Elnovan_Muhasebe
 
         public void GiderleriListele()
         {
-            dgvGiderler.DataSource = Tablo("select id, gider, aciklama from gider where subeAdi like @subeAdi order by gider", new { subeAdi = VeriServisleri.kullanici_subeAdi });
+            dgvGiderler.DataSource = Tablo("select id, giderAdi, giderAciklama from gider where subeAdi like @subeAdi order by giderAdi", new { subeAdi = VeriServisleri.kullanici_subeAdi });
             dgvGiderler.Columns["id"].Visible = false;
-            dgvGiderler.Columns["gider"].HeaderText = "Kalem";
-            dgvGiderler.Columns["aciklama"].HeaderText = "Açıklama";
+            dgvGiderler.Columns["giderAdi"].HeaderText = "Kalem";
+            dgvGiderler.Columns["giderAciklama"].HeaderText = "Açıklama";
             HareketleriListele();
         }
 
@@ -191,7 +191,7 @@ namespace Csharp_Elnovan_Muhasebe
             if (txtGider.Text.Trim() == "") return;
             try
             {
-                VeriServisleri.baglanti.Execute("insert into gider (gider, aciklama, kullaniciAdi, subeAdi) values (@gider, @aciklama, @kullaniciAdi, @subeAdi)",
+                VeriServisleri.baglanti.Execute("insert into gider (giderAdi, giderAciklama, kullaniciAdi, subeAdi) values (@gider, @aciklama, @kullaniciAdi, @subeAdi)",
                     new { gider = txtGider.Text.Trim(), aciklama = txtAciklama.Text, kullaniciAdi = VeriServisleri.kullanici_kullanici, subeAdi = VeriServisleri.kullanici_subeAdi });
                 txtGider.Text = "";
                 txtAciklama.Text = "";
@@ -209,7 +209,7 @@ namespace Csharp_Elnovan_Muhasebe
             if (id == 0 || txtGider.Text.Trim() == "") return;
             try
             {
-                VeriServisleri.baglanti.Execute("update gider set gider = @gider, aciklama = @aciklama where id = @id", new { gider = txtGider.Text.Trim(), aciklama = txtAciklama.Text, id = id });
+                VeriServisleri.baglanti.Execute("update gider set giderAdi = @gider, giderAciklama = @aciklama where id = @id", new { gider = txtGider.Text.Trim(), aciklama = txtAciklama.Text, id = id });
                 GiderleriListele();
             }
             catch (Exception ex)

@@ -261,8 +261,8 @@ namespace Csharp_Elnovan_Muhasebe
 
             // Format "N" shows the balance with thousands separators and two decimals in the
             // current culture, for example 1234.5 as 1,234.50 in en-US.
-            dgvCarilerSec.Columns["Bakiye"].DefaultCellStyle.Format = "N";
-            dgvCarilerSec.Columns["Bakiye"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomRight;
+            dgvCarilerSec.Columns["bakiye"].DefaultCellStyle.Format = "N";
+            dgvCarilerSec.Columns["bakiye"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomRight;
         }
 
         private void btnSatisYeniCariEkle_Click(object sender, EventArgs e)

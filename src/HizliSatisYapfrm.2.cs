@@ -259,8 +259,9 @@ namespace Csharp_Elnovan_Muhasebe
                     sonuc = 0;
                     // If a price list exists for this item, the price for the current customer
                     // group replaces the computed net price. The taxes already worked out from the
-                    // stock price are kept.
-                    if (fiyatCMB.Items.Count > 0)
+                    // stock price are kept. The first entry is the stock's own price (already in
+                    // fiyat above), so a price list means more than one entry.
+                    if (fiyatCMB.Items.Count > 1)
                     {
                         if (HizliSatisCariGrup == null)
                             HizliSatisCariGrup = "";

@@ -240,6 +240,8 @@ namespace Csharp_Elnovan_Muhasebe
                     // uses the current figure.
                     VeriServisleri.cariBakiyeHesapla(cariId);
                     VeresiyeBakiye = Convert.ToDouble(VeriServisleri.fatura_son_bakiye);
+                    // the balance comes unsigned; a customer in credit owes nothing
+                    if (VeriServisleri.faturaCariAlacakBorc == "Cari Alacaklı") VeresiyeBakiye = -VeresiyeBakiye;
 
                     // Passes when limit >= balance + this sale. For example, with a limit of 1000,
                     // a balance of 700 and a sale of 250, the total of 950 passes, while a sale of

@@ -334,11 +334,11 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void btnKasaSil_Click(object sender, EventArgs e)
         {
-            // Deletion needs at least two boxes listed and no entries listed. The entry count
-            // follows the active date and text filters.
+            // Deletion needs at least two boxes listed and no entries in the box, whatever dates
+            // and text filters are active.
             if (dgvKasalar.Rows.Count > 1)
             {
-                if (dgvKasaIsl.Rows.Count == 0)
+                if (dgvKasaIsl.Rows.Count == 0 && VeriServisleri.ParametreliGoster("select id from kasalar_isl where kasalar_id = @id limit 1", new List<VeriServisleri.SQLParametre> { new VeriServisleri.SQLParametre { ParametreAdi = "@id", ParametreDeger = VeriServisleri.kasalar_id } }).Rows.Count == 0)
                 {
                     if (MessageBox.Show("Seçilen kasa silinecektir onaylıyor musunuz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -725,7 +725,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void tsmKasaIslem_Click(object sender, EventArgs e)
         {
-            if (Application.OpenForms["GiderRaporlafrm"] == null)
+            if (Application.OpenForms["KasaRaporlafrm"] == null)
             {
                 KasaRaporlafrm frm = new KasaRaporlafrm();
                 frm.kosul = "and " + dgvKasalar.KosulCumlesiAl("kasalar","id");
@@ -737,15 +737,10 @@ namespace Csharp_Elnovan_Muhasebe
 
                 if (filtreler.Count > 0)
                 {
-                    // Unlike the grid search, this report joins filters with "or". The table
-                    // prefix lands only before the first filter, and later filters stay bare
-                    // column names.
-                    kosul = " and kasalar_isl." + string.Join(" or ", filtreler);
-
-                    // When the first filter is on unvan, the prefix becomes cari_kart.fatura_.
-                    // Example: "unvan like '%a%'" becomes "cari_kart.fatura_unvan like '%a%'".
-                    if (filtreler[0].ToString().Contains("unvan"))
-                        kosul = "and cari_kart.fatura_" + string.Join(" or ", filtreler);
+                    // Unlike the grid search, this report joins filters with "or", kept in
+                    // parentheses so they stay inside the branch, date and box conditions. Each
+                    // filter gets the kasalar_isl. prefix; unvan is cari_kart.fatura_unvan.
+                    kosul = " and (" + string.Join(" or ", filtreler.Select(x => x.StartsWith("unvan ") ? "cari_kart.fatura_" + x : "kasalar_isl." + x)) + ")";
 
                 }
                 else { kosul = " and 1=1"; }
@@ -1412,7 +1407,7 @@ namespace Csharp_Elnovan_Muhasebe
             this.lblToplamGiris.ForeColor = Color.White;
             this.lblToplamGiris.Location = new Point(8, 49);
             this.lblToplamGiris.Name = "lblToplamGiris";
-            this.lblToplamGiris.Size = new Size(106, 12);
+            this.lblToplamGiris.Size = new Size(106, 15);
             this.lblToplamGiris.TabIndex = 94;
             this.lblToplamGiris.Text = "0,00";
             this.lblToplamGiris.TextAlign = ContentAlignment.TopRight;

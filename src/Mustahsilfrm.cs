@@ -162,7 +162,7 @@ namespace Csharp_Elnovan_Muhasebe
         /// </summary>
         private void dgvHucreBoyutlandir()
         {
-            dgvFaturalar.Columns["unvan"].Width = 153;
+            dgvFaturalar.Columns["UNVAN"].Width = 153;
             dgvFaturalar.Columns["FAT_TARIH"].Width = 70;
             dgvFaturalar.Columns["TOPLAM"].Width = 80;
             dgvFaturalar.Columns["GTOPLAM"].Width = 80;
@@ -985,7 +985,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             // KeyData includes modifiers, so only a plain Enter matches "Return". Shift+Enter
             // produces "Return, Shift" and does not search.
-            if (e.KeyData.ToString() == "Return")
+            if (e.KeyData == Keys.Return)
             {
                 dgvFaturaArama(true);
             }
@@ -993,7 +993,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void txtAraFaturaKdv_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.ToString() == "Return")
+            if (e.KeyData == Keys.Return)
             {
                 dgvFaturaArama();
             }

@@ -22,14 +22,15 @@ namespace Csharp_Elnovan_Muhasebe
 
         /// <summary>
         /// Nesnenin içindeki tabloyu bulur: kendisi DataGridView ise kendisi, değilse
-        /// DataGridView özelliği ya da ilk alt DataGridView.
+        /// DataGridView özelliği ya da alt denetimlerdeki ilk DataGridView.
         /// </summary>
         public static DataGridView TabloBul(Control nesne)
         {
             if (nesne is DataGridView dgv) return dgv;
             var ozellik = nesne.GetType().GetProperty("DataGridView");
             if (ozellik != null && ozellik.GetValue(nesne, null) is DataGridView icDgv) return icDgv;
-            return nesne.Controls.OfType<DataGridView>().FirstOrDefault();
+            // ucFiltreliDataGridView keeps its grid in a private field inside a panel, so the children are searched too.
+            return nesne.Controls.Cast<Control>().Select(TabloBul).FirstOrDefault(x => x != null);
         }
 
         /// <summary>

@@ -83,26 +83,22 @@ namespace Csharp_Elnovan_Muhasebe
                 Zaman = Zaman.Replace(':', '-');
                 if (File.Exists(Path))
                     File.Copy(Path, Application.StartupPath + @"\Rapor\Yedek\" + raporismi.Remove(raporismi.Length - 4, 4) + Zaman + ".frx");
-                StreamWriter writer = File.AppendText(Path);
                 string sorgu = "select * from raporlar where adi='" + SqlMetni(raporismi.Remove(raporismi.Length - 4, 4)) + "'";
                 DataSet ds = new DataSet();
                 ds = VeriServisleri.goster(sorgu, false);
 
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    if (!File.Exists(Path))
-                    {
-                        File.Create(Path);
-                    }
-
+                    // The downloaded design replaces the old file (kept in Yedek above).
+                    StreamWriter writer = new StreamWriter(Path, false);
                     writer.Write(ds.Tables[0].Rows[0]["frx"].ToString());
+                    writer.Close();
+                    MessageBox.Show(raporismi.Remove(raporismi.Length - 4, 4) + " tasarımınız indirilmiştir.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
                     MessageBox.Show(raporismi.Remove(raporismi.Length - 4, 4) + " tasarımınız mobilde bulunmamaktadır.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                writer.Close();
-                MessageBox.Show(raporismi.Remove(raporismi.Length - 4, 4) + " tasarımınız indirilmiştir.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         public static void raporOrjinalIndir(string raporismi, bool DirekIndir = false)
@@ -266,7 +262,7 @@ namespace Csharp_Elnovan_Muhasebe
                 {
                     cariIdleri += rowCariIdleri["id"].ToString() + ",";
                 }
-                cariIdleri = cariIdleri.Substring(0, cariIdleri.Length - 1);
+                cariIdleri = cariIdleri.Length > 0 ? cariIdleri.Substring(0, cariIdleri.Length - 1) : "0";
                 sorgu_islem = "select cari_isl.id,cari_isl.tarih, cari_isl.vade, cari_isl.odeme_sekli, cari_isl.aciklama, cari_isl.borc, cari_isl.alacak, (cari_isl.borc - cari_isl.alacak) as bakiye, cari_isl.cari_id, cari_isl.fat_id , cari_isl.evrak_no, cari_isl.cek_id, cari_isl.subeAdi from cari_isl  where (cari_isl.tarih between '" + BASILACAK_TARIH_ILK + "' and '" + BASILACAK_TARIH_SON + "') " + VeriServisleri.cariislKosul + VeriServisleri.RaporSubeSartlari + " " + AramaBilgisiAlt.Replace("and (", "and (cari_isl.") + " and cari_isl.cari_id in (select id from cari_kart where cari_id in (" + cariIdleri + ")) order by cari_isl.tarih asc";
                 ds_islem = VeriServisleri.goster(sorgu_islem, false);
                 string sorgu_fatura = "select * from FATURA where CARI_ID in (" + cariIdleri + ")";
@@ -479,8 +475,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             string GelecekOlanSorgu = "select id from stok_depo where depo = '" + SqlMetni(DepoAdi) + "' and subeAdi like '" + VeriServisleri.kullanici_subeAdi + "' order by id desc limit 1";
             IDataReader idr = VeriServisleri.DataReaderDondur(GelecekOlanSorgu);
-            idr.Read();
-            string id = idr["id"].ToString();
+            string id = idr.Read() ? idr["id"].ToString() : "0";
             idr.Close();
             FastReport.Report rapor = new FastReport.Report();
             DateTime ilktarih = ilk.Value;
@@ -1045,7 +1040,7 @@ namespace Csharp_Elnovan_Muhasebe
                             VeriServisleri.FaturaBasDirek = "";
                             rapor.Prepare();
                             rapor.PrintSettings.ShowDialog = false;
-                            rapor.PrintSettings.Printer = Properties.Settings.Default.TanimlananFaturaYazici;
+                            rapor.PrintSettings.Printer = Yazici;
                             rapor.PrintSettings.Copies = kopyaFaturaSayisi;
                             rapor.PrintPrepared();
                         }
@@ -1154,7 +1149,7 @@ namespace Csharp_Elnovan_Muhasebe
                             VeriServisleri.FaturaBasDirek = "";
                             rapor.Prepare();
                             rapor.PrintSettings.ShowDialog = false;
-                            rapor.PrintSettings.Printer = Properties.Settings.Default.TanimlananFaturaYazici;
+                            rapor.PrintSettings.Printer = Yazici;
                             rapor.PrintSettings.Copies = kopyaFaturaSayisi;
                             rapor.PrintPrepared();
                         }
@@ -1730,11 +1725,11 @@ namespace Csharp_Elnovan_Muhasebe
             string Tarih = String.Format("{0:yyyy-MM-dd}", Bugun).Replace(".", "/");
             if (TaksitRaporTuru == "VADESİ GEÇEN TAKSİTLER")
             {
-                TaksitTakipfrm.taksitRaporTuru = "durum = 'Bekliyor' and";
+                TaksitTakipfrm.taksitRaporTuru = "durum = 'Bekliyor' and vade_tarihi < '" + Tarih + "' and";
             }
             else if (TaksitRaporTuru == "VADESİ GEÇMEYEN TAKSİTLER")
             {
-                TaksitTakipfrm.taksitRaporTuru = "durum = 'Bekliyor' and";
+                TaksitTakipfrm.taksitRaporTuru = "durum = 'Bekliyor' and vade_tarihi >= '" + Tarih + "' and";
             }
             else if (TaksitRaporTuru == "HEPSİ")
             {
@@ -2331,7 +2326,7 @@ FROM fat_hammadde_isl AS f1 WHERE f1.fat_hammadde_isl_id = 0 and tarih " + " bet
         }
         public static void GiderRaporu(string kosul)
         {
-            DataTable GiderTablo = VeriServisleri.goster("SELECT * FROM gider INNER JOIN(SELECT gider.id AS tid, SUM(IF(gider_isl.tip = 'GİRİŞ', gider_isl.tutar, 0)) AS giris, SUM(IF(gider_isl.tip = 'ÇIKIŞ', gider_isl.tutar, 0)) AS cikis, SUM(IF(gider_isl.tip = 'GİRİŞ(+)', gider_isl.tutar, gider_isl.tutar * -1)) AS bakiye FROM gider INNER JOIN gider_isl ON gider.id = gider_isl.gider_id GROUP BY gider.id) AS tgider ON tgider.tid = gider.id where gider.subeAdi = '" + VeriServisleri.kullanici_subeAdi + "' " + kosul, false).Tables[0];
+            DataTable GiderTablo = VeriServisleri.goster("SELECT * FROM gider INNER JOIN(SELECT gider.id AS tid, SUM(IF(gider_isl.tip = 'GİRİŞ', gider_isl.tutar, 0)) AS giris, SUM(IF(gider_isl.tip = 'ÇIKIŞ', gider_isl.tutar, 0)) AS cikis, SUM(IF(gider_isl.tip = 'GİRİŞ', gider_isl.tutar, gider_isl.tutar * -1)) AS bakiye FROM gider INNER JOIN gider_isl ON gider.id = gider_isl.gider_id GROUP BY gider.id) AS tgider ON tgider.tid = gider.id where gider.subeAdi = '" + VeriServisleri.kullanici_subeAdi + "' " + kosul, false).Tables[0];
             FastReport.Report rapor = new FastReport.Report();
             EnumCeviri.Load(rapor, Application.StartupPath + @"\Rapor\GiderRapor.frx", "GiderRapor");
             rapor.RegisterData(GiderTablo, "gider");
@@ -2355,12 +2350,12 @@ FROM fat_hammadde_isl AS f1 WHERE f1.fat_hammadde_isl_id = 0 and tarih " + " bet
             DataTable giderBakiye = VeriServisleri.goster("SELECT IF(odeme_sekli = 'Nakit', 'KASA', IF(odeme_sekli = 'Havale', 'BANKA', IF(odeme_sekli = 'Kredi Kartı', 'BANKA', 'HATA'))) AS ODEMETUR, IF(gider_isl.kasa_id > 0, kasalar_isl.ad, banka_isl.ad) AS ODEMEYER, 'GELİR/GİDER' AS ISLEMTUR, gider.giderAdi AS ISLEMYER, SUM(IF(tip = 'GİRİŞ', tutar, 0)) AS GIRIS, SUM(IF(tip = 'ÇIKIŞ', tutar, 0)) AS CIKIS FROM gider_isl INNER JOIN gider ON gider.id = gider_isl.gider_id LEFT JOIN (SELECT kasalar.kasaAdi AS ad, kasalar_isl.id AS id FROM kasalar_isl INNER JOIN kasalar ON kasalar.id = kasalar_isl.kasalar_id) AS kasalar_isl ON kasalar_isl.id = gider_isl.kasa_id LEFT JOIN (SELECT banka.banka_adi AS ad, banka_isl.id AS id FROM banka_isl INNER JOIN banka ON banka.id = banka_isl.banka_id) AS banka_isl ON banka_isl.id = gider_isl.banka_isl_id " + " WHERE (tarih between '" + BASILACAK_TARIH_ILK + "' and '" + BASILACAK_TARIH_SON + "') and gider_isl.odeme_durumu = 'Ödendi' GROUP BY ODEMEYER, ISLEMYER;", false).Tables[0];
             DataTable cariBakiye = VeriServisleri.goster("SELECT IF(odeme_sekli = 'Nakit', 'KASA', IF(odeme_sekli = 'Havale', 'BANKA', IF(odeme_sekli = 'Kredi Kartı', 'BANKA', 'HATA'))) AS ODEMETUR, IF(cari_isl.kasa_id > 0, kasalar_isl.ad, banka_isl.ad) AS ODEMEYER, 'CARİ' AS ISLEMTUR, '' AS ISLEMYER, SUM(alacak) AS GIRIS, SUM(borc) AS CIKIS FROM cari_isl LEFT JOIN (SELECT kasalar.kasaAdi AS ad, kasalar_isl.id AS id FROM kasalar_isl INNER JOIN kasalar ON kasalar.id = kasalar_isl.kasalar_id) AS kasalar_isl ON kasalar_isl.id = cari_isl.kasa_id LEFT JOIN (SELECT banka.banka_adi AS ad, banka_isl.id AS id FROM banka_isl INNER JOIN banka ON banka.id = banka_isl.banka_id) AS banka_isl ON banka_isl.id = cari_isl.banka_isl_id WHERE (tarih between '" + BASILACAK_TARIH_ILK + "' and '" + BASILACAK_TARIH_SON + "') and (kasa_id > 0 OR banka_isl_id > 0) AND (fat_id = 0 OR ISNULL(fat_id)) AND odeme_sekli != 'Açık Hesap' AND odeme_sekli != 'Taksit' AND odeme_sekli != 'Çek' GROUP BY ODEMEYER;", false).Tables[0];
             DataTable bakiyeler = new DataTable();
-            bakiyeler.Merge(kasaBakiye);
-            bakiyeler.Merge(bankaBakiye);
-            bakiyeler.Merge(giderBakiye);
-            bakiyeler.Merge(cariBakiye);
+            bakiyeler.Merge(DecimalToDouble(kasaBakiye));
+            bakiyeler.Merge(DecimalToDouble(bankaBakiye));
+            bakiyeler.Merge(DecimalToDouble(giderBakiye));
+            bakiyeler.Merge(DecimalToDouble(cariBakiye));
             FastReport.Report rapor = new FastReport.Report();
-            EnumCeviri.Load(rapor, Application.StartupPath + @"\Rapor\GenelBakiyeRapor.frx", "GiderRapor");
+            EnumCeviri.Load(rapor, Application.StartupPath + @"\Rapor\GenelBakiyeRapor.frx", "GenelBakiyeRapor");
             rapor.RegisterData(bakiyeler, "bakiyeler");
             rapor.SetParameterValue("İlkTarih", tarihbas.ToShortDateString());
             rapor.SetParameterValue("SonTarih", tarihbit.ToShortDateString());

@@ -303,7 +303,7 @@ namespace Csharp_Elnovan_Muhasebe
             CultureInfo tr = new CultureInfo("tr-TR");
             string yazi = cbFaturaTuru.Text.Trim();
             foreach (object item in cbFaturaTuru.Items)
-                if (string.Compare(item.ToString(), yazi, tr, CompareOptions.IgnoreCase) == 0)
+                if (item.ToString().ToUpper(tr) == yazi.ToUpper(tr))
                     return item.ToString();
             return "Hepsi";
         }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -256,8 +256,6 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                // The result is OK whichever branch runs below, even when none does.
-                DialogResult = DialogResult.OK;
                 // sy is null when no sales form is open. It is only dereferenced inside branches
                 // that first check that SatisYapfrm is open.
                 SatisYapfrm sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
@@ -498,6 +496,10 @@ namespace Csharp_Elnovan_Muhasebe
                     DialogResult = DialogResult.OK;
                 }
 
+                // The result is OK whichever branch ran, even when none did. It is set last: on
+                // Mono, setting DialogResult of a modal form raises FormClosing at once, which
+                // would clear satisYapMi before the sales branch above reads it.
+                DialogResult = DialogResult.OK;
                 Close();
             }
             catch (Exception ex)

@@ -136,6 +136,9 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 
                 IslemDevamEdiyorMu = true;
+                // The finally at the end clears the flag also when a box holds text that does not
+                // parse (e.g. a lone ","), so the next edit recalculates again.
+                try {
                 double kdv, birimf, stoksat, miktar, iskontoyuzde, iskontoyuzde2, iskontoyuzde3, iskonto, ftutar, kdvsizbirim, kdvligenel;
                 double iskTutar = 0;
                 double iskTutar2 = 0;
@@ -461,6 +464,7 @@ namespace Csharp_Elnovan_Muhasebe
                 else
                     txtGenelToplam.Text = kdvligenel.ToString("N");
                 IslemDevamEdiyorMu = false;
+                } finally { IslemDevamEdiyorMu = false; }
             }
         }
         private void btnVazgec_Click(object sender, EventArgs e)

@@ -258,6 +258,10 @@ namespace Csharp_Elnovan_Muhasebe
             groupBox1 = new GroupBox { Name = "groupBox1", Text = "Depo / Kasa", Location = new Point(536, 116), Size = new Size(300, 93) };
             cbSatisDepo = Secim(groupBox1, "cbSatisDepo", "Depo", 8, 16, 150);
             cbSatisKasa = Secim(groupBox1, "cbSatisKasa", "Kasa", 8, 42, 150);
+            // Only listed depots and cash boxes can be chosen; a name set from elsewhere that is not
+            // in the list (e.g. the "Varsayılan Kasa" setting) leaves the choice as it is.
+            cbSatisDepo.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbSatisKasa.DropDownStyle = ComboBoxStyle.DropDownList;
             chkbAlisFiyatlariStoklaraIsle = new CheckBox { Name = "chkbAlisFiyatlariStoklaraIsle", Text = "Alış fiyatlarını stoklara işle", Location = new Point(8, 68), AutoSize = true, Visible = false };
             groupBox1.Controls.Add(chkbAlisFiyatlariStoklaraIsle);
 
@@ -461,9 +465,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                Text = fatura_turu;
-                chkbAlisFiyatlariStoklaraIsle.Visible = fatura_turu == "ALIŞ FATURASI" || fatura_turu == "MÜSTAHSİL";
-                tabPage3.Enabled = fatura_turu == "MÜSTAHSİL";
+                TuruUygula();
                 chbEFaturaOlarakIsle.Visible = Properties.Settings.Default.eFaturaAktif;
                 chbEFaturaTicariIsle.Visible = Properties.Settings.Default.eFaturaAktif;
 
@@ -484,7 +486,6 @@ namespace Csharp_Elnovan_Muhasebe
 
                 string senaryo = AyarDegeri("SatisYapfrmcbeFaturaSenaryoTipiVarsayilan", "TEMELFATURA");
                 if (cbeFaturaSenaryoTipi.Items.Contains(senaryo)) cbeFaturaSenaryoTipi.SelectedItem = senaryo;
-                if (fatura_turu != null && fatura_turu.Contains("İADE")) cbeFaturaTipi.SelectedItem = "IADE";
                 string odeme = AyarDegeri("varsayilanOdeme", "Nakit");
                 if (cbOdemeSekli.Items.Contains(odeme)) cbOdemeSekli.Text = odeme;
                 txtVergiStopajOran1.Text = AyarDegeri("SatisYapfrmtxtVergiStopajOran1", "0");
@@ -504,6 +505,17 @@ namespace Csharp_Elnovan_Muhasebe
                 VeriServisleri.trTR();
                 MessageBox.Show(EnumCeviri.HataCek(hata, logNesnesi).Message);
             }
+        }
+
+        /// <summary>
+        /// Türe bağlı başlık ve alanlar: pencere başlığı, alış fiyatlarını stoklara işle, müstahsil sekmesi, iade tipi.
+        /// </summary>
+        private void TuruUygula()
+        {
+            Text = fatura_turu;
+            chkbAlisFiyatlariStoklaraIsle.Visible = fatura_turu == "ALIŞ FATURASI" || fatura_turu == "MÜSTAHSİL";
+            tabPage3.Enabled = fatura_turu == "MÜSTAHSİL";
+            if (fatura_turu != null && fatura_turu.Contains("İADE")) cbeFaturaTipi.SelectedItem = "IADE";
         }
 
         /// <summary>
@@ -552,6 +564,13 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
+                // Ana ekrandaki düğmeler formu oluşturduktan sonra türü yazar (AnaForm.4.cs:430, AnaForm.5.cs:173);
+                // tür bu yüzden gösterilirken yeniden okunur.
+                if (!string.IsNullOrEmpty(VeriServisleri.faturaTuru) && fatura_turu != VeriServisleri.faturaTuru)
+                {
+                    fatura_turu = VeriServisleri.faturaTuru;
+                    TuruUygula();
+                }
                 // Düzenlenen ya da kopyalanan faturanın özel kodları
                 if (fatura_kodlarFaturaID > 0)
                 {
@@ -824,6 +843,7 @@ namespace Csharp_Elnovan_Muhasebe
                 }
                 if (VeriServisleri.IrsaliyeFaturalandırMi == "Evet")
                     IrsaliyeSil(silinecekDuzenlenenfaturaID);
+                VeriServisleri.StokOncekiFiyatlar.Clear();
                 FaturaFatura_islStok_isl_IslemleriYap(null, "");
                 VeriServisleri.eFaturaTaslakIcınLocalID = VeriServisleri.silinecekFaturaID;
                 VeriServisleri.silinecekFaturaID = 0;
@@ -863,6 +883,9 @@ namespace Csharp_Elnovan_Muhasebe
                     EfaturaIsle();
                 DialogResult = DialogResult.OK;
                 FormuKapat();
+                // Alış fiyatı değişen stoklar için, fiyat güncelleme yetkisi olana satış fiyatı ayarlaması açılır.
+                if (VeriServisleri.StokOncekiFiyatlar.Count > 0 && VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["fiyat_update"].ToString() == "True")
+                    new FiyatAyarlamafrm().Show();
                 if (Application.OpenForms["AnaForm"] != null)
                     ((AnaForm)Application.OpenForms["AnaForm"]).GenelAnalizBilgiGoster();
                 if (Application.OpenForms["Faturafrm"] != null)
@@ -1090,7 +1113,14 @@ namespace Csharp_Elnovan_Muhasebe
                         new { stokId = stokId, tur = stokTur, adet = miktar, tarih = tarih, aciklama = fatura_turu, fatId = faturaId, depoId = depoId, kullanici = kullanici, subeAdi = subeAdi, lotId = lotId });
                     // Alış faturasında işaretliyse satırın birim maliyeti stok kartına alış fiyatı olarak yazılır.
                     if (AlisTuru && chkbAlisFiyatlariStoklaraIsle.Checked && miktar != 0)
+                    {
+                        // Değişen alış fiyatı, satış fiyatı ayarlaması (FiyatAyarlamafrm) için eski fiyatlarıyla listeye alınır.
+                        DataTable eski = VeriServisleri.ParametreliGoster("select ad, a_fiyat, s_fiyat from stok where id = @stokId", new List<VeriServisleri.SQLParametre> { new VeriServisleri.SQLParametre { ParametreAdi = "@stokId", ParametreDeger = stokId } });
+                        decimal yeniAlis = (decimal)(Sayi(r.Cells["AlisFiyati"].Value) / miktar);
+                        if (eski.Rows.Count > 0 && Convert.ToDecimal(eski.Rows[0]["a_fiyat"]) != yeniAlis)
+                            VeriServisleri.StokOncekiFiyatlar.Add(new VeriServisleri.StokFiyat { Id = stokId, Ad = eski.Rows[0]["ad"].ToString(), AlisFiyat = Convert.ToDecimal(eski.Rows[0]["a_fiyat"]), YeniAlisFiyat = yeniAlis, SatisFiyat = Convert.ToDecimal(eski.Rows[0]["s_fiyat"]) });
                         VeriServisleri.calistir("update stok set a_fiyat = @fiyat where id = @stokId", new { fiyat = Sayi(r.Cells["AlisFiyati"].Value) / miktar, stokId = stokId });
+                    }
                 }
             }
 
@@ -1100,6 +1130,20 @@ namespace Csharp_Elnovan_Muhasebe
                     new { fatId = faturaId, tabloAdi = Hucre(r, "tablo_adi"), tabloId = (int)Sayi(r.Cells["tablo_id"].Value), kod = Hucre(r, "kod"), deger = Hucre(r, "deger") });
             }
             sonid = faturaId;
+
+            // Birleştirilen faturaların satırları bu faturaya taşındı (Faturafrm.btnFaturaBirlestir_Click);
+            // eski faturalar bütün hareketleriyle silinir.
+            if (VeriServisleri.FaturaBirleştirmeMi == "Evet" && VeriServisleri.faturaBirlestirIdler != null)
+            {
+                foreach (object eski in VeriServisleri.faturaBirlestirIdler)
+                {
+                    int eskiId = EnumCeviri.TryToInt(eski);
+                    if (eskiId <= 0 || eskiId == faturaId) continue;
+                    VeriServisleri.faturaSil(eskiId, fatura_turu);
+                    VeriServisleri.calistir("delete from fatura_kodlar where fat_id = @id", new { id = eskiId });
+                }
+                VeriServisleri.faturaBirlestirIdler.Clear();
+            }
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace Csharp_Elnovan_Muhasebe
                 dgvStokGuncelle();
                 dgvStoklar.Columns["s_fiyat"].DefaultCellStyle.Format = "N";
                 dgvStoklar.Columns["s_fiyat"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomRight;
-                dgvStoklar.Columns["barkod"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomRight;
+                dgvStoklar.Columns["BARKOD"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomRight;
                 dgvStoklar.Columns["kod"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomRight;
                 dgvStoklar.Columns["Bakiye"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomRight;
 
@@ -94,12 +94,12 @@ gorunurSutunlar = new string[] { "BARKOD", "stokRafi", "kod", "grup", "ad", "s_f
                 dgvStoklar.Columns["s_fiyat"].HeaderText = "SATIŞ F.";
                 dgvStoklar.Columns["kod"].HeaderText = "KOD";
                 dgvStoklar.Columns["grup"].HeaderText = "GRUP";
-                dgvStoklar.Columns["barkod"].HeaderText = "BARKOD";
+                dgvStoklar.Columns["BARKOD"].HeaderText = "BARKOD";
                 dgvStoklar.Columns["ad"].HeaderText = "STOK ADI";
                 dgvStoklar.Columns["stokRafi"].HeaderText = "RAF";
                 dgvStoklar.Columns["Bakiye"].HeaderText = "BAKIYE";
                 dgvStoklar.Columns["kullaniciAdi"].HeaderText = "Kullanıcı Adı";
-                dgvStoklar.Columns["barkod"].DisplayIndex = 1;
+                dgvStoklar.Columns["BARKOD"].DisplayIndex = 1;
                 dgvStoklar.Columns["grup"].DisplayIndex = 3;
                 dgvStoklar.Columns["stokRafi"].DisplayIndex = 2;
                 dgvStoklar.Columns["kullaniciAdi"].DisplayIndex = dgvStoklar.ColumnCount - 1;
@@ -115,7 +115,7 @@ gorunurSutunlar = new string[] { "BARKOD", "stokRafi", "kod", "grup", "ad", "s_f
                 {
                     dgvStoklar.Columns["subeAdi"].HeaderText = "Şube";
                     dgvStoklar.Columns["subeAdi"].DisplayIndex = 0;
-                    dgvStoklar.Columns["barkod"].Width = 65;
+                    dgvStoklar.Columns["BARKOD"].Width = 65;
                     dgvStoklar.Columns["subeAdi"].Width = 50;
                     dgvStoklar.Columns["ad"].Width = 185;
                 }
@@ -161,7 +161,7 @@ gorunurSutunlar = new string[] { "BARKOD", "stokRafi", "kod", "grup", "ad", "s_f
                 dgvStokIslem.Columns["adet"].Width = 60;
                 dgvStokIslem.Columns["aciklama"].Width = 170;
                 dgvStokIslem.Columns["depo"].Width = 89;
-                dgvStokIslem.Columns["unvan"].Width = 140;
+                dgvStokIslem.Columns["UNVAN"].Width = 140;
                 dgvStokIslem.Columns["kullaniciAdi"].Width = 50;
                 dgvStokIslem.Columns["tarih"].HeaderText = "TARİH";
                 dgvStokIslem.Columns["tur"].HeaderText = "İŞLEM TÜRÜ";
@@ -215,7 +215,7 @@ gorunurSutunlar = new string[] { "BARKOD", "stokRafi", "kod", "grup", "ad", "s_f
             dgvStoklar.Columns["kod"].Width = 65;
             dgvStoklar.Columns["grup"].Width = 75;
             dgvStoklar.Columns["Bakiye"].Width = 75;
-            dgvStoklar.Columns["barkod"].Width = 95;
+            dgvStoklar.Columns["BARKOD"].Width = 95;
             dgvStoklar.Columns["ad"].Width = 165;
             dgvStoklar.Columns["stokRafi"].Width = 73;
 
@@ -235,7 +235,7 @@ gorunurSutunlar = new string[] { "BARKOD", "stokRafi", "kod", "grup", "ad", "s_f
                 dgvStokIslem.Columns["adet"].Width = 60;
                 dgvStokIslem.Columns["aciklama"].Width = 165;
                 dgvStokIslem.Columns["depo"].Width = 89;
-                dgvStokIslem.Columns["unvan"].Width = 140;
+                dgvStokIslem.Columns["UNVAN"].Width = 140;
                 dgvStokIslem.Columns["kullaniciAdi"].Width = 50;
                 dgvStokIslem.HucreBoyutlandir();
             }
@@ -402,7 +402,7 @@ gorunurSutunlar = new string[] { "BARKOD", "stokRafi", "kod", "grup", "ad", "s_f
             try
             {
                VeriServisleri.stok_id = Convert.ToInt32(dgvStoklar.Rows[e.RowIndex].Cells["id"].Value.ToString());
-               VeriServisleri.stok_barkod = dgvStoklar.Rows[e.RowIndex].Cells["barkod"].Value.ToString();
+               VeriServisleri.stok_barkod = dgvStoklar.Rows[e.RowIndex].Cells["BARKOD"].Value.ToString();
                VeriServisleri.stok_kodu = dgvStoklar.Rows[e.RowIndex].Cells["kod"].Value.ToString();
                VeriServisleri.stok_adi = dgvStoklar.Rows[e.RowIndex].Cells["ad"].Value.ToString();
                VeriServisleri.stok_grup = dgvStoklar.Rows[e.RowIndex].Cells["grup"].Value.ToString();

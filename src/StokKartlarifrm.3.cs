@@ -37,6 +37,13 @@ namespace Csharp_Elnovan_Muhasebe
                 cbAcilisDepo.Text = Properties.Settings.Default.VarsayilanDepoStok;
         }
 
+        // Runs after dgvStoklar_RowEnter: shows the branch balances of the entered card's barcode.
+        private void dgvStoklar_SubeBakiyeleri(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.RowIndex < dgvStoklar.Rows.Count)
+                stokkartlargostersubeler(Convert.ToString(dgvStoklar.Rows[e.RowIndex].Cells["BARKOD"].Value));
+        }
+
         private void dgvStoklar_SizeChanged(object sender, EventArgs e)
         {
             if (dgvStoklar.DataSource != null)

@@ -159,6 +159,7 @@ namespace Csharp_Elnovan_Muhasebe
             this.dgvStoklar.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvStoklar.MultiSelect = false;
             this.dgvStoklar.RowEnter += new DataGridViewCellEventHandler(this.dgvStoklar_RowEnter);
+            this.dgvStoklar.RowEnter += new DataGridViewCellEventHandler(this.dgvStoklar_SubeBakiyeleri);
             this.dgvStoklar.AramaKutulariKeyDown += new KeyEventHandler(this.dgvStoklar_AramaKutulariKeyDown);
             this.dgvStoklar.SizeChanged += new EventHandler(this.dgvStoklar_SizeChanged);
 

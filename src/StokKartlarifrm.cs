@@ -236,8 +236,8 @@ namespace Csharp_Elnovan_Muhasebe
                 string arananlar = " and " + string.Join(" and ", dgvStoklar.GetDoluTextBoxList().Select(x => x.Name + " like '%" + MySqlHelper.EscapeString(x.Text) + "%'").ToArray());
                 if (arananlar.Contains("Bakiye"))
                 {
-                    arananlar = "";
-                    arananlar = " and ROUND((IF(ISNULL(stok_islGiris.girisBakiye), 0, stok_islGiris.girisBakiye) - IF(ISNULL(stok_islCikis.cikisBakiye), 0, stok_islCikis.cikisBakiye)), 2) LIKE " + string.Join(" and ROUND((IF(ISNULL(stok_islGiris.girisBakiye),0,stok_islGiris.girisBakiye)-IF(ISNULL(stok_islCikis.cikisBakiye),0,stok_islCikis.cikisBakiye)),2) LIKE ", dgvStoklar.GetDoluTextBoxList().Select(x => "'%" + MySqlHelper.EscapeString(x.Text) + "%'").ToArray());
+                    // The alias Bakiye can't be used in WHERE: its box is matched against the balance expression, the other boxes keep their columns.
+                    arananlar = arananlar.Replace("Bakiye like ", "ROUND((IF(ISNULL(stok_islGiris.girisBakiye),0,stok_islGiris.girisBakiye)-IF(ISNULL(stok_islCikis.cikisBakiye),0,stok_islCikis.cikisBakiye)),2) LIKE ");
                 }
                 if (arananlar.Trim() == "and")
                     arananlar = "";
@@ -283,7 +283,7 @@ namespace Csharp_Elnovan_Muhasebe
             DataSet ds = new DataSet();
             ds = VeriServisleri.goster(sqlArama, false );
             dgvStoklar.DataSource = ds.Tables["tablo"];
-            dgvStoklar.Columns["barkod"].DisplayIndex = 1;
+            dgvStoklar.Columns["BARKOD"].DisplayIndex = 1;
             dgvStoklar.Columns["grup"].DisplayIndex = 4;
             lblStokSayisi.Text = ds.Tables[0].Rows.Count.ToString();
             

@@ -28,8 +28,8 @@ namespace Csharp_Elnovan_Muhasebe
                 // The hidden id column still holds its values, which RowEnter reads.
                 dgvSube.Columns["id"].Visible = false;
                 dgvSube.RowHeadersVisible = false;
-                dgvSube.Columns["SubeAdi"].Width = 308;
-                dgvSube.Columns["SubeAdi"].HeaderText = "Şube Adı";
+                dgvSube.Columns["subeAdi"].Width = 308;
+                dgvSube.Columns["subeAdi"].HeaderText = "Şube Adı";
             }
             catch (Exception hata)
             {

@@ -54,6 +54,14 @@ namespace Csharp_Elnovan_Muhasebe
 
             taksitTuru = Convert.ToBoolean(mainForm.dgvTaksit.Rows[mainForm.dgvTaksit.CurrentRow.Index].Cells["taksitTuru"].Value.ToString());
 
+            // Tahsil edilmiş taksitler planda kalır; yeni taksitler kalan tutara ve kalan sayıya göre kurulur.
+            double veri = Math.Round(Convert.ToDouble(toplamTutar) - Convert.ToDouble(tahsilat_edilen), 2);
+            int yeniTaksitSayisi = Convert.ToInt32(txtTaksitSayisi.Text) - Convert.ToInt32(tahsilat);
+            if (yeniTaksitSayisi < 1 || veri < 0)
+            {
+                MessageBox.Show("Taksit sayısı ve tutarı tahsil edilmiş " + tahsilat + " taksitten (" + Convert.ToDouble(tahsilat_edilen).ToString("N") + ") fazla olmalıdır.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             try
             {
                 string tur = "borc";
@@ -72,7 +80,6 @@ namespace Csharp_Elnovan_Muhasebe
                 VeriServisleri.calistir(query, "", false, true);
                 VeriServisleri.trTR();
 
-                double veri = Convert.ToDouble(toplamTutar);
 
                 VeriServisleri.enGB();
                 string query1 = "update taksit set islem_tarihi = '" + islemTarihi + "', islem_tutari = '" + toplamTutar.ToString() + "', ilk_odeme_tarihi = '" + ilkTaksitTarihi + "', taksit_sayisi = '" + txtTaksitSayisi.Text.Replace("'", "''") + "', taksit_periyodu = '" + cbTaksitPeriyodu.Text + "', aciklama = '" + txtAciklama.Text.Replace("'", "''") + "', kalan_tutar = '" + veri.ToString() + "', kullaniciAdi = '" + VeriServisleri.kullanici_kullanici + "',subeAdi = '" + VeriServisleri.kullanici_subeAdi + "' where id = " + VeriServisleri.taksit_id.ToString() + " ";
@@ -87,11 +94,11 @@ namespace Csharp_Elnovan_Muhasebe
                 mainForm.dgvTaksit.Rows[mainForm.dgvTaksit.CurrentRow.Index].Cells["aciklama"].Value = txtAciklama.Text.Replace("'", "''").ToString();
                 mainForm.dgvTaksit.Rows[mainForm.dgvTaksit.CurrentRow.Index].Cells["kalan_tutar"].Value = veri.ToString();
 
-                string query2 = "delete from taksit_isl where taksit_id = " + VeriServisleri.taksit_id.ToString();
+                string query2 = "delete from taksit_isl where durum = 'Bekliyor' and taksit_id = " + VeriServisleri.taksit_id.ToString();
                 VeriServisleri.calistir(query2, "", false, true);
 
                 VeriServisleri.enGB();
-                string query3 = "update cari_isl set taksit_id = '0', taksit_isl_id = '0', kullaniciAdi = '" + VeriServisleri.kullanici_kullanici + "',subeAdi = '" + VeriServisleri.kullanici_subeAdi + "' where taksit_id=" + VeriServisleri.taksit_id.ToString();
+                string query3 = "update cari_isl set taksit_id = '0', taksit_isl_id = '0', kullaniciAdi = '" + VeriServisleri.kullanici_kullanici + "',subeAdi = '" + VeriServisleri.kullanici_subeAdi + "' where taksit_id=" + VeriServisleri.taksit_id.ToString() + " and taksit_isl_id not in (select id from taksit_isl where taksit_id = " + VeriServisleri.taksit_id.ToString() + ")";
                 VeriServisleri.calistir(query3, "", false, true);
 
                 string query4 = "update cari_isl set taksit_id = '" + VeriServisleri.taksit_id.ToString() + "', kullaniciAdi = '" + VeriServisleri.kullanici_kullanici + "',subeAdi = '" + VeriServisleri.kullanici_subeAdi + "' where id = " + VeriServisleri.taksit_cari_isl_id.ToString();
@@ -101,15 +108,17 @@ namespace Csharp_Elnovan_Muhasebe
                 VeriServisleri.calistir(query5, "", false, true);
                 VeriServisleri.trTR();
 
-                double taksitTutari = Convert.ToDouble((veri / Convert.ToDouble(txtTaksitSayisi.Text)).ToString("#.00"));
+                double taksitTutari = Math.Round(veri / yeniTaksitSayisi, 2);
 
                 dt = dtpIlkTarih.Value;
                 ilkTaksitTarihi = string.Format("{0:yyyy-MM-dd}", dt).Replace(".", "/");
 
-                for (int i = 0; i < Convert.ToDouble(txtTaksitSayisi.Text); i++)
+                for (int i = 0; i < yeniTaksitSayisi; i++)
                 {
+                    // Son taksit kuruş farkını alır, taksitlerin toplamı kalan tutara eşit olur.
+                    if (i == yeniTaksitSayisi - 1) taksitTutari = Math.Round(veri - Math.Round(veri / yeniTaksitSayisi, 2) * (yeniTaksitSayisi - 1), 2);
                     VeriServisleri.enGB();
-                    string query7 = "insert into taksit_isl(taksit_id,cari_id,vade_tarihi,aciklama,taksit_tutari,kalan,kullaniciAdi,subeAdi) values (" + VeriServisleri.taksit_id.ToString() + ",'" + VeriServisleri.taksit_cari_id.ToString() + "','" + ilkTaksitTarihi + "','" + (i + 1).ToString() + ".Taksit','" + taksitTutari.ToString() + "','" + taksitTutari.ToString() + "','" + VeriServisleri.kullanici_kullanici + "','" + VeriServisleri.kullanici_subeAdi + "')";
+                    string query7 = "insert into taksit_isl(taksit_id,cari_id,vade_tarihi,aciklama,taksit_tutari,kalan,kullaniciAdi,subeAdi) values (" + VeriServisleri.taksit_id.ToString() + ",'" + VeriServisleri.taksit_cari_id.ToString() + "','" + ilkTaksitTarihi + "','" + (Convert.ToInt32(tahsilat) + i + 1).ToString() + ".Taksit','" + taksitTutari.ToString() + "','" + taksitTutari.ToString() + "','" + VeriServisleri.kullanici_kullanici + "','" + VeriServisleri.kullanici_subeAdi + "')";
                     VeriServisleri.calistir(query7, "", false, true);
                     VeriServisleri.trTR();
 
@@ -143,18 +152,17 @@ namespace Csharp_Elnovan_Muhasebe
 
                 mainForm.dgvTaksitGuncelle();
 
-                Bildirimfrm.Goster("Taksit ekleme işlemi başarılı", Bildirimfrm.BildirimTip.Basari, 5000);
+                Bildirimfrm.Goster("Taksit düzenleme işlemi başarılı", Bildirimfrm.BildirimTip.Basari, 5000);
 
                 AnaForm anaForm = (AnaForm)System.Windows.Forms.Application.OpenForms["AnaForm"];
                 anaForm.GenelAnalizBilgiGoster();
+                Close();
             }
             catch (Exception hata)
             {
                 MessageBox.Show(EnumCeviri.HataCek(hata, logNesnesi).Message + "kayıtta sorun oluştu");
                 VeriServisleri.bankaOdemeTahsilatMi = "";
             }
-
-            Close();
         }
 
         private void TaksitTakipDuzenlemefrm_Load(object sender, EventArgs e)

@@ -142,6 +142,8 @@ namespace Csharp_Elnovan_Muhasebe
             // The first discount rate is applied to the grossed-up unit price.
             double sonuc = brutFiyat - ((brutFiyat * iskOranYuz) / 100);
             brutFiyat = sonuc;
+            // The highest of the three rates is what the discount cap below is checked against.
+            double enBuyukIskOranYuz = iskOranYuz;
 
             // The test is >= 0, so a zero second rate still runs this block and leaves the price
             // unchanged.
@@ -174,6 +176,7 @@ namespace Csharp_Elnovan_Muhasebe
                 // 100 at 10% gives 90, and then 5% of 90 gives 85.5.
                 iskToplam2 = brutFiyat * iskOranYuz / 100;
                 brutFiyat = brutFiyat - iskToplam2;
+                enBuyukIskOranYuz = Math.Max(enBuyukIskOranYuz, iskOranYuz);
             }
             if (fatIslem.iskonto_oran3 >= 0)
             {
@@ -203,15 +206,16 @@ namespace Csharp_Elnovan_Muhasebe
 
                 iskToplam3 = brutFiyat * iskOranYuz / 100;
                 brutFiyat = brutFiyat - iskToplam3;
+                enBuyukIskOranYuz = Math.Max(enBuyukIskOranYuz, iskOranYuz);
             }
 
             KullaniciJsonAyarYenile(kullanici_kullanici);
             // A limit of zero disables the check. The setting must exist in the list, because the
-            // value of FirstOrDefault is dereferenced directly. Only iskOranYuz is compared, and
-            // after the stages above it holds the last rate set.
+            // value of FirstOrDefault is dereferenced directly. The highest of the three rates is
+            // compared, so a first or second discount over the limit is refused too.
             if(Convert.ToDecimal(ProgramGenelAyarlarListe.Where(x=>x.AyarAdi == "SatisYapfrmIskontoOranMax" ).FirstOrDefault().AyarDeger) != 0)
             {
-                if (iskOranYuz > Convert.ToDouble(ProgramGenelAyarlarListe.Where(x => x.AyarAdi == "SatisYapfrmIskontoOranMax").FirstOrDefault().AyarDeger))
+                if (enBuyukIskOranYuz > Convert.ToDouble(ProgramGenelAyarlarListe.Where(x => x.AyarAdi == "SatisYapfrmIskontoOranMax").FirstOrDefault().AyarDeger))
                 {
                     MessageBox.Show("Bu miktarda iskonto uygulama yetkiniz yoktur. Lütfen yöneticinize başvurunuz.", "İskonto Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     // All three rates are cleared and the method returns before any line totals

@@ -155,8 +155,21 @@ namespace Csharp_Elnovan_Muhasebe
 
                 // Each assignment wraps the value in a new BindingSource, so the grid's DataSource
                 // is the wrapper and not the object passed in.
+                var eskiSutunlar = DataGridView.Columns.Cast<DataGridViewColumn>().ToDictionary(x => x.Name, y => new KeyValuePair<DataGridViewColumn, int>(y, y.DisplayIndex));
                 DataGridView.DataSource = new BindingSource(value, null); 
-                
+                // Mono rebuilds the generated columns on every rebinding, where .NET keeps those
+                // whose names match; the kept columns' visibility, header, style and order are put back.
+                foreach (DataGridViewColumn item in DataGridView.Columns.Cast<DataGridViewColumn>().Where(x => eskiSutunlar.ContainsKey(x.Name) && eskiSutunlar[x.Name].Key != x && !DataGridView.Columns.Contains(eskiSutunlar[x.Name].Key)).OrderBy(x => eskiSutunlar[x.Name].Value).ToList())
+                {
+                    DataGridViewColumn eski = eskiSutunlar[item.Name].Key;
+                    item.Visible = eski.Visible;
+                    item.HeaderText = eski.HeaderText;
+                    item.Width = eski.Width;
+                    item.DefaultCellStyle = eski.DefaultCellStyle;
+                    item.FillWeight = eski.FillWeight;
+                    if (eskiSutunlar[item.Name].Value < DataGridView.Columns.Count) item.DisplayIndex = eskiSutunlar[item.Name].Value;
+                }
+
                 // DataSourceDegisti fires before the header cells are replaced, so handlers still
                 // see the plain header cells.
                 if (DataSourceDegisti != null)
@@ -601,10 +614,10 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 ayirac = "";
             }
-            // Produces "tablo.id in (3,7,9)", or "id in (...)" when tabloadi is empty. idSutunu
-            // only names the SQL column; the values are always read from the grid's "id" cells, as
-            // integers.
-            return tabloadi + ayirac + idSutunu + " in (" + string.Join(",", DataGridView.Rows.Cast<DataGridViewRow>().Select(x => EnumCeviri.ToInt(x.Cells["id"].Value))) + ")";
+            // Produces "tablo.id in (3,7,9)", or "id in (...)" when tabloadi is empty. The values
+            // are read, as integers, from the grid column idSutunu names (Mono matches column
+            // names case-sensitively, so FATURA's "ID" is not found as "id").
+            return tabloadi + ayirac + idSutunu + " in (" + string.Join(",", DataGridView.Rows.Cast<DataGridViewRow>().Select(x => EnumCeviri.ToInt(x.Cells[idSutunu].Value))) + ")";
             
         }
 
@@ -769,7 +782,7 @@ namespace Csharp_Elnovan_Muhasebe
                     // The panel width follows the visible columns, so it spans the full scrollable
                     // width, not just the displayed part.
                     pnlAramaIc.Width = DataGridView.Columns.Cast<DataGridViewColumn>().Where(x => x.Visible).Sum(x => x.Width);
-                    if (DataGridView.Columns.Cast<DataGridViewColumn>().Where(x => x.Displayed).OrderByDescending(x => x.DisplayIndex).FirstOrDefault().DisplayIndex == column.DisplayIndex)
+                    if (DataGridView.Columns.Cast<DataGridViewColumn>().Where(x => x.Displayed).OrderByDescending(x => x.DisplayIndex).FirstOrDefault()?.DisplayIndex == column.DisplayIndex)
                     {
                         pnlAramaIc.Controls[column.Name].Width = e.CellBounds.Width - 2;
                     }

@@ -18,7 +18,10 @@ namespace Csharp_Elnovan_Muhasebe.Tests
     public static class TestOrtami
     {
         public static readonly List<string> Mesajlar = new List<string>();
+        /// <summary>True: a question box is answered Yes/OK; false (default): it is closed, which answers No/Cancel.</summary>
+        public static bool Onay;
         static Timer kapatici;
+        static string[] kapatilacakFormlar = new string[0];
 
         /// <summary>The period (company database muhasebe + period) the tests log in to; MUHASEBE_DONEM overrides "_2026".</summary>
         public static readonly string Donem = Environment.GetEnvironmentVariable("MUHASEBE_DONEM") ?? "_2026";
@@ -34,6 +37,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public static void DiyaloglariKapat(params string[] formAdlari)
         {
             Mesajlar.Clear();
+            Onay = false;
+            kapatilacakFormlar = formAdlari;
             if (kapatici == null)
             {
                 kapatici = new Timer { Interval = 100 };
@@ -41,10 +46,14 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (f.GetType().Name == "MessageBoxForm" || (f.Modal && formAdlari.Contains(f.Name)))
+                        if (f.GetType().Name == "MessageBoxForm" || (f.Modal && kapatilacakFormlar.Contains(f.Name)))
                         {
                             Mesajlar.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + MetinOku(f));
-                            f.Close();
+                            Button evet = Onay ? f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "OK") : null;
+                            if (evet != null)
+                                evet.PerformClick();
+                            else
+                                f.Close();
                         }
                     }
                 };

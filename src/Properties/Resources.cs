@@ -13,7 +13,10 @@ namespace Csharp_Elnovan_Muhasebe.Properties {
         }
 
         static Bitmap BosResim(int genislik, int yukseklik) {
-            return new Bitmap(genislik, yukseklik);
+            Bitmap resim = new Bitmap(genislik, yukseklik);
+            // Mono'da yeni resmin çözünürlüğü 0 olur; ResizeImage bunu SetResolution'a verir.
+            resim.SetResolution(96, 96);
+            return resim;
         }
 
         internal static Bitmap Guncelle { get { return BosResim(16, 16); } }

@@ -11,6 +11,17 @@ namespace Csharp_Elnovan_Muhasebe.Properties {
 
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
 
+        // Mono's Save() writes each setting still at its default as an empty value, which the next
+        // start reads back as "" (no database name, so no login); defaults are set explicitly first.
+        public Settings() {
+            this.SettingsSaving += (s, e) => {
+                // Settings never read yet are not in PropertyValues; reading each loads it first.
+                foreach (global::System.Configuration.SettingsProperty p in this.Properties) { object o = this[p.Name]; }
+                foreach (global::System.Configuration.SettingsPropertyValue v in this.PropertyValues)
+                    if (v.UsingDefaultValue) v.PropertyValue = v.PropertyValue;
+            };
+        }
+
         public static Settings Default {
             get {
                 return defaultInstance;
@@ -307,7 +318,7 @@ namespace Csharp_Elnovan_Muhasebe.Properties {
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:47311/")]
         public string ServerYolu {
             get {
                 return ((string)(this["ServerYolu"]));
@@ -319,7 +330,7 @@ namespace Csharp_Elnovan_Muhasebe.Properties {
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:47311/")]
         public string ServerYolu2 {
             get {
                 return ((string)(this["ServerYolu2"]));
@@ -331,7 +342,7 @@ namespace Csharp_Elnovan_Muhasebe.Properties {
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:47311/")]
         public string ServerYolu3 {
             get {
                 return ((string)(this["ServerYolu3"]));

@@ -1,0 +1,189 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Csharp_Elnovan_Muhasebe.EIrsaliyeApiWS;
+using Xunit;
+
+namespace Csharp_Elnovan_Muhasebe.Tests
+{
+    // E-waybill screen (EIrsaliyefrm, button "E-İrsaliye" of the main window) against the
+    // in-process stand-in (stubs/EIrsaliyeApiWS.cs).
+    [Collection("Veritabani")]
+    public class EIrsaliyeTestleri : IDisposable
+    {
+        EIrsaliyefrm frm;
+
+        EIrsaliyefrm Ac()
+        {
+            frm = new EIrsaliyefrm();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        public void Dispose()
+        {
+            EBelgeTest.OnayiBirak();
+            if (frm != null && !frm.IsDisposed) frm.Dispose();
+        }
+
+        DataGridView Tablo(string ad) { return EBelgeTest.Alan<DataGridView>(frm, ad); }
+
+        void Tarihler(string ilk, string son)
+        {
+            EBelgeTest.Alan<DateTimePicker>(frm, ilk).Value = DateTime.Today.AddDays(-1);
+            EBelgeTest.Alan<DateTimePicker>(frm, son).Value = DateTime.Today.AddDays(1);
+        }
+
+        /// <summary>Sends the e-waybill draft of the given receiver for approval from the drafts tab.</summary>
+        void TaslakGonder(string unvan)
+        {
+            EBelgeTest.Alan<TextBox>(frm, "txtTaslakAliciUnvan").Text = unvan;
+            Tarihler("dtpTaslakilkFaturaTarihi", "dtpTaslaksonFaturaTarihi");
+            EBelgeTest.Tikla(frm, "btnTaslakAra");
+            var t = Tablo("dgvTaslaklar");
+            Assert.Equal(1, t.Rows.Count);
+            t.CurrentCell = t.Rows[0].Cells["EVRAK_NO"];
+            EBelgeTest.OnayVer();
+            EBelgeTest.Tikla(frm, "btnTaslakIrsaliyelendir");
+        }
+
+        [Fact]
+        public void TaslakIrsaliyeGonderilirGidenDeDurumuGuncellenir()
+        {
+            TestOrtami.Giris();
+            EBelgeTest.AyarlariKaydet("EIrsaliye");
+            string unvan = "Irsaliye Taslak " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int id = EBelgeTest.Taslak(unvan, "1111111111", "SATIŞ İRSALİYESİ", "TEMELIRSALIYE", "E-Irsaliye");
+            Ac();
+            TaslakGonder(unvan);
+            DataRow f = EBelgeTest.Fatura(id);
+            Assert.Equal("Kuyrukta", f["eFaturaDurum"].ToString());
+            var kayit = EBelgeServisi.EBelgeDeposu.Oku("EIrsaliye", "Giden", f["eFaturaNo"].ToString());
+            Assert.Equal(f["EVRAK_NO"].ToString(), kayit.Numara);
+
+            // outgoing list (menu), search, status update from the service
+            EBelgeTest.Alan<ToolStripMenuItem>(frm, "irsaliyeListesiToolStripMenuItem").PerformClick();
+            EBelgeTest.Alan<TextBox>(frm, "txtGidenAliciUnvan").Text = unvan;
+            Tarihler("dtpGidenilkFaturaTarihi", "dtpGidensonFaturaTarihi");
+            EBelgeTest.Tikla(frm, "btnGidenAra");
+            var giden = Tablo("dgvGidenIrsaliyeler");
+            Assert.Equal(1, giden.Rows.Count);
+            giden.CurrentCell = giden.Rows[0].Cells["EVRAK_NO"];
+            EBelgeTest.Tikla(frm, "btnGidenIrsaliyeDurumKontrol");
+            Assert.Equal("Onay Bekliyor", EBelgeTest.Fatura(id)["eFaturaDurum"].ToString());
+
+            // PDF of the sent waybill into the chosen folder
+            string masaustu = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            Directory.CreateDirectory(masaustu);
+            giden.CurrentCell = giden.Rows[0].Cells["EVRAK_NO"];
+            EBelgeTest.Tikla(frm, "btnGidenPDFIndir");
+            var pdf = Directory.GetFiles(masaustu, "*.pdf").Where(x => x.Contains(f["eFaturaNo"].ToString()) || x.Contains(f["EVRAK_NO"].ToString())).ToList();
+            Assert.True(pdf.Count == 1, EBelgeTest.Mesajlar());
+            Assert.StartsWith("%PDF", File.ReadAllText(pdf[0]));
+            File.Delete(pdf[0]);
+        }
+
+        [Fact]
+        public void GelenIrsaliyeKabulEdilipAlisIrsaliyesiEkraninaGelir()
+        {
+            TestOrtami.Giris();
+            EBelgeTest.AyarlariKaydet("EIrsaliye");
+            string id = Guid.NewGuid().ToString().ToUpperInvariant();
+            string unvan = "Gelen Irsaliyeci " + id.Substring(0, 6), vkn = "7" + (DateTime.Now.Ticks % 1000000000).ToString("000000000");
+            var belge = new DespatchAdviceType
+            {
+                ProfileID = new ProfileIDType { Value = "TEMELIRSALIYE" },
+                ID = new IDType { Value = "GIR2037" + id.Substring(0, 8) },
+                UUID = new UUIDType { Value = id },
+                IssueDate = new IssueDateType { Value = DateTime.Today },
+                DespatchAdviceTypeCode = new DespatchAdviceTypeCodeType { Value = "SEVK" },
+                OrderReference = new[] { new OrderReferenceType { ID = new IDType { Value = "SP-1" }, IssueDate = new IssueDateType { Value = DateTime.Today } } },
+                DespatchSupplierParty = new SupplierPartyType { Party = new PartyType { PartyName = new PartyNameType { Name = new NameType1 { Value = unvan } }, PartyIdentification = new[] { new PartyIdentificationType { ID = new IDType { schemeID = "VKN", Value = vkn } } } } },
+                DespatchLine = new[] { new DespatchLineType { ID = new IDType { Value = "1" }, DeliveredQuantity = new DeliveredQuantityType { Value = 5, unitCode = "C62" }, Item = new ItemType { Name = new NameType1 { Value = "Çimento" } } } }
+            };
+            File.WriteAllText(Path.Combine(EBelgeServisi.EBelgeDeposu.Klasor("EIrsaliye", "Gelen"), id + ".xml"), EBelgeServisi.EBelgeDeposu.Serilestir(belge));
+            // the sender is a known supplier (an unknown one first opens the customer card)
+            EBelgeTest.Sql("insert into cari_kart(fatura_unvan, vergi_no, subeAdi) values(@p0, @p1, @p2)", unvan, vkn, VeriServisleri.kullanici_subeAdi);
+            Ac();
+            EBelgeTest.Alan<CheckBox>(frm, "chbkPortalAra").Checked = true;
+            Tarihler("dtpGelenilkFaturaTarihi", "dtpGelensonFaturaTarihi");
+            EBelgeTest.Tikla(frm, "btnGelenAra");
+            var gelen = Tablo("dgvGelenIrsaliyeler");
+            var satir = gelen.Rows.Cast<DataGridViewRow>().First(r => r.Tag is InboxDespatchListItem && ((InboxDespatchListItem)r.Tag).DespatchId == id);
+            gelen.CurrentCell = satir.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+
+            // the approval dialog: all accepted; then the purchase waybill form opens with the lines
+            Form satis = null;
+            int satirSayisi = -1;
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var onay = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x is EIrsaliyeOnaylafrm);
+                if (onay != null) { EBelgeTest.Tikla(onay, "btnTamaminiKabulEt"); EBelgeTest.Tikla(onay, "btnTamam"); }
+                foreach (var kart in Application.OpenForms.Cast<Form>().Where(x => x.Name == "CariHesapCariEklefrm").ToList()) kart.Close();
+                var sy = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Name == "SatisYapfrm" && x.Visible);
+                if (sy != null)
+                {
+                    satis = sy;
+                    satirSayisi = sy.Controls.Find("dgvSatisUrun", true).Cast<DataGridView>().Select(d => d.Rows.Count).FirstOrDefault();
+                    sy.Close();
+                }
+            };
+            t.Start();
+            EBelgeTest.OnayVer();
+            EBelgeTest.Tikla(frm, "btnGelenIrsaliyeIceriKaydet");
+            t.Stop();
+            Assert.NotNull(satis);
+            Assert.True(satirSayisi >= 1);
+            Assert.Equal("ALIŞ İRSALİYESİ", VeriServisleri.faturaTuru);
+            var kayit = EBelgeServisi.EBelgeDeposu.Oku("EIrsaliye", "Gelen", id);
+            Assert.Equal("Approved", kayit.Durum);
+            Assert.True(kayit.Okundu);
+        }
+
+        [Fact]
+        public void SmtpAyariBosAlanlaKaydedilmezDoluysaKaydedilir()
+        {
+            TestOrtami.Giris();
+            EBelgeTest.AyarlariKaydet("EIrsaliye");
+            Ac();
+            EBelgeTest.OnayVer();
+            string ad = "Gonderen " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            EBelgeTest.Alan<TextBox>(frm, "txtEmailGorunenAd").Text = ad;
+            EBelgeTest.Alan<TextBox>(frm, "txtEmailEmailAdresi").Text = "fatura@ornek.com";
+            EBelgeTest.Alan<TextBox>(frm, "txtEmailKullaniciAdi").Text = "fatura@ornek.com";
+            EBelgeTest.Alan<TextBox>(frm, "txtEmailSifre").Text = "";
+            EBelgeTest.Alan<TextBox>(frm, "txtEmailEmailSunucusu").Text = "smtp.ornek.com";
+            EBelgeTest.Alan<TextBox>(frm, "txtEmailPort").Text = "587";
+            EBelgeTest.Tikla(frm, "btnEmailOnayla");
+            Assert.Contains("Bilgileri boş bırakmayınız!", EBelgeTest.Mesajlar());
+            Assert.Equal(0, EBelgeTest.Oku("select * from mailAyari where gorunenAd = @p0", ad).Rows.Count);
+            EBelgeTest.Alan<TextBox>(frm, "txtEmailSifre").Text = "s1";
+            EBelgeTest.Tikla(frm, "btnEmailOnayla");
+            Assert.Equal("smtp.ornek.com", EBelgeTest.Oku("select emailSunucusu from mailAyari where gorunenAd = @p0", ad).Rows[0][0].ToString());
+            Assert.Equal(ad, VeriServisleri.MailAyari.gorunenAd); // read back by the program
+            Assert.Contains("Ayarlarınız kaydedildi!", EBelgeTest.Mesajlar());
+        }
+
+        [Fact]
+        public void UcretsizSurumdeAyarKaydedilmez()
+        {
+            TestOrtami.Giris();
+            EBelgeTest.Sql("delete from efaturaayari where ixviviasyonTur = 'EIrsaliye'");
+            var eski = VeriServisleri.ProgramTuru;
+            try
+            {
+                VeriServisleri.ProgramTuru = ProgramTuru.Ucretsiz;
+                Ac();
+                EBelgeTest.Alan<TextBox>(frm, "txtEfaturaKullanıcı").Text = "irs1";
+                EBelgeTest.Alan<TextBox>(frm, "txtEfaturaSifre").Text = "irs1";
+                EBelgeTest.Tikla(frm, "btnEfaturaKullaniciAyarlariKaydet");
+                Assert.Equal(0, EBelgeTest.Oku("select * from efaturaayari where ixviviasyonTur = 'EIrsaliye'").Rows.Count);
+            }
+            finally { VeriServisleri.ProgramTuru = eski; }
+        }
+    }
+}

@@ -26,6 +26,13 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         /// <summary>The period (company database muhasebe + period) the tests log in to; MUHASEBE_DONEM overrides "_2026".</summary>
         public static readonly string Donem = Environment.GetEnvironmentVariable("MUHASEBE_DONEM") ?? "_2026";
 
+        static TestOrtami()
+        {
+            // An exception inside a timer tick or handler fails the test instead of opening the
+            // modal error dialog, which would wait for a click forever.
+            try { Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException); } catch (InvalidOperationException) { }
+        }
+
         public static void Giris()
         {
             using (KullaniciGirisifrm frm = new KullaniciGirisifrm())

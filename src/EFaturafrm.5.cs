@@ -148,6 +148,8 @@ namespace Csharp_Elnovan_Muhasebe
             foreach (var k in new[] { "TOPLAM", "KDV", "GTOPLAM" })
                 if (dgv.Columns.Contains(k)) { dgv.Columns[k].DefaultCellStyle.Format = "N"; dgv.Columns[k].DefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomRight; }
             if (dgv.Columns.Contains("Sec")) dgv.Columns["Sec"].Width = 30;
+            // Mono shares the Fill width among hidden columns too: only the shown ones fill
+            foreach (DataGridViewColumn kolon in dgv.Columns) kolon.AutoSizeMode = kolon.Visible ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
         }
 
         private void btnGidenAra_Click(object sender, EventArgs e)

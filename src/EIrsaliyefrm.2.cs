@@ -262,6 +262,7 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 GidenObjeKitleCoz(true);
                 DgvGidenFaturalarGuncelle();
+                DgvGidenFaturalarHucreDuzenle(); // the new data source brings every FATURA column back
                 GidenObjeKitleCoz(false);
             }
             catch (Exception exc)

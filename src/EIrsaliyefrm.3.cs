@@ -486,7 +486,9 @@ namespace Csharp_Elnovan_Muhasebe
                     GelenObjeKitleCoz(true, false);
                     Application.DoEvents();
                     int secilen = dgvGelenIrsaliyeler.CurrentRow == null ? 0 : dgvGelenIrsaliyeler.CurrentRow.Index;
-                    string ettn = dgvGelenIrsaliyeler.Rows[secilen].Cells["eFaturaNo"].Value.ToString();
+                    // a server list row carries its document in Tag and has no eFaturaNo column
+                    var sunucuSatiri = dgvGelenIrsaliyeler.Rows[secilen].Tag as EIrsaliyeApiWS.InboxDespatchListItem;
+                    string ettn = sunucuSatiri != null ? sunucuSatiri.DespatchId : dgvGelenIrsaliyeler.Rows[secilen].Cells["eFaturaNo"].Value.ToString();
                     EFaturaYazdir(ettn, eFaturaGelenSenaryo, true, true, false);
                     GelenObjeKitleCoz(false, false);
                 }

@@ -254,6 +254,8 @@ namespace Csharp_Elnovan_Muhasebe
             }
             if (dgv.Columns.Contains("GTOPLAM")) dgv.Columns["GTOPLAM"].DefaultCellStyle.Format = "N";
             if (dgv.Columns.Contains("Sec")) dgv.Columns["Sec"].Width = 30;
+            // Mono shares the Fill width among hidden columns too: only the shown ones fill
+            foreach (DataGridViewColumn kolon in dgv.Columns) kolon.AutoSizeMode = kolon.Visible ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
         }
 
         private void dgvGelenIrsaliyeler_RowEnter(object sender, DataGridViewCellEventArgs e)

@@ -143,7 +143,7 @@ namespace Csharp_Elnovan_Muhasebe
                             dgvGelenIrsaliyeler.Rows[0].Selected = true;
                         }
 
-                        EFaturafrm.DgvRenklendir(dgvGelenIrsaliyeler, "InvoidceStatusName");
+                        EFaturafrm.DgvRenklendir(dgvGelenIrsaliyeler, "invoidceStatusName");
                     }
                     catch (Exception ex)
                     {

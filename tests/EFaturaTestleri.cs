@@ -427,6 +427,22 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal("Onaylandı", giden.Rows[0].Cells["eFaturaDurum"].Value.ToString());
             Assert.Equal(System.Drawing.Color.FromArgb(198, 255, 193).ToArgb(), giden.Rows[0].Cells["eFaturaDurum"].Style.BackColor.ToArgb());
 
+            // view: the PDF of the sent invoice is written to the temp folder, then handed to the viewer
+            string ettn = EBelgeTest.Fatura(id)["eFaturaNo"].ToString();
+            string pdf = Path.Combine(Path.GetTempPath(), "ElnovanEFatura", ettn + ".pdf");
+            File.Delete(pdf);
+            EBelgeTest.Tikla(frm, "btnGidenYazdir");
+            Assert.True(File.Exists(pdf), EBelgeTest.Mesajlar());
+            // resend: an approved invoice is refused; a declined one goes again with a new ETTN
+            EBelgeTest.Alan<ToolStripMenuItem>(frm, "tekrarGönderToolStripMenuItem").PerformClick();
+            Assert.Contains("yeniden gönderilemez", EBelgeTest.Mesajlar());
+            var kayit = EBelgeServisi.EBelgeDeposu.Oku("EFatura", "Giden", ettn);
+            kayit.Durum = "Declined";
+            EBelgeServisi.EBelgeDeposu.Yaz("EFatura", "Giden", kayit, null);
+            EBelgeTest.Alan<ToolStripMenuItem>(frm, "tekrarGönderToolStripMenuItem").PerformClick();
+            Assert.NotEqual(ettn, EBelgeTest.Fatura(id)["eFaturaNo"].ToString());
+            Assert.Equal("Kuyrukta", EBelgeTest.Fatura(id)["eFaturaDurum"].ToString());
+
             // an incoming invoice placed in the stand-in's store is listed from the server
             string gelenId = Guid.NewGuid().ToString().ToUpperInvariant();
             string gelenUnvan = "Gelen Satici " + gelenId.Substring(0, 6);

@@ -84,6 +84,20 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.True(pdf.Count == 1, EBelgeTest.Mesajlar());
             Assert.StartsWith("%PDF", File.ReadAllText(pdf[0]));
             File.Delete(pdf[0]);
+
+            // resend: refused while awaiting the answer; once declined, sent again with a new ETTN
+            string ettn = f["eFaturaNo"].ToString();
+            EBelgeTest.Alan<ToolStripMenuItem>(frm, "tekrarGönderToolStripMenuItem").PerformClick();
+            Assert.Contains("tekrar gönderilemez", EBelgeTest.Mesajlar());
+            Assert.Equal(ettn, EBelgeTest.Fatura(id)["eFaturaNo"].ToString());
+            kayit = EBelgeServisi.EBelgeDeposu.Oku("EIrsaliye", "Giden", ettn);
+            kayit.Durum = "Declined";
+            EBelgeServisi.EBelgeDeposu.Yaz("EIrsaliye", "Giden", kayit, null);
+            EBelgeTest.Alan<ToolStripMenuItem>(frm, "tekrarGönderToolStripMenuItem").PerformClick();
+            f = EBelgeTest.Fatura(id);
+            Assert.NotEqual(ettn, f["eFaturaNo"].ToString());
+            Assert.Equal("Kuyrukta", f["eFaturaDurum"].ToString());
+            Assert.Equal("Queued", EBelgeServisi.EBelgeDeposu.Oku("EIrsaliye", "Giden", f["eFaturaNo"].ToString()).Durum);
         }
 
         [Fact]
@@ -102,11 +116,15 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 DespatchAdviceTypeCode = new DespatchAdviceTypeCodeType { Value = "SEVK" },
                 OrderReference = new[] { new OrderReferenceType { ID = new IDType { Value = "SP-1" }, IssueDate = new IssueDateType { Value = DateTime.Today } } },
                 DespatchSupplierParty = new SupplierPartyType { Party = new PartyType { PartyName = new PartyNameType { Name = new NameType1 { Value = unvan } }, PartyIdentification = new[] { new PartyIdentificationType { ID = new IDType { schemeID = "VKN", Value = vkn } } } } },
-                DespatchLine = new[] { new DespatchLineType { ID = new IDType { Value = "1" }, DeliveredQuantity = new DeliveredQuantityType { Value = 5, unitCode = "C62" }, Item = new ItemType { Name = new NameType1 { Value = "Çimento" } } } }
+                DespatchLine = new[] { new DespatchLineType { ID = new IDType { Value = "1" }, DeliveredQuantity = new DeliveredQuantityType { Value = 5, unitCode = "C62" }, Item = new ItemType { Name = new NameType1 { Value = "Çimento " + id.Substring(0, 6) } } } }
             };
             File.WriteAllText(Path.Combine(EBelgeServisi.EBelgeDeposu.Klasor("EIrsaliye", "Gelen"), id + ".xml"), EBelgeServisi.EBelgeDeposu.Serilestir(belge));
             // the sender is a known supplier (an unknown one first opens the customer card)
             EBelgeTest.Sql("insert into cari_kart(fatura_unvan, vergi_no, subeAdi) values(@p0, @p1, @p2)", unvan, vkn, VeriServisleri.kullanici_subeAdi);
+            // incoming lines are matched to stock by name when "GelenStokKaydet" is on
+            EBelgeTest.Sql("insert into stok(kod, ad, birim, subeAdi) values(@p0, @p1, 'Adet', @p2)", "GI" + id.Substring(0, 6), "Çimento " + id.Substring(0, 6), VeriServisleri.kullanici_subeAdi);
+            EBelgeTest.Sql("update efaturaayari set GelenStokKaydet = 1 where ixviviasyonTur = 'EIrsaliye'");
+            VeriServisleri.eFaturaAyarBilgileriAl();
             Ac();
             EBelgeTest.Alan<CheckBox>(frm, "chbkPortalAra").Checked = true;
             Tarihler("dtpGelenilkFaturaTarihi", "dtpGelensonFaturaTarihi");
@@ -114,6 +132,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             var gelen = Tablo("dgvGelenIrsaliyeler");
             var satir = gelen.Rows.Cast<DataGridViewRow>().First(r => r.Tag is InboxDespatchListItem && ((InboxDespatchListItem)r.Tag).DespatchId == id);
             gelen.CurrentCell = satir.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            // view: the PDF from the server row is written to the temp folder, then handed to the viewer
+            string pdf = Path.Combine(Path.GetTempPath(), "ElnovanEFatura", id + ".pdf");
+            File.Delete(pdf);
+            EBelgeTest.Tikla(frm, "btnGelenYazdir");
+            Assert.True(File.Exists(pdf), EBelgeTest.Mesajlar());
 
             // the approval dialog: all accepted; then the purchase waybill form opens with the lines
             Form satis = null;
@@ -127,9 +150,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 var sy = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Name == "SatisYapfrm" && x.Visible);
                 if (sy != null)
                 {
+                    t.Stop();
                     satis = sy;
                     satirSayisi = sy.Controls.Find("dgvSatisUrun", true).Cast<DataGridView>().Select(d => d.Rows.Count).FirstOrDefault();
-                    sy.Close();
+                    EBelgeTest.Tikla(sy, "btnSatisKaydet"); // the purchase note is saved from the sale form
+                    if (!sy.IsDisposed) sy.Close();
                 }
             };
             t.Start();
@@ -142,6 +167,10 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             var kayit = EBelgeServisi.EBelgeDeposu.Oku("EIrsaliye", "Gelen", id);
             Assert.Equal("Approved", kayit.Durum);
             Assert.True(kayit.Okundu);
+            var fat = EBelgeTest.Oku("select ID from FATURA where eFaturaNo = @p0 and FATURA_TURU = 'ALIŞ İRSALİYESİ'", id);
+            Assert.Equal(1, fat.Rows.Count);
+            Assert.Equal(1, EBelgeTest.Oku("select * from FAT_ISL where FAT_ID = @p0", fat.Rows[0][0]).Rows.Count);
+            Assert.Equal(1, EBelgeTest.Oku("select * from stok_isl s join stok k on k.id = s.stok_id where s.fat_id = @p0 and k.ad = @p1", fat.Rows[0][0], "Çimento " + id.Substring(0, 6)).Rows.Count);
         }
 
         [Fact]

@@ -5,7 +5,11 @@ cd "$(dirname "$0")"
 dotnet build Muhasebe.csproj -c Release -v:q -nologo
 bash db/baslat.sh
 if [ -z "$DISPLAY" ]; then
-  pgrep -x Xvfb >/dev/null || { Xvfb :99 -screen 0 1366x768x24 >/dev/null 2>&1 & sleep 2; }
+  if ! pgrep -f "Xvfb :99" >/dev/null; then
+    rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
+    Xvfb :99 -screen 0 1366x768x24 >/dev/null 2>&1 &
+  fi
+  for i in $(seq 1 30); do [ -S /tmp/.X11-unix/X99 ] && break; sleep 0.5; done
   export DISPLAY=:99
 fi
 export MONO_IOMAP=all

@@ -47,11 +47,6 @@ namespace Csharp_Elnovan_Muhasebe
             InitializeComponent();
         }
 
-        private static VeriServisleri.SQLParametre P(string ad, object deger)
-        {
-            return new VeriServisleri.SQLParametre { ParametreAdi = ad, ParametreDeger = deger };
-        }
-
         /// <summary>
         /// Reads a number typed in the current culture ("1.234,50" under tr-TR) or with a dot as
         /// decimal mark. Empty text is 0; text that is no number gives null.
@@ -79,14 +74,14 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 sutunlar.Add(alan.Key);
                 atamalar.Add(alan.Key + " = @" + alan.Key);
-                p.Add(P("@" + alan.Key, alan.Value ?? ""));
+                p.Add(VeriServisleri.Parametre("@" + alan.Key, alan.Value ?? ""));
             }
             if (id == 0)
             {
                 VeriServisleri.ParametreliCalistir("insert into stok (" + string.Join(",", sutunlar) + ") values (@" + string.Join(",@", sutunlar) + ")", p);
                 return VeriServisleri.sonKayitId;
             }
-            p.Add(P("@id", id));
+            p.Add(VeriServisleri.Parametre("@id", id));
             VeriServisleri.ParametreliCalistir("update stok set " + string.Join(", ", atamalar) + " where id = @id", p);
             return id;
         }
@@ -96,7 +91,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             if (string.IsNullOrEmpty(barkod)) return false;
             DataTable dt = VeriServisleri.ParametreliGoster("select id from stok where BARKOD = @barkod and subeAdi = @subeAdi and id <> @id",
-                new List<VeriServisleri.SQLParametre> { P("@barkod", barkod), P("@subeAdi", subeAdi ?? ""), P("@id", haricId) });
+                new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@barkod", barkod), VeriServisleri.Parametre("@subeAdi", subeAdi ?? ""), VeriServisleri.Parametre("@id", haricId) });
             return dt.Rows.Count > 0;
         }
 
@@ -107,20 +102,20 @@ namespace Csharp_Elnovan_Muhasebe
             VeriServisleri.ParametreliCalistir("insert into stok_isl (stok_id,tur,adet,tarih,aciklama,depo_id,kullaniciAdi,subeAdi) values (@stok_id,@tur,@adet,@tarih,@aciklama,@depo_id,@kullaniciAdi,@subeAdi)",
                 new List<VeriServisleri.SQLParametre>
                 {
-                    P("@stok_id", stokId),
-                    P("@tur", "GİRİŞ"),
-                    P("@adet", miktar.ToString(CultureInfo.InvariantCulture)),
-                    P("@tarih", DateTime.Now.ToString("yyyy-MM-dd")),
-                    P("@aciklama", "Açılış Bakiyesi"),
-                    P("@depo_id", depoId),
-                    P("@kullaniciAdi", VeriServisleri.kullanici_kullanici ?? ""),
-                    P("@subeAdi", subeAdi ?? "")
+                    VeriServisleri.Parametre("@stok_id", stokId),
+                    VeriServisleri.Parametre("@tur", "GİRİŞ"),
+                    VeriServisleri.Parametre("@adet", miktar.ToString(CultureInfo.InvariantCulture)),
+                    VeriServisleri.Parametre("@tarih", DateTime.Now.ToString("yyyy-MM-dd")),
+                    VeriServisleri.Parametre("@aciklama", "Açılış Bakiyesi"),
+                    VeriServisleri.Parametre("@depo_id", depoId),
+                    VeriServisleri.Parametre("@kullaniciAdi", VeriServisleri.kullanici_kullanici ?? ""),
+                    VeriServisleri.Parametre("@subeAdi", subeAdi ?? "")
                 });
         }
 
         public void cbGrupCbBirimGuncelle()
         {
-            List<VeriServisleri.SQLParametre> p = new List<VeriServisleri.SQLParametre> { P("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "") };
+            List<VeriServisleri.SQLParametre> p = new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "") };
             string grup = cbGrup.Text, birim = cbBirim.Text;
             cbGrup.DataSource = VeriServisleri.ParametreliGoster("select grup from stok_grup where subeAdi like @subeAdi group by grup", p);
             cbGrup.DisplayMember = "grup";
@@ -136,7 +131,7 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 cbGrupCbBirimGuncelle();
                 cbAcilisDepo.DataSource = VeriServisleri.ParametreliGoster("select id,depo from stok_depo where subeAdi like @subeAdi",
-                    new List<VeriServisleri.SQLParametre> { P("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "") });
+                    new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "") });
                 cbAcilisDepo.DisplayMember = "depo";
                 cbAcilisDepo.ValueMember = "id";
                 txtStokKodu.Text = "-";

@@ -22,11 +22,6 @@ namespace Csharp_Elnovan_Muhasebe
             InitializeComponent();
         }
 
-        private static VeriServisleri.SQLParametre P(string ad, object deger)
-        {
-            return new VeriServisleri.SQLParametre { ParametreAdi = ad, ParametreDeger = deger };
-        }
-
         private void StokGrupDuzenlemefrm_Load(object sender, EventArgs e)
         {
             txtGrup.Text = VeriServisleri.stok_Grup_grup;
@@ -44,9 +39,9 @@ namespace Csharp_Elnovan_Muhasebe
                 VeriServisleri.ParametreliCalistir("update stok_grup set grup = @grup, kullaniciAdi = @kullaniciAdi where id = @id",
                     new List<VeriServisleri.SQLParametre>
                     {
-                        P("@grup", txtGrup.Text.Trim()),
-                        P("@kullaniciAdi", VeriServisleri.kullanici_kullanici ?? ""),
-                        P("@id", VeriServisleri.stok_Grup_id)
+                        VeriServisleri.Parametre("@grup", txtGrup.Text.Trim()),
+                        VeriServisleri.Parametre("@kullaniciAdi", VeriServisleri.kullanici_kullanici ?? ""),
+                        VeriServisleri.Parametre("@id", VeriServisleri.stok_Grup_id)
                     });
                 VeriServisleri.stok_Grup_grup = txtGrup.Text.Trim();
                 Bildirimfrm.Goster("Stok grubu düzenleme işlemi başarılı", Bildirimfrm.BildirimTip.Basari, 5000);

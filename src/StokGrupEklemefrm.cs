@@ -22,11 +22,6 @@ namespace Csharp_Elnovan_Muhasebe
             InitializeComponent();
         }
 
-        private static VeriServisleri.SQLParametre P(string ad, object deger)
-        {
-            return new VeriServisleri.SQLParametre { ParametreAdi = ad, ParametreDeger = deger };
-        }
-
         /// <summary>
         /// Reloads the group list of StokGruplarfrm and the group combos of the open stock forms.
         /// Shared with StokGrupDuzenlemefrm.
@@ -39,7 +34,7 @@ namespace Csharp_Elnovan_Muhasebe
                 if (dgvStokGrup != null)
                 {
                     dgvStokGrup.DataSource = VeriServisleri.ParametreliGoster("select * from stok_grup where subeAdi like @subeAdi",
-                        new List<VeriServisleri.SQLParametre> { P("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "") });
+                        new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "") });
                 }
             }
             if (Application.OpenForms["StokKartlarifrm"] != null)
@@ -60,9 +55,9 @@ namespace Csharp_Elnovan_Muhasebe
                 VeriServisleri.ParametreliCalistir("insert into stok_grup (grup,kullaniciAdi,subeAdi) values (@grup,@kullaniciAdi,@subeAdi)",
                     new List<VeriServisleri.SQLParametre>
                     {
-                        P("@grup", txtGrup.Text.Trim()),
-                        P("@kullaniciAdi", VeriServisleri.kullanici_kullanici ?? ""),
-                        P("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "")
+                        VeriServisleri.Parametre("@grup", txtGrup.Text.Trim()),
+                        VeriServisleri.Parametre("@kullaniciAdi", VeriServisleri.kullanici_kullanici ?? ""),
+                        VeriServisleri.Parametre("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "")
                     });
                 Bildirimfrm.Goster("Stok grubu ekleme işlemi başarılı", Bildirimfrm.BildirimTip.Basari, 5000);
                 GruplariYenile();

@@ -32,11 +32,6 @@ namespace Csharp_Elnovan_Muhasebe
             InitializeComponent();
         }
 
-        private static VeriServisleri.SQLParametre P(string ad, object deger)
-        {
-            return new VeriServisleri.SQLParametre { ParametreAdi = ad, ParametreDeger = deger };
-        }
-
         private bool GirisMi
         {
             get { return VeriServisleri.stokGirisCikisMi != "Çıkış"; }
@@ -47,7 +42,7 @@ namespace Csharp_Elnovan_Muhasebe
             try
             {
                 cbDepo.DataSource = VeriServisleri.ParametreliGoster("select id,depo from stok_depo where subeAdi like @subeAdi",
-                    new List<VeriServisleri.SQLParametre> { P("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "") });
+                    new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "") });
                 cbDepo.DisplayMember = "depo";
                 cbDepo.ValueMember = "id";
                 if (Properties.Settings.Default.VarsayilanDepoStok != "")
@@ -90,14 +85,14 @@ namespace Csharp_Elnovan_Muhasebe
                 VeriServisleri.ParametreliCalistir("insert into stok_isl (stok_id,tur,adet,tarih,aciklama,depo_id,kullaniciAdi,subeAdi) values (@stok_id,@tur,@adet,@tarih,@aciklama,@depo_id,@kullaniciAdi,@subeAdi)",
                     new List<VeriServisleri.SQLParametre>
                     {
-                        P("@stok_id", VeriServisleri.stok_id),
-                        P("@tur", GirisMi ? "GİRİŞ" : "ÇIKIŞ"),
-                        P("@adet", miktar.ToString(CultureInfo.InvariantCulture)),
-                        P("@tarih", dtpTarih.Value.ToString("yyyy-MM-dd")),
-                        P("@aciklama", txtAciklama.Text),
-                        P("@depo_id", depoId),
-                        P("@kullaniciAdi", VeriServisleri.kullanici_kullanici ?? ""),
-                        P("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "")
+                        VeriServisleri.Parametre("@stok_id", VeriServisleri.stok_id),
+                        VeriServisleri.Parametre("@tur", GirisMi ? "GİRİŞ" : "ÇIKIŞ"),
+                        VeriServisleri.Parametre("@adet", miktar.ToString(CultureInfo.InvariantCulture)),
+                        VeriServisleri.Parametre("@tarih", dtpTarih.Value.ToString("yyyy-MM-dd")),
+                        VeriServisleri.Parametre("@aciklama", txtAciklama.Text),
+                        VeriServisleri.Parametre("@depo_id", depoId),
+                        VeriServisleri.Parametre("@kullaniciAdi", VeriServisleri.kullanici_kullanici ?? ""),
+                        VeriServisleri.Parametre("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "")
                     });
                 Bildirimfrm.Goster(GirisMi ? "Stok giriş işlemi başarılı" : "Stok çıkış işlemi başarılı", Bildirimfrm.BildirimTip.Basari, 5000);
 

@@ -9,11 +9,6 @@ namespace Csharp_Elnovan_Muhasebe
 {
     public partial class StokKartlarifrm : Form
     {
-        private static VeriServisleri.SQLParametre P(string ad, object deger)
-        {
-            return new VeriServisleri.SQLParametre { ParametreAdi = ad, ParametreDeger = deger };
-        }
-
         private void cbDepo_SelectedIndexChanged(object sender, EventArgs e)
         {
             DepoId = 0;
@@ -30,7 +25,7 @@ namespace Csharp_Elnovan_Muhasebe
         void stokDepo(EventArgs e)
         {
             cbAcilisDepo.DataSource = VeriServisleri.ParametreliGoster("select id,depo from stok_depo where subeAdi like @subeAdi",
-                new List<VeriServisleri.SQLParametre> { P("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "") });
+                new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "") });
             cbAcilisDepo.DisplayMember = "depo";
             cbAcilisDepo.ValueMember = "id";
             if (Properties.Settings.Default.VarsayilanDepoStok != "")
@@ -214,7 +209,7 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 if (dgvStoklar.Rows.Count == 0 || VeriServisleri.stok_id <= 0)
                     return;
-                List<VeriServisleri.SQLParametre> p = new List<VeriServisleri.SQLParametre> { P("@stok_id", VeriServisleri.stok_id) };
+                List<VeriServisleri.SQLParametre> p = new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@stok_id", VeriServisleri.stok_id) };
                 DataTable faturali = VeriServisleri.ParametreliGoster("select id from stok_isl where stok_id = @stok_id and fat_id is not null and fat_id <> 0", p);
                 if (faturali.Rows.Count > 0)
                 {
@@ -251,7 +246,7 @@ namespace Csharp_Elnovan_Muhasebe
                     string ad = VeriServisleri.stok_id.ToString() + "_" + Path.GetFileName(ofd.FileName);
                     File.Copy(ofd.FileName, Path.Combine(klasor, ad), true);
                     VeriServisleri.ParametreliCalistir("update stok set resimYolu = @resimYolu where id = @id",
-                        new List<VeriServisleri.SQLParametre> { P("@resimYolu", ad), P("@id", VeriServisleri.stok_id) });
+                        new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@resimYolu", ad), VeriServisleri.Parametre("@id", VeriServisleri.stok_id) });
                     VeriServisleri.stok_resimYolu = ad;
                     picbStokResim.ImageLocation = Path.Combine(klasor, ad);
                     picbStokResim.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -270,7 +265,7 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 if (VeriServisleri.stok_id <= 0) return;
                 VeriServisleri.ParametreliCalistir("update stok set resimYolu = '-' where id = @id",
-                    new List<VeriServisleri.SQLParametre> { P("@id", VeriServisleri.stok_id) });
+                    new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@id", VeriServisleri.stok_id) });
                 VeriServisleri.stok_resimYolu = "-";
                 picbStokResim.ImageLocation = null;
                 picbStokResim.Image = null;

@@ -23,11 +23,6 @@ namespace Csharp_Elnovan_Muhasebe
             InitializeComponent();
         }
 
-        private static VeriServisleri.SQLParametre P(string ad, object deger)
-        {
-            return new VeriServisleri.SQLParametre { ParametreAdi = ad, ParametreDeger = deger };
-        }
-
         private void SubeEklefrm_Load(object sender, EventArgs e)
         {
             txtSubeAdi.Text = VeriServisleri.SubeEkleDuzenleMi == "Düzenle" ? VeriServisleri.subeler_Adi : "";
@@ -53,14 +48,14 @@ namespace Csharp_Elnovan_Muhasebe
                         return;
                     }
                     VeriServisleri.ParametreliCalistir("update subeler set subeAdi = @subeAdi where id = @id",
-                        new List<VeriServisleri.SQLParametre> { P("@subeAdi", subeAdi), P("@id", VeriServisleri.subeler_id) });
+                        new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@subeAdi", subeAdi), VeriServisleri.Parametre("@id", VeriServisleri.subeler_id) });
                     VeriServisleri.subeler_Adi = subeAdi;
                     Bildirimfrm.Goster("Şube düzenleme işlemi başarılı", Bildirimfrm.BildirimTip.Basari, 5000);
                 }
                 else
                 {
                     VeriServisleri.ParametreliCalistir("insert into subeler (subeAdi) values (@subeAdi)",
-                        new List<VeriServisleri.SQLParametre> { P("@subeAdi", subeAdi) });
+                        new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@subeAdi", subeAdi) });
                     Bildirimfrm.Goster("Şube ekleme işlemi başarılı", Bildirimfrm.BildirimTip.Basari, 5000);
                 }
 

@@ -404,6 +404,12 @@ namespace Csharp_Elnovan_Muhasebe
         public static string WebServisMesaj = "";
         public static string yetkili = "";
 
+        /// <summary>One named value for ParametreliGoster / ParametreliCalistir.</summary>
+        public static SQLParametre Parametre(string ad, object deger)
+        {
+            return new SQLParametre { ParametreAdi = ad, ParametreDeger = deger };
+        }
+
     
         /// <summary>
         /// ParametreliGoster for lookups that must leave sonKayitId (the id of the last insert)

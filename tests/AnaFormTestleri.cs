@@ -50,28 +50,12 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             return (T)fi.GetValue(o);
         }
 
-        static void Cagir(object o, string ad, params object[] a)
-        {
-            o.GetType().GetMethod(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, a);
-        }
 
-        static long Sql(string sql, params object[] p)
-        {
-            var b = (MySqlConnection)VeriServisleri.baglanti;
-            using (var k = new MySqlCommand(sql, b))
-            {
-                for (int i = 0; i < p.Length; i++) k.Parameters.AddWithValue("@p" + i, p[i]);
-                b.Open();
-                try { k.ExecuteNonQuery(); }
-                finally { b.Close(); }
-                return k.LastInsertedId;
-            }
-        }
 
         static long Cari(string unvan, decimal borc, decimal alacak, int personel = 0)
         {
-            long id = Sql("insert into cari_kart (fatura_unvan, subeAdi, personelMi) values (@p0, 'Merkez', @p1)", unvan, personel);
-            Sql("insert into cari_isl (cari_id, tarih, borc, alacak, tip, cek_id, odeme_sekli, subeAdi) values (@p0, '2031-01-05', @p1, @p2, 0, 0, 'Nakit', 'Merkez')", id, borc, alacak);
+            long id = TestOrtami.Sql("insert into cari_kart (fatura_unvan, subeAdi, personelMi) values (@p0, 'Merkez', @p1)", unvan, personel);
+            TestOrtami.Sql("insert into cari_isl (cari_id, tarih, borc, alacak, tip, cek_id, odeme_sekli, subeAdi) values (@p0, '2031-01-05', @p1, @p2, 0, 0, 'Nakit', 'Merkez')", id, borc, alacak);
             return id;
         }
 
@@ -112,13 +96,13 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void VadeliIslemlerTarihAraligindaTaksitCariVeCekleriGosterir()
         {
-            long cari = Sql("insert into cari_kart (fatura_unvan, subeAdi, personelMi) values (@p0, 'Merkez', 0)", "H3 Vadeli " + ek);
-            Sql("insert into cari_isl (cari_id, tarih, vade, borc, alacak, tip, cek_id, odeme_sekli, aciklama, subeAdi) values (@p0, '2031-04-01', '2031-04-10', 750, 0, 0, 0, 'Açık Hesap', @p1, 'Merkez')", cari, "H3 cari " + ek);
-            Sql("insert into cari_isl (cari_id, tarih, vade, borc, alacak, tip, cek_id, odeme_sekli, aciklama, subeAdi) values (@p0, '2031-04-01', '2031-04-10', 90, 0, 0, 0, 'Nakit', @p1, 'Merkez')", cari, "H3 nakit " + ek);
-            long taksit = Sql("insert into taksit (cari_id, cari_unvan, subeAdi) values (@p0, @p1, 'Merkez')", cari, "H3 Vadeli " + ek);
-            Sql("insert into taksit_isl (taksit_id, cari_id, vade_tarihi, aciklama, kalan, durum, subeAdi) values (@p0, @p1, '2031-04-12', @p2, 120, 'Bekliyor', 'Merkez')", taksit, cari, "H3 taksit " + ek);
-            Sql("insert into cek (cari_id, vade_tarihi, aciklama, tutar, cek_turu, cek_durumu, subeAdi) values (@p0, '2031-04-15', @p1, 300, 'MÜŞTERİ EVRAĞI', 'BEKLEMEDE', 'Merkez')", cari, "H3 müşteri çeki " + ek);
-            Sql("insert into cek (cari_id, vade_tarihi, aciklama, tutar, cek_turu, cek_durumu, subeAdi) values (@p0, '2031-04-16', @p1, 400, 'KENDİ EVRAĞIMIZ', 'BEKLEMEDE', 'Merkez')", cari, "H3 kendi çekimiz " + ek);
+            long cari = TestOrtami.Sql("insert into cari_kart (fatura_unvan, subeAdi, personelMi) values (@p0, 'Merkez', 0)", "H3 Vadeli " + ek);
+            TestOrtami.Sql("insert into cari_isl (cari_id, tarih, vade, borc, alacak, tip, cek_id, odeme_sekli, aciklama, subeAdi) values (@p0, '2031-04-01', '2031-04-10', 750, 0, 0, 0, 'Açık Hesap', @p1, 'Merkez')", cari, "H3 cari " + ek);
+            TestOrtami.Sql("insert into cari_isl (cari_id, tarih, vade, borc, alacak, tip, cek_id, odeme_sekli, aciklama, subeAdi) values (@p0, '2031-04-01', '2031-04-10', 90, 0, 0, 0, 'Nakit', @p1, 'Merkez')", cari, "H3 nakit " + ek);
+            long taksit = TestOrtami.Sql("insert into taksit (cari_id, cari_unvan, subeAdi) values (@p0, @p1, 'Merkez')", cari, "H3 Vadeli " + ek);
+            TestOrtami.Sql("insert into taksit_isl (taksit_id, cari_id, vade_tarihi, aciklama, kalan, durum, subeAdi) values (@p0, @p1, '2031-04-12', @p2, 120, 'Bekliyor', 'Merkez')", taksit, cari, "H3 taksit " + ek);
+            TestOrtami.Sql("insert into cek (cari_id, vade_tarihi, aciklama, tutar, cek_turu, cek_durumu, subeAdi) values (@p0, '2031-04-15', @p1, 300, 'MÜŞTERİ EVRAĞI', 'BEKLEMEDE', 'Merkez')", cari, "H3 müşteri çeki " + ek);
+            TestOrtami.Sql("insert into cek (cari_id, vade_tarihi, aciklama, tutar, cek_turu, cek_durumu, subeAdi) values (@p0, '2031-04-16', @p1, 400, 'KENDİ EVRAĞIMIZ', 'BEKLEMEDE', 'Merkez')", cari, "H3 kendi çekimiz " + ek);
 
             Alan<Button>(frm, "btnVadeliIslemler").PerformClick();
             Alan<DateTimePicker>(frm, "dtpIlkTarih").Value = new DateTime(2031, 4, 9);
@@ -140,15 +124,15 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public void FiyatSorgulamaBarkodPaketBarkoduVeAdlaBulur()
         {
             string barkod = "869" + ek;
-            long stok = Sql("insert into stok (kod, ad, BARKOD, s_fiyat, subeAdi) values (@p0, @p1, @p2, 25.5, 'Merkez')", "H3K" + ek, "H3 Fiyat Ürünü " + ek, barkod);
-            Sql("insert into stokfiyatlar (sirano, stok_id, s_fiyat) values (2, @p0, '22,5')", stok);
-            Sql("insert into StokPaketGrup (Barkod, StokBarkod, Miktar, subeAdi) values (@p0, @p1, '6', 'Merkez')", "P" + barkod, barkod);
+            long stok = TestOrtami.Sql("insert into stok (kod, ad, BARKOD, s_fiyat, subeAdi) values (@p0, @p1, @p2, 25.5, 'Merkez')", "H3K" + ek, "H3 Fiyat Ürünü " + ek, barkod);
+            TestOrtami.Sql("insert into stokfiyatlar (sirano, stok_id, s_fiyat) values (2, @p0, '22,5')", stok);
+            TestOrtami.Sql("insert into StokPaketGrup (Barkod, StokBarkod, Miktar, subeAdi) values (@p0, @p1, '6', 'Merkez')", "P" + barkod, barkod);
             var txt = frm.txtHizliFiyatSorgula;
             var dgv = Alan<DataGridView>(frm, "dgvFiyatSorgulama");
             foreach (string aranan in new[] { barkod, "P" + barkod, "Fiyat Ürünü " + ek })
             {
                 txt.Text = aranan;
-                Cagir(frm, "txtHizliFiyatSorgula_KeyDown", txt, new KeyEventArgs(Keys.Return));
+                TestOrtami.Cagir(frm, "txtHizliFiyatSorgula_KeyDown", txt, new KeyEventArgs(Keys.Return));
                 DataTable dt = (DataTable)dgv.DataSource;
                 Assert.Equal(2, dt.Rows.Count);
                 Assert.Equal(25.5m, decimal.Parse(dt.Rows[0]["s_fiyat"].ToString(), CultureInfo.InvariantCulture));
@@ -159,12 +143,12 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void SubelerdeBakiyeGirisCikisFarkiniDepoyaGoreVerir()
         {
-            long stok = Sql("insert into stok (kod, ad, BARKOD, subeAdi) values (@p0, @p1, @p2, 'Merkez')", "H3B" + ek, "H3 Bakiye Ürünü " + ek, "B" + ek);
-            long depo = Sql("insert into stok_depo (depo, subeAdi) values (@p0, 'Merkez')", "H3 Depo " + ek);
-            Sql("insert into stok_isl (stok_id, depo_id, tur, adet, subeAdi) values (@p0, @p1, 'GİRİŞ', '10', 'Merkez'), (@p0, @p1, 'GİRİŞ', '2,5', 'Merkez'), (@p0, @p1, 'ÇIKIŞ', '4', 'Merkez')", stok, depo);
+            long stok = TestOrtami.Sql("insert into stok (kod, ad, BARKOD, subeAdi) values (@p0, @p1, @p2, 'Merkez')", "H3B" + ek, "H3 Bakiye Ürünü " + ek, "B" + ek);
+            long depo = TestOrtami.Sql("insert into stok_depo (depo, subeAdi) values (@p0, 'Merkez')", "H3 Depo " + ek);
+            TestOrtami.Sql("insert into stok_isl (stok_id, depo_id, tur, adet, subeAdi) values (@p0, @p1, 'GİRİŞ', '10', 'Merkez'), (@p0, @p1, 'GİRİŞ', '2,5', 'Merkez'), (@p0, @p1, 'ÇIKIŞ', '4', 'Merkez')", stok, depo);
             var txt = Alan<TextBox>(frm, "txtSubeBakiyeSorgula");
             txt.Text = "B" + ek;
-            Cagir(frm, "txtSubeBakiyeSorgula_KeyDown", txt, new KeyEventArgs(Keys.Return));
+            TestOrtami.Cagir(frm, "txtSubeBakiyeSorgula_KeyDown", txt, new KeyEventArgs(Keys.Return));
             DataTable dt = (DataTable)Alan<DataGridView>(frm, "dgvSubeBakiyeSorgula").DataSource;
             Assert.Single(dt.Rows);
             Assert.Equal(8.5, Convert.ToDouble(dt.Rows[0]["bakiye"]));
@@ -175,10 +159,10 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void SatisAnaliziIadeyiDusupAlacakVeBorcuToplar()
         {
-            Sql("delete from FATURA where FAT_TARIH between '2031-06-07' and '2031-06-07 23:59:59'");
-            Sql("delete from cari_isl where tarih between '2031-06-07' and '2031-06-07 23:59:59'");
-            Sql("insert into FATURA (FATURA_TURU, GTOPLAM, FAT_TARIH, subeAdi) values ('SATIŞ FATURASI', 1000, '2031-06-07 10:00', 'Merkez'), ('SATIŞ FATURASI İADESİ', 200, '2031-06-07 11:00', 'Merkez'), ('ALIŞ FATURASI', 50, '2031-06-07', 'Merkez')");
-            Sql("insert into cari_isl (cari_id, tarih, borc, alacak, tip, cek_id, odeme_sekli, subeAdi) values (0, '2031-06-07', 0, 300, 0, 0, 'Nakit', 'Merkez'), (0, '2031-06-07', 0, 40, 1, 0, 'Nakit', 'Merkez'), (0, '2031-06-07', 70, 0, 3, 0, 'Nakit', 'Merkez')");
+            TestOrtami.Sql("delete from FATURA where FAT_TARIH between '2031-06-07' and '2031-06-07 23:59:59'");
+            TestOrtami.Sql("delete from cari_isl where tarih between '2031-06-07' and '2031-06-07 23:59:59'");
+            TestOrtami.Sql("insert into FATURA (FATURA_TURU, GTOPLAM, FAT_TARIH, subeAdi) values ('SATIŞ FATURASI', 1000, '2031-06-07 10:00', 'Merkez'), ('SATIŞ FATURASI İADESİ', 200, '2031-06-07 11:00', 'Merkez'), ('ALIŞ FATURASI', 50, '2031-06-07', 'Merkez')");
+            TestOrtami.Sql("insert into cari_isl (cari_id, tarih, borc, alacak, tip, cek_id, odeme_sekli, subeAdi) values (0, '2031-06-07', 0, 300, 0, 0, 'Nakit', 'Merkez'), (0, '2031-06-07', 0, 40, 1, 0, 'Nakit', 'Merkez'), (0, '2031-06-07', 70, 0, 3, 0, 'Nakit', 'Merkez')");
             Alan<DateTimePicker>(frm, "dtpIlkTarihSatis").Value = new DateTime(2031, 6, 7);
             Alan<DateTimePicker>(frm, "dtpSonTarihSatis").Value = new DateTime(2031, 6, 7);
             Alan<Button>(frm, "btnSatisAnaliziYenile").PerformClick();
@@ -201,8 +185,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             var chart = Alan<System.Windows.Forms.DataVisualization.Charting.Chart>(frm, "chrToplamBakiye");
             Alan<Button>(frm, "btnToplamPara").PerformClick();
             double kasa = chart.Series["Kasa"].Points[0].YValues[0], banka = chart.Series["Banka"].Points[0].YValues[0];
-            Sql("insert into kasalar_isl (tip, tutar, subeAdi) values ('GİRİŞ(+)', 500, 'Merkez'), ('ÇIKIŞ', 200, 'Merkez')");
-            Sql("insert into banka_isl (tip, tutar, subeAdi) values ('GİRİŞ', 1000, 'Merkez'), ('ÇIKIŞ', 300, 'Merkez')");
+            TestOrtami.Sql("insert into kasalar_isl (tip, tutar, subeAdi) values ('GİRİŞ(+)', 500, 'Merkez'), ('ÇIKIŞ', 200, 'Merkez')");
+            TestOrtami.Sql("insert into banka_isl (tip, tutar, subeAdi) values ('GİRİŞ', 1000, 'Merkez'), ('ÇIKIŞ', 300, 'Merkez')");
             Alan<Button>(frm, "btnToplamBakiyeYenile").PerformClick();
             Assert.Single(chart.Series["Kasa"].Points);
             Assert.Equal(kasa + 300, chart.Series["Kasa"].Points[0].YValues[0], 2);
@@ -233,11 +217,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void AnaEkranButonlariKullaniciyaGoreSaklanir()
         {
-            Sql("delete from genelayar where AyarAdi = 'AnaForm.KisayolButonlari' and KullaniciID = @p0", VeriServisleri.kullanici_id);
-            Cagir(frm, "anaEkranButonAyarlaToolStripMenuItem_Click", frm, EventArgs.Empty);
+            TestOrtami.Sql("delete from genelayar where AyarAdi = 'AnaForm.KisayolButonlari' and KullaniciID = @p0", VeriServisleri.kullanici_id);
+            TestOrtami.Cagir(frm, "anaEkranButonAyarlaToolStripMenuItem_Click", frm, EventArgs.Empty);
             var flp = Alan<FlowLayoutPanel>(frm, "flpButonlar");
             var tik = (PictureBox)flp.Controls["btnBanka"].Controls["pbCarpi"];
-            Cagir(frm, "PbCarpi_Click", tik, EventArgs.Empty);
+            TestOrtami.Cagir(frm, "PbCarpi_Click", tik, EventArgs.Empty);
             ((Button)flp.Controls["btnAyarKaydet"]).PerformClick();
             Assert.False(flp.Controls["btnBanka"].Visible);
             string kayit = VeriServisleri.goster("select AyarDeger from genelayar where AyarAdi = 'AnaForm.KisayolButonlari' and KullaniciID = " + VeriServisleri.kullanici_id, false).Tables[0].Rows[0][0].ToString();
@@ -249,9 +233,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.False(flp2.Controls["btnBanka"].Visible);
             Assert.True(flp2.Controls["btnKasalar"].Visible);
             // Ticking it again and saving shows it and drops it from the list.
-            Cagir(yeni, "anaEkranButonAyarlaToolStripMenuItem_Click", yeni, EventArgs.Empty);
-            Cagir(yeni, "PbCarpi_Click", flp2.Controls["btnBanka"].Controls["pbCarpi"], EventArgs.Empty);
-            Cagir(yeni, "anaEkranButonAyarlaToolStripMenuItem_Click", yeni, EventArgs.Empty);
+            TestOrtami.Cagir(yeni, "anaEkranButonAyarlaToolStripMenuItem_Click", yeni, EventArgs.Empty);
+            TestOrtami.Cagir(yeni, "PbCarpi_Click", flp2.Controls["btnBanka"].Controls["pbCarpi"], EventArgs.Empty);
+            TestOrtami.Cagir(yeni, "anaEkranButonAyarlaToolStripMenuItem_Click", yeni, EventArgs.Empty);
             Assert.True(flp2.Controls["btnBanka"].Visible);
             kayit = VeriServisleri.goster("select AyarDeger from genelayar where AyarAdi = 'AnaForm.KisayolButonlari' and KullaniciID = " + VeriServisleri.kullanici_id, false).Tables[0].Rows[0][0].ToString();
             Assert.DoesNotContain("btnBanka", kayit.Split(','));
@@ -279,7 +263,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             var tuslar = new (Keys, string)[] { (Keys.F1, "CariHesaplarfrm"), (Keys.F2, "StokKartlarifrm"), (Keys.F3, "TaksitTakipfrm"), (Keys.F4, "SatisYapfrm"), (Keys.F5, "Faturafrm"), (Keys.F6, "Kasalarfrm"), (Keys.F7, "TeklifSiparisfrm"), (Keys.F8, "EFaturafrm"), (Keys.F10, "SatisYapfrm") };
             // F9 opens quick sale, or its settings screen (after a warning) while the user has none.
-            Cagir(frm, "AnaForm_KeyDown", frm, new KeyEventArgs(Keys.F9));
+            TestOrtami.Cagir(frm, "AnaForm_KeyDown", frm, new KeyEventArgs(Keys.F9));
             Application.DoEvents();
             Form hizli = Application.OpenForms["HizliSatisYapfrm"] ?? Application.OpenForms["HizliSatisAyarfrm"];
             Assert.NotNull(hizli);
@@ -287,7 +271,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.True(frm.KeyPreview);
             foreach (var (tus, form) in tuslar)
             {
-                Cagir(frm, "AnaForm_KeyDown", frm, new KeyEventArgs(tus));
+                TestOrtami.Cagir(frm, "AnaForm_KeyDown", frm, new KeyEventArgs(tus));
                 Application.DoEvents();
                 Assert.True(Application.OpenForms[form] != null, tus + " → " + form + " " + string.Join("|", TestOrtami.Mesajlar));
                 Application.OpenForms[form].Close();
@@ -328,7 +312,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 foreach (var (isleyici, form) in ekranlar)
                 {
                     modaller.Clear();
-                    Cagir(frm, isleyici, frm, EventArgs.Empty);
+                    TestOrtami.Cagir(frm, isleyici, frm, EventArgs.Empty);
                     Application.DoEvents();
                     Form acilan = Application.OpenForms[form];
                     Assert.True(acilan != null || modaller.Contains(form), isleyici + " → " + form + " " + string.Join("|", TestOrtami.Mesajlar));
@@ -338,7 +322,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             finally { kapatici.Stop(); }
             Assert.Empty(TestOrtami.Mesajlar);
             // The production module needs add-on licence 012; without it nothing opens.
-            Cagir(frm, "üretimModülüBetaToolStripMenuItem_Click", frm, EventArgs.Empty);
+            TestOrtami.Cagir(frm, "üretimModülüBetaToolStripMenuItem_Click", frm, EventArgs.Empty);
             Assert.Null(Application.OpenForms["UretimGirisfrm"]);
             Assert.NotEmpty(TestOrtami.Mesajlar);
         }
@@ -400,7 +384,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void OturumKapatGirisEkraninaDoner()
         {
-            Cagir(frm, "oturumuKapatToolStripMenuItem1_Click", frm, EventArgs.Empty);
+            TestOrtami.Cagir(frm, "oturumuKapatToolStripMenuItem1_Click", frm, EventArgs.Empty);
             Assert.Null(Application.OpenForms["AnaForm"]);
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is KullaniciGirisifrm && f.Visible);
             Assert.Empty(TestOrtami.Mesajlar);
@@ -409,7 +393,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void SubeSecimiSubeyiDegistirirVeAnaFormuYeniler()
         {
-            Sql("insert into subeler (subeAdi) select @p0 from dual where not exists (select 1 from subeler where subeAdi = @p0)", "H3Şube");
+            TestOrtami.Sql("insert into subeler (subeAdi) select @p0 from dual where not exists (select 1 from subeler where subeAdi = @p0)", "H3Şube");
             Cari("H3 Merkez Borçlu " + ek, 100, 0);
             // A user of all branches ("%") is warned at load not to post as the manager.
             VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["subeAdi"] = "%";
@@ -417,7 +401,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             this.frm.Close();
             AnaForm frm = Ac();
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("Yönetici olarak kayıt yaparsanız"));
-            Cagir(frm, "şubeSeçimiToolStripMenuItem_Click", frm, EventArgs.Empty);
+            TestOrtami.Cagir(frm, "şubeSeçimiToolStripMenuItem_Click", frm, EventArgs.Empty);
             var sec = (SubeSecimfrm)Application.OpenForms["SubeSecimfrm"];
             Assert.Contains("H3Şube", sec.cmbSubeler.Items.Cast<string>());
             sec.cmbSubeler.SelectedItem = "H3Şube";

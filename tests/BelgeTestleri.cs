@@ -45,7 +45,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             int islem = Cari.Islem(id, 10, 0, 3, alan: "cariIslemResimYolu", deger: dosya);
             var frm = Cari.Ac(id, islem);
 
-            Cari.Onayla(() => Cari.Cagir(frm, "evrağıSilToolStripMenuItem_Click", null, EventArgs.Empty));
+            Cari.Onayla(() => TestOrtami.Cagir(frm, "evrağıSilToolStripMenuItem_Click", null, EventArgs.Empty));
             Assert.False(File.Exists(kopya));
             Assert.Equal("-", Cari.Oku("select cariIslemResimYolu from cari_isl where id=@i", "@i", islem).Rows[0][0]);
         }

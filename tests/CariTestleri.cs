@@ -41,10 +41,6 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             return id;
         }
 
-        public static object Cagir(object nesne, string metot, params object[] arg)
-        {
-            return nesne.GetType().GetMethod(metot, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(nesne, arg);
-        }
 
         /// <summary>Cari Hesaplar penceresini açar ve verilen cariyi (varsa işlemini) satır girişiyle seçer.</summary>
         public static CariHesaplarfrm Ac(int cariId = 0, int islemId = 0)
@@ -61,17 +57,17 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public static void CariSec(CariHesaplarfrm frm, int cariId)
         {
             int satir = frm.dgvCariler.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["id"].Value) == cariId).Index;
-            Cagir(frm, "dgvCariler_RowEnter", frm.dgvCariler, new DataGridViewCellEventArgs(0, satir));
+            TestOrtami.Cagir(frm, "dgvCariler_RowEnter", frm.dgvCariler, new DataGridViewCellEventArgs(0, satir));
             frm.dgvCariIslGuncelle();
         }
 
         public static void IslemSec(CariHesaplarfrm frm, int islemId)
         {
             int satir = frm.dgvCariIslem.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["id"].Value) == islemId).Index;
-            Cagir(frm, "dgvCariIslem_RowEnter", frm.dgvCariIslem, new DataGridViewCellEventArgs(0, satir));
+            TestOrtami.Cagir(frm, "dgvCariIslem_RowEnter", frm.dgvCariIslem, new DataGridViewCellEventArgs(0, satir));
         }
 
-        public static void Tus(CariHesaplarfrm frm, Keys tus) { Cagir(frm, "CariHesaplarfrm_KeyDown", frm, new KeyEventArgs(tus)); }
+        public static void Tus(CariHesaplarfrm frm, Keys tus) { TestOrtami.Cagir(frm, "CariHesaplarfrm_KeyDown", frm, new KeyEventArgs(tus)); }
 
         /// <summary>T türünden pencere modal açılınca islem'i bir kez çalıştırır (ShowDialog testi bekletmesin diye).</summary>
         public static void ModalIsle<T>(Action<T> islem) where T : Form
@@ -158,7 +154,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             var frm = Cari.Ac();
             Control arama = frm.Controls["groupBox1"].Controls["txtBasitArama"];
             arama.Text = ad;
-            Cari.Cagir(frm, "txtBasitArama_KeyDown", arama, new KeyEventArgs(Keys.Return));
+            TestOrtami.Cagir(frm, "txtBasitArama_KeyDown", arama, new KeyEventArgs(Keys.Return));
             Assert.Equal(1, frm.dgvCariler.Rows.Count);
             Assert.Equal(ad, frm.dgvCariler.Rows[0].Cells["fatura_unvan"].Value.ToString());
         }
@@ -255,7 +251,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             TestOrtami.Giris();
             Cari.Ekle(Cari.Ad("Kod Son"), "", "C0099");
             var kart = KartAc("Ekle");
-            Cari.Cagir(kart, "btnFaturaNoVer_Click", kart, EventArgs.Empty);
+            TestOrtami.Cagir(kart, "btnFaturaNoVer_Click", kart, EventArgs.Empty);
             Assert.Equal("C0100", kart.txtCariKod.Text);
 
             var ayar = VeriServisleri.AyarGetir("CariKodIdyeGore");
@@ -264,7 +260,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             try
             {
                 string enBuyuk = Cari.Oku("select cari_kod from cari_kart where cari_kod REGEXP '^[0-9]+$' order by ABS(cari_kod) desc limit 1").Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault() ?? "0";
-                Cari.Cagir(kart, "btnFaturaNoVer_Click", kart, EventArgs.Empty);
+                TestOrtami.Cagir(kart, "btnFaturaNoVer_Click", kart, EventArgs.Empty);
                 Assert.Equal((long.Parse(enBuyuk) + 1).ToString(new string('0', enBuyuk.Length)), kart.txtCariKod.Text);
             }
             finally { ayar.AyarDeger = eski; }
@@ -294,7 +290,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             string gosterilen = null;
             Cari.ModalIsle<CariHesapCariEklefrm>(kart => { gosterilen = kart.txtUnvan.Text; kart.Close(); });
             int satir = frm.dgvCariler.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["id"].Value) == id).Index;
-            Cari.Cagir(frm, "dgvCariler_CellDoubleClick", frm.dgvCariler, new DataGridViewCellEventArgs(0, satir));
+            TestOrtami.Cagir(frm, "dgvCariler_CellDoubleClick", frm.dgvCariler, new DataGridViewCellEventArgs(0, satir));
             Assert.Equal(yeni, gosterilen);
         }
 
@@ -321,7 +317,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             TestOrtami.Giris();
             var kart = KartAc("Ekle");
             string grup = Cari.Ad("Grup");
-            Cari.Cagir(kart, "btnCariGrupEkle_Click", kart, EventArgs.Empty);
+            TestOrtami.Cagir(kart, "btnCariGrupEkle_Click", kart, EventArgs.Empty);
             var gruplar = (CariGruplarfrm)Application.OpenForms["CariGruplarfrm"];
             gruplar.Kutular["grup"].Text = grup;
             gruplar.btnEkle.PerformClick();
@@ -347,7 +343,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 a.btnEkle.PerformClick();
                 a.Close();
             });
-            Cari.Cagir(kart, "btnCariSevkAdresEkle_Click", kart, EventArgs.Empty);
+            TestOrtami.Cagir(kart, "btnCariSevkAdresEkle_Click", kart, EventArgs.Empty);
             DataTable dt = Cari.Oku("select * from cari_adresler where cari_id=@c", "@c", id);
             Assert.Equal("Depo 3, İzmir", dt.Rows[0]["sevkAdres"].ToString());
         }
@@ -362,7 +358,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             string dosya = Path.Combine(Directory.GetCurrentDirectory(), "RaporCiktilari", "KargoFisi.txt");
             if (File.Exists(dosya)) File.Delete(dosya);
             Cari.ModalIsle<CariHesapCariEklefrm>(kart => ((Button)kart.Controls.Find("btnKargoFisiCikart", true)[0]).PerformClick());
-            Cari.Cagir(frm, "kargoFişiÇıkartToolStripMenuItem_Click", frm, EventArgs.Empty);
+            TestOrtami.Cagir(frm, "kargoFişiÇıkartToolStripMenuItem_Click", frm, EventArgs.Empty);
             Assert.Contains(ad, File.ReadAllText(dosya));
         }
     }
@@ -553,7 +549,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             var frm = Cari.Ac(id);
             string log = Path.Combine(Directory.GetCurrentDirectory(), "EkModuller.log");
             if (File.Exists(log)) File.Delete(log);
-            Cari.Cagir(frm, "cariyeMesajGönderToolStripMenuItem_Click", frm, EventArgs.Empty);
+            TestOrtami.Cagir(frm, "cariyeMesajGönderToolStripMenuItem_Click", frm, EventArgs.Empty);
             for (int i = 0; i < 50 && !File.Exists(log); i++) System.Threading.Thread.Sleep(100);
             string satir = File.ReadAllText(log);
             Assert.Contains("Elnovan_Toplu_Sms.exe", satir);
@@ -623,7 +619,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             TestOrtami.Giris();
             var frm = Cari.Ac();
             frm.btnCarHesaplarDgvCariIslemAyarla.Visible = true;
-            Cari.Cagir(frm, "btnCarHesaplarDgvCariIslemAyarla_Click", frm, EventArgs.Empty);
+            TestOrtami.Cagir(frm, "btnCarHesaplarDgvCariIslemAyarla_Click", frm, EventArgs.Empty);
             var dizayn = (FormDizaynIslemFrm)Application.OpenForms["FormDizaynIslemFrm"];
             var sutunlar = (DataGridView)dizayn.Controls.Find("dgvSutunlar", true)[0];
             string dosya = Path.Combine(Application.StartupPath, "FormDizayn", "CariHesaplarfrm.dgvCariIslem.txt");

@@ -21,10 +21,6 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             return (T)nesne.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(nesne);
         }
 
-        public static void Cagir(object nesne, string ad, params object[] p)
-        {
-            nesne.GetType().GetMethod(ad, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(nesne, p);
-        }
 
         /// <summary>Clicks a button through its wired Click handlers (PerformClick ignores buttons on tab pages not shown).</summary>
         public static void Tikla(Form f, string buton)

@@ -29,9 +29,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
             unvan = "FT Cari " + ek;
             barkod = "FT" + ek;
-            cariId = (int)Sql("insert into cari_kart (fatura_unvan, yetkili, vergi_no, subeAdi) values (@p0, 'Yetkili', '1234567890', 'Merkez')", unvan);
-            stokId = (int)Sql("insert into stok (kod, ad, BARKOD, birim, a_fiyat, s_fiyat, kdv_oran, kdv_dahil, otv_dahil, oiv_dahil, subeAdi) values (@p0, @p1, @p0, 'Adet', 5, 10, 20, 'Kdv Haric', 'Ötv Haric', 'Öiv Haric', 'Merkez')", barkod, "FT Stok " + ek);
-            Sql("insert into stok_isl (stok_id, tur, adet, tarih, depo_id, subeAdi) values (@p0, 'GİRİŞ', '100', now(), 1, 'Merkez')", stokId);
+            cariId = (int)TestOrtami.Sql("insert into cari_kart (fatura_unvan, yetkili, vergi_no, subeAdi) values (@p0, 'Yetkili', '1234567890', 'Merkez')", unvan);
+            stokId = (int)TestOrtami.Sql("insert into stok (kod, ad, BARKOD, birim, a_fiyat, s_fiyat, kdv_oran, kdv_dahil, otv_dahil, oiv_dahil, subeAdi) values (@p0, @p1, @p0, 'Adet', 5, 10, 20, 'Kdv Haric', 'Ötv Haric', 'Öiv Haric', 'Merkez')", barkod, "FT Stok " + ek);
+            TestOrtami.Sql("insert into stok_isl (stok_id, tur, adet, tarih, depo_id, subeAdi) values (@p0, 'GİRİŞ', '100', now(), 1, 'Merkez')", stokId);
             ana = new KullaniciGirisifrm().AnaFormuAc();
         }
 
@@ -66,16 +66,6 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             return dt;
         }
 
-        static long Sql(string sql, params object[] p)
-        {
-            var b = (MySqlConnection)VeriServisleri.baglanti;
-            var k = new MySqlCommand(sql, b);
-            for (int i = 0; i < p.Length; i++) k.Parameters.AddWithValue("@p" + i, p[i]);
-            b.Open();
-            try { k.ExecuteNonQuery(); }
-            finally { b.Close(); }
-            return k.LastInsertedId;
-        }
 
         static object Deger(string sql, params object[] p) { DataTable t = Tablo(sql, p); return t.Rows.Count == 0 ? null : t.Rows[0][0]; }
 
@@ -197,7 +187,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void AlisFaturasi_AcikHesap_VadeGunuIle()
         {
-            Sql("update cari_kart set varsayilanVadeGunu = 30 where id = @p0", cariId);
+            TestOrtami.Sql("update cari_kart set varsayilanVadeGunu = 30 where id = @p0", cariId);
             double once = StokBakiye();
             SatisYapfrm sy = Ac("btnAlisYap_Click");
             Assert.Equal("ALIŞ FATURASI", sy.Text);
@@ -256,7 +246,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void KrediKarti_BankaSecIleBankayaIslenir()
         {
-            int bankaId = (int)Sql("insert into banka (banka_adi, subeAdi) values (@p0, 'Merkez')", "FT Banka " + ek);
+            int bankaId = (int)TestOrtami.Sql("insert into banka (banka_adi, subeAdi) values (@p0, 'Merkez')", "FT Banka " + ek);
             SatisYapfrm sy = Ac("btnSatisYap_Click");
             CariSec(sy);
             Satir(sy, "1");
@@ -300,7 +290,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             sy.btnSatisKaydet.PerformClick();
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("Faturaya ürün ekleyiniz"));
 
-            Sql("update cari_kart set risk_limiti = '5' where id = @p0", cariId);
+            TestOrtami.Sql("update cari_kart set risk_limiti = '5' where id = @p0", cariId);
             CariSec(sy);
             Satir(sy, "1");
             sy.cbOdemeSekli.Text = "Açık Hesap";
@@ -510,7 +500,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void Kayitlar_FaturayaGelirIsle()
         {
-            int giderId = (int)Sql("insert into gider (giderAdi, subeAdi) values (@p0, 'Merkez')", "FT Gelir " + ek);
+            int giderId = (int)TestOrtami.Sql("insert into gider (giderAdi, subeAdi) values (@p0, 'Merkez')", "FT Gelir " + ek);
             int id;
             Faturafrm ff = KayitlarSatirinda(out id);
             Cagir(ff, "btnGiderIsle_Click");
@@ -575,14 +565,14 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             string liste = VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["programAyarListe"].ToString();
             try
             {
-                Sql("update users set programAyarListe = '[{\"AyarAdi\":\"SatisYapfrmIskontoOranMax\",\"AyarDeger\":\"20\"}]' where kullanici = @p0", VeriServisleri.kullanici_kullanici);
+                TestOrtami.Sql("update users set programAyarListe = '[{\"AyarAdi\":\"SatisYapfrmIskontoOranMax\",\"AyarDeger\":\"20\"}]' where kullanici = @p0", VeriServisleri.kullanici_kullanici);
                 VeriServisleri.SatisYapUrunHesapla(satir, true, 0);
                 Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("iskonto uygulama yetkiniz yoktur"));
                 Assert.Equal(0, satir.iskonto_oran);
             }
             finally
             {
-                Sql("update users set programAyarListe = @p0 where kullanici = @p1", liste, VeriServisleri.kullanici_kullanici);
+                TestOrtami.Sql("update users set programAyarListe = @p0 where kullanici = @p1", liste, VeriServisleri.kullanici_kullanici);
                 VeriServisleri.KullaniciJsonAyarYenile(VeriServisleri.kullanici_kullanici);
             }
             satir.iskonto_oran = 10;

@@ -29,10 +29,10 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void SatisEkranindaCariAranirSecilir()
         {
-            Sql("insert into cari_kart (fatura_unvan, yetkili, subeAdi, personelMi) values (@p0, 'Veli', 'Merkez', 0)", "H10 Aranan " + ek);
-            Sql("insert into cari_kart (fatura_unvan, yetkili, subeAdi, personelMi) values (@p0, 'Veli', 'Merkez', 1)", "H10 Personel " + ek);
-            Sql("delete from HizliSatisAyar where user_id = @p0", VeriServisleri.kullanici_id);
-            Sql("insert into HizliSatisAyar (user_id, subeAdi, Depo_id, VarsayilanKasa_id) values (@p0, 'Merkez', 1, 1)", VeriServisleri.kullanici_id);
+            TestOrtami.Sql("insert into cari_kart (fatura_unvan, yetkili, subeAdi, personelMi) values (@p0, 'Veli', 'Merkez', 0)", "H10 Aranan " + ek);
+            TestOrtami.Sql("insert into cari_kart (fatura_unvan, yetkili, subeAdi, personelMi) values (@p0, 'Veli', 'Merkez', 1)", "H10 Personel " + ek);
+            TestOrtami.Sql("delete from HizliSatisAyar where user_id = @p0", VeriServisleri.kullanici_id);
+            TestOrtami.Sql("insert into HizliSatisAyar (user_id, subeAdi, Depo_id, VarsayilanKasa_id) values (@p0, 'Merkez', 1, 1)", VeriServisleri.kullanici_id);
             VeriServisleri.drPublicHizliAyar = Tablo("select * from HizliSatisAyar where user_id = @p0", VeriServisleri.kullanici_id).Rows[0];
             var frm = new HizliSatisYapfrm();
             frm.Show();
@@ -62,7 +62,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void VarsayilanCariModundaSecilenCariKaydedilir()
         {
-            long id = Sql("insert into cari_kart (fatura_unvan, subeAdi, personelMi) values (@p0, 'Merkez', 0)", "H10 Varsayılan " + ek);
+            long id = TestOrtami.Sql("insert into cari_kart (fatura_unvan, subeAdi, personelMi) values (@p0, 'Merkez', 0)", "H10 Varsayılan " + ek);
             int eski = Properties.Settings.Default.TanimlananCariId;
             try
             {
@@ -139,8 +139,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void StokKartiEklenirDuzenlenirBarkodSubedeTekil()
         {
-            Sql("insert into stok_grup (grup, subeAdi) values (@p0, 'Merkez')", "H10 Grup " + ek);
-            Sql("insert into stok_birim (birim, subeAdi) values (@p0, 'Merkez')", "H10 Birim " + ek);
+            TestOrtami.Sql("insert into stok_grup (grup, subeAdi) values (@p0, 'Merkez')", "H10 Grup " + ek);
+            TestOrtami.Sql("insert into stok_birim (birim, subeAdi) values (@p0, 'Merkez')", "H10 Birim " + ek);
             string barkod = "H10S" + ek;
             var ekle = new HizliSatisStokEklefrm { row = new DataGridViewRow() };
             ekle.Show();
@@ -176,8 +176,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void StokKartindaBosAlanReddedilir()
         {
-            Sql("insert into stok_grup (grup, subeAdi) values (@p0, 'Merkez')", "H10 Grup " + ek);
-            Sql("insert into stok_birim (birim, subeAdi) values (@p0, 'Merkez')", "H10 Birim " + ek);
+            TestOrtami.Sql("insert into stok_grup (grup, subeAdi) values (@p0, 'Merkez')", "H10 Grup " + ek);
+            TestOrtami.Sql("insert into stok_birim (birim, subeAdi) values (@p0, 'Merkez')", "H10 Birim " + ek);
             var ekle = new HizliSatisStokEklefrm { row = new DataGridViewRow() };
             ekle.Show();
             Alan<TextBox>(ekle, "txtBarkod").Text = "H10Z" + ek;

@@ -23,8 +23,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             TestOrtami.Giris();
             Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
-            Sql("delete from HizliSatisAyar where user_id = @p0", VeriServisleri.kullanici_id);
-            Sql("insert into HizliSatisAyar (user_id, subeAdi, Depo_id, VarsayilanBanka_id, VarsayilanKasa_id, VarsayilanCari_id, BilgiFisiCiktiAl, MakbuzCiktiAl, FaturaCiktiAl, AyniStokAyniSatirEkleHizli, EkranKlavyesiAktifMi) values (@p0, 'Merkez', 1, 0, 1, 0, 'False', 'False', 'False', 'False', 'False')", VeriServisleri.kullanici_id);
+            TestOrtami.Sql("delete from HizliSatisAyar where user_id = @p0", VeriServisleri.kullanici_id);
+            TestOrtami.Sql("insert into HizliSatisAyar (user_id, subeAdi, Depo_id, VarsayilanBanka_id, VarsayilanKasa_id, VarsayilanCari_id, BilgiFisiCiktiAl, MakbuzCiktiAl, FaturaCiktiAl, AyniStokAyniSatirEkleHizli, EkranKlavyesiAktifMi) values (@p0, 'Merkez', 1, 0, 1, 0, 'False', 'False', 'False', 'False', 'False')", VeriServisleri.kullanici_id);
             ana = new KullaniciGirisifrm().AnaFormuAc();
         }
 
@@ -45,23 +45,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             return (T)fi.GetValue(o);
         }
 
-        internal static void Cagir(object o, string ad, params object[] a)
-        {
-            o.GetType().GetMethod(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, a);
-        }
 
-        internal static long Sql(string sql, params object[] p)
-        {
-            var b = (MySqlConnection)VeriServisleri.baglanti;
-            using (var k = new MySqlCommand(sql, b))
-            {
-                for (int i = 0; i < p.Length; i++) k.Parameters.AddWithValue("@p" + i, p[i]);
-                b.Open();
-                try { k.ExecuteNonQuery(); }
-                finally { b.Close(); }
-                return k.LastInsertedId;
-            }
-        }
 
         internal static DataTable Tablo(string sql, params object[] p)
         {
@@ -77,17 +61,17 @@ namespace Csharp_Elnovan_Muhasebe.Tests
 
         static long Stok(string barkod, string ad, decimal fiyat)
         {
-            return Sql("insert into stok (kod, ad, grup, BARKOD, birim, a_fiyat, s_fiyat, kdv_oran, kdv_dahil, otv_oran, otv_dahil, subeAdi) values (@p0, @p1, '', @p0, 'ADET', 1, @p2, 10, 'Kdv Dahil', 0, 'Ötv Haric', 'Merkez')", barkod, ad, fiyat);
+            return TestOrtami.Sql("insert into stok (kod, ad, grup, BARKOD, birim, a_fiyat, s_fiyat, kdv_oran, kdv_dahil, otv_oran, otv_dahil, subeAdi) values (@p0, @p1, '', @p0, 'ADET', 1, @p2, 10, 'Kdv Dahil', 0, 'Ötv Haric', 'Merkez')", barkod, ad, fiyat);
         }
 
         static long Cari(string unvan, string riskLimiti = "0", string riskIslemi = "")
         {
-            return Sql("insert into cari_kart (fatura_unvan, yetkili, grup, subeAdi, personelMi, risk_limiti, risk_islemi, mail, postakodu) values (@p0, 'Yetkili', '', 'Merkez', 0, @p1, @p2, 'x@y.z', '34100')", unvan, riskLimiti, riskIslemi);
+            return TestOrtami.Sql("insert into cari_kart (fatura_unvan, yetkili, grup, subeAdi, personelMi, risk_limiti, risk_islemi, mail, postakodu) values (@p0, 'Yetkili', '', 'Merkez', 0, @p1, @p2, 'x@y.z', '34100')", unvan, riskLimiti, riskIslemi);
         }
 
         HizliSatisYapfrm SatisAc()
         {
-            Cagir(ana, "btnHizliSatisYap_Click", ana, EventArgs.Empty);
+            TestOrtami.Cagir(ana, "btnHizliSatisYap_Click", ana, EventArgs.Empty);
             return (HizliSatisYapfrm)Application.OpenForms["HizliSatisYapfrm"];
         }
 
@@ -104,9 +88,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void AyarSatiriYokkenAyarFormuAcilirKaydedinceSatisEkraniAcilir()
         {
-            Sql("delete from HizliSatisAyar where user_id = @p0", VeriServisleri.kullanici_id);
+            TestOrtami.Sql("delete from HizliSatisAyar where user_id = @p0", VeriServisleri.kullanici_id);
             VeriServisleri.drPublicHizliAyar = null;
-            Cagir(ana, "btnHizliSatisYap_Click", ana, EventArgs.Empty);
+            TestOrtami.Cagir(ana, "btnHizliSatisYap_Click", ana, EventArgs.Empty);
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("Hızlı Satış için gerekli ayarları"));
             Assert.Null(Application.OpenForms["HizliSatisYapfrm"]);
 
@@ -130,7 +114,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             string barkod = "H10B" + ek, paket = "H10P" + ek, gramajli = "27" + ek.Substring(ek.Length - 5);
             Stok(barkod, "H10 Ürün " + ek, 10);
             Stok(gramajli, "H10 Peynir " + ek, 200);
-            Sql("insert into StokPaketGrup (Barkod, StokBarkod, Miktar, subeAdi) values (@p0, @p1, '4', 'Merkez')", paket, barkod);
+            TestOrtami.Sql("insert into StokPaketGrup (Barkod, StokBarkod, Miktar, subeAdi) values (@p0, @p1, '4', 'Merkez')", paket, barkod);
             HizliSatisYapfrm frm = SatisAc();
             DataGridView dgv = Grid(frm);
 
@@ -175,7 +159,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 paket.Paketler[2].Degiskenler[0].SimdikiDeger = "+";
                 paket.Paketler[2].Degiskenler[2].SimdikiDeger = "0,750";
                 var t = new System.Windows.Forms.Timer { Interval = 300 };
-                t.Tick += (s, e) => { t.Stop(); Cagir(frm, "serialPort_DataReceived", paket, EventArgs.Empty); };
+                t.Tick += (s, e) => { t.Stop(); TestOrtami.Cagir(frm, "serialPort_DataReceived", paket, EventArgs.Empty); };
                 t.Start();
                 Okut(frm, gramajli);
                 Assert.Equal(0.75m, Convert.ToDecimal(Grid(frm).Rows[0].Cells["MIKTAR"].Value));
@@ -183,7 +167,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 // with no weight, F6 ends the wait and nothing is added
                 VeriServisleri.agirlikTem = "0";
                 t = new System.Windows.Forms.Timer { Interval = 300 };
-                t.Tick += (s, e) => { t.Stop(); Cagir(frm, "HizliSatisYapfrm_KeyDown", frm, new KeyEventArgs(Keys.F6)); };
+                t.Tick += (s, e) => { t.Stop(); TestOrtami.Cagir(frm, "HizliSatisYapfrm_KeyDown", frm, new KeyEventArgs(Keys.F6)); };
                 t.Start();
                 Okut(frm, gramajli);
                 Assert.Equal(1, Grid(frm).Rows.Count);
@@ -201,8 +185,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             string barkod = "H10H" + ek;
             Stok(barkod, "H10 Buton Ürünü " + ek, 7);
-            Sql("delete from HizliSatisButonAyarlari where subeAdi = 'Merkez' and buton_name = 'btnHizli1'");
-            Sql("insert into HizliSatisButonAyarlari (subeAdi, buton_name, stok_adi, stok_barkod, stok_fiyat, stok_resim) values ('Merkez', 'btnHizli1', @p0, @p1, '7', '')", "H10 Buton Ürünü " + ek, barkod);
+            TestOrtami.Sql("delete from HizliSatisButonAyarlari where subeAdi = 'Merkez' and buton_name = 'btnHizli1'");
+            TestOrtami.Sql("insert into HizliSatisButonAyarlari (subeAdi, buton_name, stok_adi, stok_barkod, stok_fiyat, stok_resim) values ('Merkez', 'btnHizli1', @p0, @p1, '7', '')", "H10 Buton Ürünü " + ek, barkod);
             HizliSatisYapfrm frm = SatisAc();
             Button btn = (Button)frm.Controls.Find("btnHizli1", true)[0];
             Assert.Equal(barkod, btn.Tag.ToString());
@@ -266,7 +250,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             string barkod = "H10N" + ek;
             long stok = Stok(barkod, "H10 Nakit " + ek, 10);
             long cari = Cari("H10 Nakit Cari " + ek);
-            Sql("update HizliSatisAyar set BilgiFisiCiktiAl = 'True', BilgiFisiYaziciAdi = 'H10 Fiş Yazıcısı' where user_id = @p0", VeriServisleri.kullanici_id);
+            TestOrtami.Sql("update HizliSatisAyar set BilgiFisiCiktiAl = 'True', BilgiFisiYaziciAdi = 'H10 Fiş Yazıcısı' where user_id = @p0", VeriServisleri.kullanici_id);
             VeriServisleri.drPublicHizliAyar = Tablo("select * from HizliSatisAyar where user_id = @p0", VeriServisleri.kullanici_id).Rows[0];
             HizliSatisYapfrm frm = LisansliSatis(barkod, cari);
             Assert.Equal(30m, Convert.ToDecimal(Alan<TextBox>(frm, "txtGenelToplamTL").Text));
@@ -315,7 +299,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
 
             // a credit of 15 leaves room under the same limit: 20 >= -15 + 30
             long alacakli = Cari("H10 Alacaklı " + ek, "20");
-            Sql("insert into cari_isl (cari_id, tarih, borc, alacak, tip, odeme_sekli, subeAdi) values (@p0, '2036-01-02', 0, 15, 0, 'Nakit', 'Merkez')", alacakli);
+            TestOrtami.Sql("insert into cari_isl (cari_id, tarih, borc, alacak, tip, odeme_sekli, subeAdi) values (@p0, '2036-01-02', 0, 15, 0, 'Nakit', 'Merkez')", alacakli);
             Alan<object>(frm, "cariId", (int)alacakli);
             Tikla(frm, "btnVeresiyeAcikOdeme");
             Assert.Equal(1, Tablo("select * from fatura where CARI_ID = @p0", alacakli).Rows.Count);
@@ -350,7 +334,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             string barkod = "H10C" + ek;
             Stok(barkod, "H10 Çoklu " + ek, 10);
             long cari = Cari("H10 Çoklu Cari " + ek);
-            long banka = Sql("insert into banka (banka_adi, subeAdi) values (@p0, 'Merkez')", "H10 Banka " + ek);
+            long banka = TestOrtami.Sql("insert into banka (banka_adi, subeAdi) values (@p0, 'Merkez')", "H10 Banka " + ek);
             HizliSatisYapfrm frm = LisansliSatis(barkod, cari);
             var t = new System.Windows.Forms.Timer { Interval = 200 };
             t.Tick += (s, e) =>
@@ -419,7 +403,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Okut(frm, "2*" + barkod);
             Alan<TextBox>(frm, "txtGenelToplamDolar").Text = "1,11";
             Alan<TextBox>(frm, "txtGenelToplamEuro").Text = "2,22";
-            Cagir(frm, "IkinciEkranDoldur");
+            TestOrtami.Cagir(frm, "IkinciEkranDoldur");
             Assert.Equal("H10 Ekran " + ek, ekran.gelenVeri.Rows[0]["Ürün"].ToString());
             Assert.Equal(8m, Convert.ToDecimal(ekran.GenelToplamTL));
             Assert.Equal("1,11", ekran.GenelToplamDolar);

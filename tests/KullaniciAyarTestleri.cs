@@ -79,7 +79,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             var dgv = Kontrol<DataGridView>(frm, "dgvKullaniciler");
             int i = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["kullanici"].Value.ToString() == kullanici).Index;
-            Cagir(frm, "dgvKullaniciler_RowEnter", dgv, new DataGridViewCellEventArgs(0, i));
+            TestOrtami.Cagir(frm, "dgvKullaniciler_RowEnter", dgv, new DataGridViewCellEventArgs(0, i));
         }
 
         // Adds a user through the list's "Yeni" button with the cari section switched off and the stock
@@ -239,7 +239,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
 
             var dgv = Kontrol<DataGridView>(liste, "dgvSube");
             Func<string, int> satir = ad => dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["subeAdi"].Value.ToString() == ad).Index;
-            Cagir(liste, "dgvSube_RowEnter", dgv, new DataGridViewCellEventArgs(0, satir("H8 Şube " + ek)));
+            TestOrtami.Cagir(liste, "dgvSube_RowEnter", dgv, new DataGridViewCellEventArgs(0, satir("H8 Şube " + ek)));
             Kontrol<Button>(liste, "btnSubeDuzenle").PerformClick();
             ekle = (SubeEklefrm)Application.OpenForms["SubeEklefrm"];
             Assert.Equal("H8 Şube " + ek, Kontrol<TextBox>(ekle, "txtSubeAdi").Text);
@@ -247,14 +247,14 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Kontrol<Button>(ekle, "btnTamam").PerformClick();
             Assert.Equal("H8 Şube2 " + ek, Deger("select subeAdi from subeler where id = @p0", id));
 
-            Cagir(liste, "dgvSube_RowEnter", dgv, new DataGridViewCellEventArgs(0, satir("Merkez")));
+            TestOrtami.Cagir(liste, "dgvSube_RowEnter", dgv, new DataGridViewCellEventArgs(0, satir("Merkez")));
             Onayla(() => Kontrol<Button>(liste, "btnSubeSil").PerformClick());
             Kontrol<Button>(liste, "btnSubeDuzenle").PerformClick();
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("Merkez şubesi silinemez"));
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("Merkez şubesi düzenlenemez"));
             Assert.NotNull(Deger("select id from subeler where subeAdi = 'Merkez'"));
 
-            Cagir(liste, "dgvSube_RowEnter", dgv, new DataGridViewCellEventArgs(0, satir("H8 Şube2 " + ek)));
+            TestOrtami.Cagir(liste, "dgvSube_RowEnter", dgv, new DataGridViewCellEventArgs(0, satir("H8 Şube2 " + ek)));
             Onayla(() => Kontrol<Button>(liste, "btnSubeSil").PerformClick());
             Assert.Null(Deger("select id from subeler where id = @p0", id));
         }
@@ -276,7 +276,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             // The only status left can be edited and deleted.
             var dgv = Kontrol<DataGridView>(liste, "dgvTeklifDurum");
             Assert.Equal(1, dgv.Rows.Count);
-            Cagir(liste, "dgvTeklifDurum_RowEnter", dgv, new DataGridViewCellEventArgs(0, 0));
+            TestOrtami.Cagir(liste, "dgvTeklifDurum_RowEnter", dgv, new DataGridViewCellEventArgs(0, 0));
             Kontrol<Button>(liste, "btnDurumDuzenle").PerformClick();
             ekle = (TeklifDurumEklefrm)Application.OpenForms["TeklifDurumEklefrm"];
             Assert.Equal("H8 Beklemede", Kontrol<TextBox>(ekle, "txtDurum").Text);
@@ -284,7 +284,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Kontrol<Button>(ekle, "btnTeklifDurumEkleOK").PerformClick();
             Assert.Equal("H8 Onaylandı", Deger("select durum from teklifsiparis_durum where subeAdi = @p0", "H8 Teklif " + ek));
 
-            Cagir(liste, "dgvTeklifDurum_RowEnter", dgv, new DataGridViewCellEventArgs(0, 0));
+            TestOrtami.Cagir(liste, "dgvTeklifDurum_RowEnter", dgv, new DataGridViewCellEventArgs(0, 0));
             Onayla(() => Kontrol<Button>(liste, "btnDurumSil").PerformClick());
             Assert.Null(Deger("select id from teklifsiparis_durum where subeAdi = @p0", "H8 Teklif " + ek));
         }

@@ -34,8 +34,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public void Dispose()
         {
             Y.FormlariKapat();
-            Y.Sql("delete from eFaturaAyari where id > @p0", sonAyar);
-            Y.Sql("delete from api_kullanici where id > @p0", sonApi);
+            TestOrtami.Sql("delete from eFaturaAyari where id > @p0", sonAyar);
+            TestOrtami.Sql("delete from api_kullanici where id > @p0", sonApi);
             VeriServisleri.eFaturaAyarBilgileriAl();
             VeriServisleri.apiBilgileriAl();
             Properties.Settings.Default.eFaturaAktif = eFaturaAktif;
@@ -43,11 +43,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
 
         long Makbuz(string unvan, string tur = "MÜSTAHSİL", string eNo = "", string durum = "")
         {
-            long cari = Y.Sql("insert into cari_kart (fatura_unvan, subeAdi) values (@p0, 'Merkez')", unvan);
-            long id = Y.Sql("insert into fatura (CARI_ID, UNVAN, FAT_TARIH, SEVK_TARIH, TOPLAM, GTOPLAM, FATURA_TURU, EVRAK_NO, eFaturaNo, eFaturaDurum, eFaturaSenaryo, odeme_sekli, subeAdi, kullaniciAdi) "
+            long cari = TestOrtami.Sql("insert into cari_kart (fatura_unvan, subeAdi) values (@p0, 'Merkez')", unvan);
+            long id = TestOrtami.Sql("insert into fatura (CARI_ID, UNVAN, FAT_TARIH, SEVK_TARIH, TOPLAM, GTOPLAM, FATURA_TURU, EVRAK_NO, eFaturaNo, eFaturaDurum, eFaturaSenaryo, odeme_sekli, subeAdi, kullaniciAdi) "
                 + "values (@p0, @p1, NOW(), NOW(), 1000, 980, @p2, @p3, @p4, @p5, @p6, 'Nakit', 'Merkez', 'admin')", cari, unvan, tur, "MM" + ek, eNo, durum, eNo == "" ? "" : "EMUSTAHSIL");
-            Y.Sql("insert into fat_isl (FAT_ID, AD, MIKTAR, BRFIYAT, TOPFIYAT, gtopfiyat, STOK_ID, birim, subeAdi) values (@p0, 'Buğday', '100', 10, 1000, 980, '0', 'KG', 'Merkez')", id);
-            Y.Sql("insert into cari_isl (cari_id, tarih, vade, alacak, borc, tip, fat_id, odeme_sekli, subeAdi) values (@p0, NOW(), NOW(), 980, 0, 0, @p1, 'Nakit', 'Merkez')", cari, id);
+            TestOrtami.Sql("insert into fat_isl (FAT_ID, AD, MIKTAR, BRFIYAT, TOPFIYAT, gtopfiyat, STOK_ID, birim, subeAdi) values (@p0, 'Buğday', '100', 10, 1000, 980, '0', 'KG', 'Merkez')", id);
+            TestOrtami.Sql("insert into cari_isl (cari_id, tarih, vade, alacak, borc, tip, fat_id, odeme_sekli, subeAdi) values (@p0, NOW(), NOW(), 980, 0, 0, @p1, 'Nakit', 'Merkez')", cari, id);
             return id;
         }
 
@@ -90,7 +90,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Mustahsilfrm frm = Ac();
             TextBox txt = Y.Alan<TextBox>(frm, "txtBasitArama");
             txt.Text = "Aranan Üretici " + ek;
-            Y.Cagir(frm, "txtBasitArama_KeyDown", txt, new KeyEventArgs(Keys.Return));
+            TestOrtami.Cagir(frm, "txtBasitArama_KeyDown", txt, new KeyEventArgs(Keys.Return));
             var satirlar = Y.Alan<ucFiltreliDataGridView>(frm, "dgvFaturalar").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["UNVAN"].Value.ToString()).ToArray();
             Assert.Equal(new[] { "Aranan Üretici " + ek }, satirlar);
         }
@@ -212,9 +212,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             foreach (string tur in new[] { "EFatura", "EMustahsil" })
                 if (Y.Deger("select id from eFaturaAyari where subeAdi = 'Merkez' and ixviviasyonTur = @p0", tur) == null)
-                    Y.Sql("insert into eFaturaAyari (kullanici, sifre, subeAdi, ixviviasyonTur) values ('k', 's', 'Merkez', @p0)", tur);
+                    TestOrtami.Sql("insert into eFaturaAyari (kullanici, sifre, subeAdi, ixviviasyonTur) values ('k', 's', 'Merkez', @p0)", tur);
             if (Y.Deger("select id from api_kullanici where ixviviasyontur = 'EFatura'") == null)
-                Y.Sql("insert into api_kullanici (apitur, kullanici, sifre, ixviviasyontur) values ('Elnovan', 'k', 's', 'EFatura')");
+                TestOrtami.Sql("insert into api_kullanici (apitur, kullanici, sifre, ixviviasyontur) values ('Elnovan', 'k', 's', 'EFatura')");
             VeriServisleri.eFaturaAyarBilgileriAl();
             VeriServisleri.apiBilgileriAl();
             Properties.Settings.Default.eFaturaAktif = true;
@@ -240,7 +240,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void TaslakOlmayanMakbuzOnayaGonderilmez()
         {
-            Y.Sql("insert into eFaturaAyari (kullanici, sifre, subeAdi, ixviviasyonTur) select 'k','s','Merkez','EMustahsil' from dual where not exists (select 1 from eFaturaAyari where subeAdi='Merkez' and ixviviasyonTur='EMustahsil')");
+            TestOrtami.Sql("insert into eFaturaAyari (kullanici, sifre, subeAdi, ixviviasyonTur) select 'k','s','Merkez','EMustahsil' from dual where not exists (select 1 from eFaturaAyari where subeAdi='Merkez' and ixviviasyonTur='EMustahsil')");
             VeriServisleri.eFaturaAyarBilgileriAl();
             Properties.Settings.Default.eFaturaAktif = true;
             string unvan = "İmzalı Üretici " + ek;
@@ -273,7 +273,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         // A plan made through the instalment-sale form, as TaksitTakipfrm's button opens it.
         long Plan(TaksitTakipfrm takip, string unvan, string tutar, string sayi)
         {
-            long cari = Y.Sql("insert into cari_kart (fatura_unvan, subeAdi) values (@p0, 'Merkez')", unvan);
+            long cari = TestOrtami.Sql("insert into cari_kart (fatura_unvan, subeAdi) values (@p0, 'Merkez')", unvan);
             var frm = new TaksitTakipHizliTaksitlendirmefrm(takip, null, "CariHesaplarfrm", (int)cari, tutar, 0);
             frm.Show();
             frm.txtTaksitSayisi.Text = sayi;
@@ -354,9 +354,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             long taksit = Plan(frm, "Tahsilatlı Plan " + ek, "300,00", "3");
             long ilk = Convert.ToInt64(Y.Deger("select min(id) from taksit_isl where taksit_id = @p0", taksit));
             // The first instalment was collected (as TaksitTakipfrm's "Tahsil Et" writes it).
-            Y.Sql("update taksit_isl set kalan = 0, durum = 'Ödendi' where id = @p0", ilk);
-            Y.Sql("update taksit set kalan_tutar = 200 where id = @p0", taksit);
-            long tahsilat = Y.Sql("insert into cari_isl (cari_id, tarih, alacak, borc, tip, taksit_id, taksit_isl_id, subeAdi) select cari_id, NOW(), 100, 0, 0, id, @p1, 'Merkez' from taksit where id = @p0", taksit, ilk);
+            TestOrtami.Sql("update taksit_isl set kalan = 0, durum = 'Ödendi' where id = @p0", ilk);
+            TestOrtami.Sql("update taksit set kalan_tutar = 200 where id = @p0", taksit);
+            long tahsilat = TestOrtami.Sql("insert into cari_isl (cari_id, tarih, alacak, borc, tip, taksit_id, taksit_isl_id, subeAdi) select cari_id, NOW(), 100, 0, 0, id, @p1, 'Merkez' from taksit where id = @p0", taksit, ilk);
             Sec(frm, taksit);
             Duzenle(frm, "400,00", "4");
             Assert.Equal(new[] { 100m, 100m, 100m, 100m }, Taksitler(taksit));
@@ -371,7 +371,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             TaksitTakipfrm frm = Ac();
             long taksit = Plan(frm, "Az Taksit " + ek, "200,00", "2");
-            Y.Sql("update taksit_isl set kalan = 0, durum = 'Ödendi' where taksit_id = @p0", taksit);
+            TestOrtami.Sql("update taksit_isl set kalan = 0, durum = 'Ödendi' where taksit_id = @p0", taksit);
             Sec(frm, taksit);
             Duzenle(frm, "200,00", "2");
             Assert.Equal(2L, Convert.ToInt64(Y.Deger("select count(*) from taksit_isl where taksit_id = @p0 and durum = 'Ödendi'", taksit)));

@@ -14,18 +14,6 @@ namespace Csharp_Elnovan_Muhasebe.Tests
     /// <summary>Shared by the report, producer-receipt and instalment tests.</summary>
     internal static class RaporTestYardim
     {
-        public static long Sql(string sql, params object[] p)
-        {
-            var b = (MySqlConnection)VeriServisleri.baglanti;
-            using (var k = new MySqlCommand(sql, b))
-            {
-                for (int i = 0; i < p.Length; i++) k.Parameters.AddWithValue("@p" + i, p[i]);
-                b.Open();
-                try { k.ExecuteNonQuery(); }
-                finally { b.Close(); }
-                return k.LastInsertedId;
-            }
-        }
 
         public static DataTable Tablo(string sql, params object[] p)
         {
@@ -50,10 +38,6 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             return (T)o.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        public static void Cagir(object o, string ad, params object[] a)
-        {
-            o.GetType().GetMethod(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, a);
-        }
 
         /// <summary>What the report stand-in wrote for the report; "" when nothing.</summary>
         public static string Cikti(string rapor)
@@ -135,8 +119,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
 
         static long Cari(string unvan, decimal borc)
         {
-            long id = RaporTestYardim.Sql("insert into cari_kart (fatura_unvan, subeAdi) values (@p0, 'Merkez')", unvan);
-            RaporTestYardim.Sql("insert into cari_isl (cari_id, tarih, vade, borc, alacak, tip, odeme_sekli, aciklama, subeAdi) values (@p0, NOW(), NOW(), @p1, 0, 0, 'Nakit', 'rapor', 'Merkez')", id, borc);
+            long id = TestOrtami.Sql("insert into cari_kart (fatura_unvan, subeAdi) values (@p0, 'Merkez')", unvan);
+            TestOrtami.Sql("insert into cari_isl (cari_id, tarih, vade, borc, alacak, tip, odeme_sekli, aciklama, subeAdi) values (@p0, NOW(), NOW(), @p1, 0, 0, 'Nakit', 'rapor', 'Merkez')", id, borc);
             return id;
         }
 
@@ -170,9 +154,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public void DogrudanCagrilanRaporVeFislerCiktiYazar()
         {
             long cari = Cari("Fiş Cari " + ek, 80);
-            long fat = RaporTestYardim.Sql("insert into fatura (CARI_ID, UNVAN, FAT_TARIH, SEVK_TARIH, TOPLAM, GTOPLAM, FATURA_TURU, subeAdi) values (@p0, @p1, NOW(), NOW(), 50, 59, 'SATIŞ FATURASI', 'Merkez')", cari, "Fiş Cari " + ek);
-            RaporTestYardim.Sql("insert into fat_isl (FAT_ID, AD, MIKTAR, BRFIYAT, TOPFIYAT, STOK_ID, subeAdi) values (@p0, 'Kalem', '1', 50, 50, '0', 'Merkez')", fat);
-            long cek = RaporTestYardim.Sql("insert into cek (cari_id, vade_tarihi, tutar, cek_no, subeAdi) values (@p0, NOW(), 75, @p1, 'Merkez')", cari, "F" + ek);
+            long fat = TestOrtami.Sql("insert into fatura (CARI_ID, UNVAN, FAT_TARIH, SEVK_TARIH, TOPLAM, GTOPLAM, FATURA_TURU, subeAdi) values (@p0, @p1, NOW(), NOW(), 50, 59, 'SATIŞ FATURASI', 'Merkez')", cari, "Fiş Cari " + ek);
+            TestOrtami.Sql("insert into fat_isl (FAT_ID, AD, MIKTAR, BRFIYAT, TOPFIYAT, STOK_ID, subeAdi) values (@p0, 'Kalem', '1', 50, 50, '0', 'Merkez')", fat);
+            long cek = TestOrtami.Sql("insert into cek (cari_id, vade_tarihi, tutar, cek_no, subeAdi) values (@p0, NOW(), 75, @p1, 'Merkez')", cari, "F" + ek);
             VeriServisleri.secilencari = (int)cari;
             VeriServisleri.fatura_id = (int)fat;
             VeriServisleri.dolarTLYaziIle = VeriServisleri.euroTLYaziIle = "59";
@@ -203,7 +187,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void DirektFaturaBasmaSecilenYaziciyaGider()
         {
-            long fat = RaporTestYardim.Sql("insert into fatura (CARI_ID, UNVAN, FAT_TARIH, SEVK_TARIH, FATURA_TURU, subeAdi) values (0, @p0, NOW(), NOW(), 'SATIŞ FATURASI', 'Merkez')", "Direkt " + ek);
+            long fat = TestOrtami.Sql("insert into fatura (CARI_ID, UNVAN, FAT_TARIH, SEVK_TARIH, FATURA_TURU, subeAdi) values (0, @p0, NOW(), NOW(), 'SATIŞ FATURASI', 'Merkez')", "Direkt " + ek);
             VeriServisleri.dolarTLYaziIle = VeriServisleri.euroTLYaziIle = "0";
             VeriServisleri.FaturaBasDirek = "Evet";
             RaporServisleri.Fatura((int)fat, "TL", "Kasa Yazıcısı " + ek, 2);
@@ -275,8 +259,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void KasaIslemRaporuKasaRaporlamadanCalisir()
         {
-            long kasa = RaporTestYardim.Sql("insert into kasalar (kasaAdi, subeAdi) values (@p0, 'Merkez')", "Rapor Kasa " + ek);
-            RaporTestYardim.Sql("insert into kasalar_isl (kasalar_id, tip, tarih, tutar, aciklama, subeAdi) values (@p0, 'GİRİŞ(+)', NOW(), 42.5, @p1, 'Merkez')", kasa, "kasa rapor " + ek);
+            long kasa = TestOrtami.Sql("insert into kasalar (kasaAdi, subeAdi) values (@p0, 'Merkez')", "Rapor Kasa " + ek);
+            TestOrtami.Sql("insert into kasalar_isl (kasalar_id, tip, tarih, tutar, aciklama, subeAdi) values (@p0, 'GİRİŞ(+)', NOW(), 42.5, @p1, 'Merkez')", kasa, "kasa rapor " + ek);
             RaporTestYardim.CiktiSil("KasaIslemRaporu");
             var frm = new KasaRaporlafrm();
             frm.Show();
@@ -287,9 +271,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void GiderRaporuBakiyesiGiristenCikisiDuser()
         {
-            long gider = RaporTestYardim.Sql("insert into gider (giderAdi, subeAdi) values (@p0, 'Merkez')", "Rapor Gider " + ek);
-            RaporTestYardim.Sql("insert into gider_isl (gider_id, tip, tutar, tarih, aciklama, subeAdi) values (@p0, 'GİRİŞ', 100, NOW(), @p1, 'Merkez')", gider, "gider detay " + ek);
-            RaporTestYardim.Sql("insert into gider_isl (gider_id, tip, tutar, tarih, subeAdi) values (@p0, 'ÇIKIŞ', 30, NOW(), 'Merkez')", gider);
+            long gider = TestOrtami.Sql("insert into gider (giderAdi, subeAdi) values (@p0, 'Merkez')", "Rapor Gider " + ek);
+            TestOrtami.Sql("insert into gider_isl (gider_id, tip, tutar, tarih, aciklama, subeAdi) values (@p0, 'GİRİŞ', 100, NOW(), @p1, 'Merkez')", gider, "gider detay " + ek);
+            TestOrtami.Sql("insert into gider_isl (gider_id, tip, tutar, tarih, subeAdi) values (@p0, 'ÇIKIŞ', 30, NOW(), 'Merkez')", gider);
             RaporTestYardim.CiktiSil("GiderRapor");
             RaporServisleri.GiderRaporu(string.Empty);
             string satir = RaporTestYardim.Cikti("GiderRapor").Split('\n').First(x => x.Contains("Rapor Gider " + ek));
@@ -316,7 +300,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public void CekRaporuCekRaporlamadanCalisir()
         {
             long cari = Cari("Cek Cari " + ek, 0);
-            RaporTestYardim.Sql("insert into cek (cari_id, vade_tarihi, tutar, cek_no, cek_durumu, evrak_turu, subeAdi) values (@p0, NOW(), 500, @p1, 'Portföyde', 'Çek', 'Merkez')", cari, "C" + ek);
+            TestOrtami.Sql("insert into cek (cari_id, vade_tarihi, tutar, cek_no, cek_durumu, evrak_turu, subeAdi) values (@p0, NOW(), 500, @p1, 'Portföyde', 'Çek', 'Merkez')", cari, "C" + ek);
             RaporTestYardim.CiktiSil("CekRaporu");
             var frm = new CekRaporfrm();
             frm.Show();
@@ -328,9 +312,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public void VadesiGecenVeGecmeyenTaksitlerAyrilir()
         {
             long cari = Cari("Taksit Rapor " + ek, 0);
-            long taksit = RaporTestYardim.Sql("insert into taksit (cari_id, cari_unvan, islem_tarihi, islem_tutari, kalan_tutar, taksit_sayisi, subeAdi) values (@p0, @p1, NOW(), 200, 200, 2, 'Merkez')", cari, "Taksit Rapor " + ek);
-            RaporTestYardim.Sql("insert into taksit_isl (taksit_id, cari_id, vade_tarihi, aciklama, taksit_tutari, kalan, subeAdi) values (@p0, @p1, DATE_SUB(CURDATE(), INTERVAL 5 DAY), @p2, 100, 100, 'Merkez')", taksit, cari, "gecen " + ek);
-            RaporTestYardim.Sql("insert into taksit_isl (taksit_id, cari_id, vade_tarihi, aciklama, taksit_tutari, kalan, subeAdi) values (@p0, @p1, DATE_ADD(CURDATE(), INTERVAL 5 DAY), @p2, 100, 100, 'Merkez')", taksit, cari, "gecmeyen " + ek);
+            long taksit = TestOrtami.Sql("insert into taksit (cari_id, cari_unvan, islem_tarihi, islem_tutari, kalan_tutar, taksit_sayisi, subeAdi) values (@p0, @p1, NOW(), 200, 200, 2, 'Merkez')", cari, "Taksit Rapor " + ek);
+            TestOrtami.Sql("insert into taksit_isl (taksit_id, cari_id, vade_tarihi, aciklama, taksit_tutari, kalan, subeAdi) values (@p0, @p1, DATE_SUB(CURDATE(), INTERVAL 5 DAY), @p2, 100, 100, 'Merkez')", taksit, cari, "gecen " + ek);
+            TestOrtami.Sql("insert into taksit_isl (taksit_id, cari_id, vade_tarihi, aciklama, taksit_tutari, kalan, subeAdi) values (@p0, @p1, DATE_ADD(CURDATE(), INTERVAL 5 DAY), @p2, 100, 100, 'Merkez')", taksit, cari, "gecmeyen " + ek);
             var frm = new TaksitRaporfrm();
             frm.Show();
             frm.dtpilkTarih.Value = DateTime.Today.AddDays(-30);
@@ -350,7 +334,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void TeklifSiparisRaporuCalisir()
         {
-            RaporTestYardim.Sql("insert into teklifsiparis (UNVAN, TEKSIP_TURU, teksip_durum, TEKSIP_TARIH, GTOPLAM, subeAdi) values (@p0, 'TEKLİF', 'Bekliyor', NOW(), 10, 'Merkez')", "Teklif Rapor " + ek);
+            TestOrtami.Sql("insert into teklifsiparis (UNVAN, TEKSIP_TURU, teksip_durum, TEKSIP_TARIH, GTOPLAM, subeAdi) values (@p0, 'TEKLİF', 'Bekliyor', NOW(), 10, 'Merkez')", "Teklif Rapor " + ek);
             RaporTestYardim.CiktiSil("TeklifSiparisRapor");
             var frm = new TeklifSiparisRaporfrm();
             frm.Show();
@@ -375,7 +359,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             RaporTestYardim.Onayla(() => frm.btnMobileAktar.PerformClick());
             Assert.Equal("<eski/>", RaporTestYardim.Deger("select frx from raporlar where adi = @p0", ad));
 
-            RaporTestYardim.Sql("update raporlar set frx = '<yeni/>' where adi = @p0", ad);
+            TestOrtami.Sql("update raporlar set frx = '<yeni/>' where adi = @p0", ad);
             RaporTestYardim.Onayla(() => frm.btnMobildenIndir.PerformClick());
             Assert.Equal("<yeni/>", File.ReadAllText(Path.Combine(klasor, ad + ".frx")));
         }

@@ -35,10 +35,6 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             return (T)fi.GetValue(o);
         }
 
-        internal static object Cagir(object o, string ad, params object[] a)
-        {
-            return o.GetType().GetMethod(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, a);
-        }
 
         internal static long Sql(string sql, params object[] p)
         {
@@ -125,8 +121,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             var dgv = Alan<ucFiltreliDataGridView>(frm, "dgvStoklar");
             int i = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ad"].Value.ToString() == ad).Index;
             dgv.CurrentCell = dgv.Rows[i].Cells["ad"];
-            Cagir(frm, "dgvStoklar_RowEnter", dgv, new DataGridViewCellEventArgs(0, i));
-            Cagir(frm, "dgvStoklar_SubeBakiyeleri", dgv, new DataGridViewCellEventArgs(0, i));
+            TestOrtami.Cagir(frm, "dgvStoklar_RowEnter", dgv, new DataGridViewCellEventArgs(0, i));
+            TestOrtami.Cagir(frm, "dgvStoklar_SubeBakiyeleri", dgv, new DataGridViewCellEventArgs(0, i));
         }
 
         static DataTable Tablo(DataGridView dgv) => (DataTable)dgv.DataSource;
@@ -209,7 +205,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Kontrol<ComboBox>(frm, "cbBirim").Text = "Adet";
             frm.btnStokKaydet.PerformClick();
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("daha önce kullanılmıştır"));
-            Cagir(frm, "btnStokVazgec_Click", null, EventArgs.Empty);
+            TestOrtami.Cagir(frm, "btnStokVazgec_Click", null, EventArgs.Empty);
 
             Sec(frm, "H8 Yeni " + ek);
             frm.btnStokDüzenle.PerformClick();
@@ -252,7 +248,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             foreach (long hid in new[] { faturali, serbest })
             {
                 int i = isl.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["id"].Value) == hid).Index;
-                Cagir(frm, "dgvStokIslem_RowEnter", isl, new DataGridViewCellEventArgs(0, i));
+                TestOrtami.Cagir(frm, "dgvStokIslem_RowEnter", isl, new DataGridViewCellEventArgs(0, i));
                 Onayla(() => frm.silToolStripMenuItem.PerformClick());
             }
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("Fatura işlemi olduğundan"));
@@ -343,7 +339,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             foreach (string ad in new[] { "Merkez", "H8 Yeni Depo " + ek })
             {
                 int i = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["depo"].Value.ToString() == ad).Index;
-                Cagir(liste, "dgvStokDepo_RowEnter", dgv, new DataGridViewCellEventArgs(0, i));
+                TestOrtami.Cagir(liste, "dgvStokDepo_RowEnter", dgv, new DataGridViewCellEventArgs(0, i));
                 Onayla(() => Kontrol<Button>(liste, "btnDepoSil").PerformClick());
             }
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("Merkez depoyu silemezsiniz"));
@@ -367,7 +363,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
 
             var dgv = Kontrol<DataGridView>(liste, "dgvStokGrup");
             int i = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["grup"].Value.ToString() == "H8 Grup " + ek).Index;
-            Cagir(liste, "dgvStokGrup_RowEnter", dgv, new DataGridViewCellEventArgs(0, i));
+            TestOrtami.Cagir(liste, "dgvStokGrup_RowEnter", dgv, new DataGridViewCellEventArgs(0, i));
             Kontrol<Button>(liste, "btnGrupDuzenle").PerformClick();
             var duzenle = Form<StokGrupDuzenlemefrm>();
             Assert.Equal("H8 Grup " + ek, Kontrol<TextBox>(duzenle, "txtGrup").Text);

@@ -40,6 +40,26 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             DiyaloglariKapat();
         }
 
+        /// <summary>Runs a (non-public) handler or method of the program by name, as its control would.</summary>
+        public static object Cagir(object nesne, string ad, params object[] arg)
+        {
+            return nesne.GetType().GetMethod(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(nesne, arg);
+        }
+
+        /// <summary>Runs SQL with @p0, @p1 … on the program's connection; returns the id of an insert.</summary>
+        public static long Sql(string sql, params object[] p)
+        {
+            var b = (MySql.Data.MySqlClient.MySqlConnection)VeriServisleri.baglanti;
+            using (var k = new MySql.Data.MySqlClient.MySqlCommand(sql, b))
+            {
+                for (int i = 0; i < p.Length; i++) k.Parameters.AddWithValue("@p" + i, p[i]);
+                b.Open();
+                try { k.ExecuteNonQuery(); }
+                finally { b.Close(); }
+                return k.LastInsertedId;
+            }
+        }
+
         /// <summary>Closes each modal dialog (message boxes included) as it appears; formAdlari: also these forms.</summary>
         public static void DiyaloglariKapat(params string[] formAdlari)
         {

@@ -46,7 +46,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public void KasaAyariKapaliykenMenuReddeder()
         {
             AnaForm ana = AnaFormKasaIle(false);
-            Cagir(ana, "verifoneMX915AyarlarıToolStripMenuItem_Click", ana, EventArgs.Empty);
+            TestOrtami.Cagir(ana, "verifoneMX915AyarlarıToolStripMenuItem_Click", ana, EventArgs.Empty);
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("Verifone Mx915 yazar kasa aktif değil"));
             Assert.Null(Application.OpenForms["VerifoneMx915frm"]);
         }
@@ -54,13 +54,13 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void SihirbazAyarKaydederAdimlarCihazYokDiyeDoner()
         {
-            Sql("delete from PosMakineBilgileri where kullaniciId = @p0", VeriServisleri.kullanici_id);
+            TestOrtami.Sql("delete from PosMakineBilgileri where kullaniciId = @p0", VeriServisleri.kullanici_id);
             AnaForm ana = AnaFormKasaIle(true);
-            Cagir(ana, "verifoneMX915AyarlarıToolStripMenuItem_Click", ana, EventArgs.Empty);
+            TestOrtami.Cagir(ana, "verifoneMX915AyarlarıToolStripMenuItem_Click", ana, EventArgs.Empty);
             Form v = Application.OpenForms["VerifoneMx915frm"];
             Alan<TextBox>(v, "txtIpAdres").Text = "kasa.test";
             Alan<TextBox>(v, "txtPortNo").Text = "5000";
-            Cagir(v, "btnAyarlarKaydet_Click", v, EventArgs.Empty);
+            TestOrtami.Cagir(v, "btnAyarlarKaydet_Click", v, EventArgs.Empty);
             DataTable dt = Tablo("select IpAdres, ServerPort, subeAdi from PosMakineBilgileri where kullaniciId = @p0", VeriServisleri.kullanici_id);
             Assert.Equal("kasa.test", dt.Rows[0]["IpAdres"].ToString());
             Assert.Equal("5000", dt.Rows[0]["ServerPort"].ToString());
@@ -70,20 +70,20 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             {
                 // the saved COM port of this user is selected when the wizard opens again
                 string secilen = port.Items[1].ToString();
-                Sql("update PosMakineBilgileri set ComPort = @p0 where kullaniciId = @p1", secilen, VeriServisleri.kullanici_id);
+                TestOrtami.Sql("update PosMakineBilgileri set ComPort = @p0 where kullaniciId = @p1", secilen, VeriServisleri.kullanici_id);
                 var v2 = new VerifoneMx915frm();
                 v2.Show();
                 Assert.Equal(secilen, Alan<ComboBox>(v2, "cbUsbPort").Text);
                 v2.Close();
             }
 
-            Cagir(v, "btnUygulamaBaslat_Click", v, EventArgs.Empty);
-            Cagir(v, "btnEslesmeYap_Click", v, EventArgs.Empty);
+            TestOrtami.Cagir(v, "btnUygulamaBaslat_Click", v, EventArgs.Empty);
+            TestOrtami.Cagir(v, "btnEslesmeYap_Click", v, EventArgs.Empty);
             Assert.Equal("Eşleşme Başarısız. - Cihaz bulunamadı.", Alan<Label>(v, "lblEslesmeYap").Text);
             // after the Z report the automatic reconnect dialog opens; it is closed as the user would
             TestOrtami.DiyaloglariKapat("VerifoneOtomatikBaglanti");
             foreach (string adim in new[] { "btnKasiyerGiris_Click", "btnModDegis_Click", "btnZRaporAl_Click", "btnIptal_Click", "btnAdminModGec_Click" })
-                Cagir(v, adim, v, EventArgs.Empty);
+                TestOrtami.Cagir(v, adim, v, EventArgs.Empty);
             Assert.False(ana.satisYapabilirMi);
             Assert.Contains("(Hata) Z Rapor Alınamadı", Alan<RichTextBox>(v, "txtTumMesajlar").Text);
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("Tekrar Dene"));
@@ -92,8 +92,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void KasaAktifkenBaglantiKurulamazsaHizliSatisAcilmaz()
         {
-            Sql("delete from HizliSatisAyar where user_id = @p0", VeriServisleri.kullanici_id);
-            Sql("insert into HizliSatisAyar (user_id, subeAdi, Depo_id, VarsayilanKasa_id) values (@p0, 'Merkez', 1, 1)", VeriServisleri.kullanici_id);
+            TestOrtami.Sql("delete from HizliSatisAyar where user_id = @p0", VeriServisleri.kullanici_id);
+            TestOrtami.Sql("insert into HizliSatisAyar (user_id, subeAdi, Depo_id, VarsayilanKasa_id) values (@p0, 'Merkez', 1, 1)", VeriServisleri.kullanici_id);
             AnaForm ana = AnaFormKasaIle(true);
             string mesaj = null;
             var t = new System.Windows.Forms.Timer { Interval = 300 };
@@ -106,7 +106,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 Tikla(d, "btnKapat");
             };
             t.Start();
-            Cagir(ana, "btnHizliSatisYap_Click", ana, EventArgs.Empty);
+            TestOrtami.Cagir(ana, "btnHizliSatisYap_Click", ana, EventArgs.Empty);
             t.Dispose();
             Assert.Contains("Eşleşme: başarısız. Cihaz bulunamadı.", mesaj);
             Assert.Null(Application.OpenForms["HizliSatisYapfrm"]);

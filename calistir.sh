@@ -7,7 +7,8 @@ bash db/baslat.sh
 if [ -z "$DISPLAY" ]; then
   if ! pgrep -f "Xvfb :99" >/dev/null; then
     rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
-    Xvfb :99 -screen 0 1366x768x24 >/dev/null 2>&1 &
+    # Two screens: the quick sale's customer display opens on the second.
+    Xvfb :99 +xinerama -screen 0 1366x768x24 -screen 1 800x600x24 >/dev/null 2>&1 &
   fi
   for i in $(seq 1 30); do [ -S /tmp/.X11-unix/X99 ] && break; sleep 0.5; done
   export DISPLAY=:99

@@ -1874,11 +1874,11 @@ namespace Csharp_Elnovan_Muhasebe
                         Uri link;
                         if (Uri.TryCreate(evrakYolu, UriKind.Absolute, out link) && (link.Scheme == Uri.UriSchemeHttp || link.Scheme == Uri.UriSchemeHttps))
                         {
-                            Process.Start(link.AbsoluteUri);
+                            VeriServisleri.DosyaAc(link.AbsoluteUri);
                         }
                         else
                         {
-                            Process.Start(VarolanDosyaYolu(Path.GetFullPath(evrakYolu)));
+                            VeriServisleri.DosyaAc(VarolanDosyaYolu(Path.GetFullPath(evrakYolu)));
                         }
                     }
                     else
@@ -1889,7 +1889,7 @@ namespace Csharp_Elnovan_Muhasebe
                         {
                             throw new FileNotFoundException("Evrak bulunamadı.", evrakYolu);
                         }
-                        Process.Start(VarolanDosyaYolu(tamYol));
+                        VeriServisleri.DosyaAc(VarolanDosyaYolu(tamYol));
                     }
 
                 }

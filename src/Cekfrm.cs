@@ -749,7 +749,7 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 try
                 {
-                    System.Diagnostics.Process.Start(VeriServisleri.cek_ResimYolu.Replace("=", "\\"));
+                    VeriServisleri.DosyaAc(VeriServisleri.cek_ResimYolu.Replace("=", "\\"));
                 }
                 catch (Exception hata)
                 {

@@ -493,7 +493,7 @@ namespace Csharp_Elnovan_Muhasebe
                 if (Goruntule)
                 {
                     // Starting a file path opens it in the program registered for .pdf files.
-                    Process.Start(tempDosyaYol);
+                    VeriServisleri.DosyaAc(tempDosyaYol);
                 }
 
             }

@@ -120,7 +120,7 @@ namespace Csharp_Elnovan_Muhasebe
 
                   if (Goruntule)
                   {
-                      Process.Start(adres);
+                      VeriServisleri.DosyaAc(adres);
                   }
                
             }

@@ -288,11 +288,11 @@ namespace Csharp_Elnovan_Muhasebe
                         if (VeriServisleri.fatura_ResimYolu.Contains("\\") || VeriServisleri.fatura_ResimYolu.Contains("/") || VeriServisleri.fatura_ResimYolu.Contains(".com") || VeriServisleri.fatura_ResimYolu.Contains("http"))
                         {
 
-                            Process.Start(VeriServisleri.fatura_ResimYolu.Replace("=", "\\"));
+                            VeriServisleri.DosyaAc(VeriServisleri.fatura_ResimYolu.Replace("=", "\\"));
                         }
                         else
                         {
-                            Process.Start(VeriServisleri.fatura_ResimYolu.Replace("=", "\\"));
+                            VeriServisleri.DosyaAc(VeriServisleri.fatura_ResimYolu.Replace("=", "\\"));
                         }
                     }
                     else

@@ -914,7 +914,7 @@ namespace Csharp_Elnovan_Muhasebe
                     stream.Write(sonuc.Tveri.FileData, 0, sonuc.Tveri.FileData.Length);
                     stream.Flush();
                 }
-                Process.Start(eFaturaYol);
+                VeriServisleri.DosyaAc(eFaturaYol);
             }
             else
             {

@@ -773,8 +773,25 @@ namespace Csharp_Elnovan_Muhasebe
             using (StreamWriter yazici = new StreamWriter(dosya, false, Encoding.UTF8))
                 donusturucu.Transform(xmlOkuyucu, null, yazici);
             if (goster)
-                System.Diagnostics.Process.Start(dosya);
+                DosyaAc(dosya);
             return dosya;
+        }
+
+        /// <summary>
+        /// Opens a file or link in the program the desktop has for it, as Process.Start(file) does on
+        /// Windows. Mono 6.8's Process.Start(file) returns before it reaches the desktop's opener, so
+        /// elsewhere the file (its backslashes made slashes) goes to xdg-open, and a failure is thrown
+        /// as Process.Start throws it.
+        /// </summary>
+        public static void DosyaAc(string yol)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix) { System.Diagnostics.Process.Start(yol); return; }
+            if (!yol.Contains("://")) yol = yol.Replace('\\', '/');
+            using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + yol + "\"") { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+                if (p.ExitCode != 0) throw new System.ComponentModel.Win32Exception(2);
+            }
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
-        public void IslemEvragiSilinceKopyasiVeKaydiSilinir()
+        public void IslemEvragiGosterilirSilinceKopyasiVeKaydiSilinir()
         {
             TestOrtami.Giris();
             int id = Cari.Ekle(Cari.Ad("Belge Evrak"));
@@ -44,6 +44,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             File.WriteAllText(kopya, "x");
             int islem = Cari.Islem(id, 10, 0, 3, alan: "cariIslemResimYolu", deger: dosya);
             var frm = Cari.Ac(id, islem);
+            TestOrtami.Cagir(frm, "evrağıGösterToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(kopya, TestOrtami.SonAcilan());
 
             Cari.Onayla(() => TestOrtami.Cagir(frm, "evrağıSilToolStripMenuItem_Click", null, EventArgs.Empty));
             Assert.False(File.Exists(kopya));

@@ -318,6 +318,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             string html = Directory.GetFiles(Path.GetTempPath(), "EFaturaTaslak_*.html").OrderBy(File.GetLastWriteTime).Last();
             Assert.True(File.GetLastWriteTime(html) >= once);
             Assert.Contains(unvan, File.ReadAllText(html));
+            Assert.Equal(html, TestOrtami.SonAcilan());
         }
 
         [Fact]
@@ -429,6 +430,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             File.Delete(pdf);
             EBelgeTest.Tikla(frm, "btnGidenYazdir");
             Assert.True(File.Exists(pdf), EBelgeTest.Mesajlar());
+            Assert.Equal(pdf, TestOrtami.SonAcilan());
             // resend: an approved invoice is refused; a declined one goes again with a new ETTN
             EBelgeTest.Alan<ToolStripMenuItem>(frm, "tekrarGönderToolStripMenuItem").PerformClick();
             Assert.Contains("yeniden gönderilemez", EBelgeTest.Mesajlar());

@@ -137,6 +137,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             File.Delete(pdf);
             EBelgeTest.Tikla(frm, "btnGelenYazdir");
             Assert.True(File.Exists(pdf), EBelgeTest.Mesajlar());
+            Assert.Equal(pdf, TestOrtami.SonAcilan());
 
             // the approval dialog: all accepted; then the purchase waybill form opens with the lines
             Form satis = null;

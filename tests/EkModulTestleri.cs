@@ -27,11 +27,6 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public EkModulTestleri()
         {
             TestOrtami.Giris();
-            // Mono looks a bare program name up in the working directory and PATH; calistir.sh puts
-            // the program's folder, where the stand-ins lie, on PATH the same way.
-            string klasor = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
-            string path = Environment.GetEnvironmentVariable("PATH") ?? "";
-            if (!path.Split(':').Contains(klasor)) Environment.SetEnvironmentVariable("PATH", klasor + ":" + path);
             var giris = new KullaniciGirisifrm();
             giris.Show();
             frm = giris.AnaFormuAc();

@@ -516,7 +516,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
-        public void Kayitlar_EvrakLinkiEklenir()
+        public void Kayitlar_EvrakLinkiEklenirGosterilir()
         {
             int id;
             Faturafrm ff = KayitlarSatirinda(out id);
@@ -528,6 +528,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Cagir(ff, "linkYükleToolStripMenuItem_Click");
             Assert.Equal("https://ornek.example/" + ek + ".pdf", Deger("select faturaResimYolu from FATURA where ID = @p0", id));
             Assert.Equal("https://ornek.example/" + ek + ".pdf", VeriServisleri.fatura_ResimYolu);
+            Cagir(ff, "evrağıGösterToolStripMenuItem_Click");
+            Assert.Equal("https://ornek.example/" + ek + ".pdf", TestOrtami.SonAcilan());
         }
 
         [Fact]

@@ -392,22 +392,28 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
-        public void IkinciEkranSatirVeToplamlariGosterir()
+        public void IkinciEkranAcilirSatirVeToplamlariGosterir()
         {
             string barkod = "H10E" + ek;
             Stok(barkod, "H10 Ekran " + ek, 4);
             Properties.Settings.Default.HizliSatisAktif = true;
-            HizliSatisYapfrm frm = SatisAc();
-            var ekran = new HizliSatisYapIkinciEkran();
-            ekran.Show();
-            Okut(frm, "2*" + barkod);
-            Alan<TextBox>(frm, "txtGenelToplamDolar").Text = "1,11";
-            Alan<TextBox>(frm, "txtGenelToplamEuro").Text = "2,22";
-            TestOrtami.Cagir(frm, "IkinciEkranDoldur");
-            Assert.Equal("H10 Ekran " + ek, ekran.gelenVeri.Rows[0]["Ürün"].ToString());
-            Assert.Equal(8m, Convert.ToDecimal(ekran.GenelToplamTL));
-            Assert.Equal("1,11", ekran.GenelToplamDolar);
-            Assert.Equal("2,22", ekran.GenelToplamEuro);
+            Properties.Settings.Default.IkinciEkranAktifMi = true;
+            try
+            {
+                HizliSatisYapfrm frm = SatisAc();
+                // The first line opens the customer display on the second screen (the Xvfb of CI and calistir.sh has two).
+                Okut(frm, "2*" + barkod);
+                var ekran = (HizliSatisYapIkinciEkran)Application.OpenForms["HizliSatisYapIkinciEkran"];
+                Assert.NotNull(ekran);
+                Alan<TextBox>(frm, "txtGenelToplamDolar").Text = "1,11";
+                Alan<TextBox>(frm, "txtGenelToplamEuro").Text = "2,22";
+                TestOrtami.Cagir(frm, "IkinciEkranDoldur");
+                Assert.Equal("H10 Ekran " + ek, ekran.gelenVeri.Rows[0]["Ürün"].ToString());
+                Assert.Equal(8m, Convert.ToDecimal(ekran.GenelToplamTL));
+                Assert.Equal("1,11", ekran.GenelToplamDolar);
+                Assert.Equal("2,22", ekran.GenelToplamEuro);
+            }
+            finally { Properties.Settings.Default.IkinciEkranAktifMi = false; }
         }
     }
 }

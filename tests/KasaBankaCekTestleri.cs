@@ -808,7 +808,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
-        public void EvrakSilinceKopyaSilinirKaynakKalir()
+        public void EvrakGosterilirSilinceKopyaSilinirKaynakKalir()
         {
             long cari = Cari("Çek Carisi " + ek);
             Cekfrm frm = CekAc();
@@ -822,10 +822,17 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Sql("update cek set cekResimYolu = @p0 where id = @p1", (Application.StartupPath + "\\Resim\\cek" + ek + ".png").Replace("\\", "="), id);
             frm.dgvCekGuncelle();
             Satir(frm.dgvCekler, "id", id);
+            Alan<ToolStripMenuItem>(frm, "evrağıGösterToolStripMenuItem").PerformClick();
+            Assert.Equal(kopya, TestOrtami.SonAcilan());
             Cevapla(DialogResult.OK, () => Alan<ToolStripMenuItem>(frm, "evrağıSilToolStripMenuItem").PerformClick());
             Assert.False(File.Exists(kopya));
             Assert.True(File.Exists(kaynak));
             Assert.Equal("-", Deger("select cekResimYolu from cek where id = @p0", id));
+            frm.dgvCekGuncelle();
+            Satir(frm.dgvCekler, "id", id);
+            TestOrtami.Mesajlar.Clear();
+            Alan<ToolStripMenuItem>(frm, "evrağıGösterToolStripMenuItem").PerformClick();
+            Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("resim eklenmemiştir"));
         }
 
         [Fact]

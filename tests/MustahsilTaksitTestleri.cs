@@ -229,10 +229,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal("İmzalandı", Y.Deger("select eFaturaDurum from fatura where ID = @p0", id));
             // The status query reloads the list; the receipt is made current again.
             Y.Alan<ucFiltreliDataGridView>(frm, "dgvFaturalar").CurrentCell = Y.Alan<ucFiltreliDataGridView>(frm, "dgvFaturalar").Rows.Cast<DataGridViewRow>().First(x => x.Cells["UNVAN"].Value.ToString() == unvan).Cells["UNVAN"];
-            // Print of a sent receipt: the service's PDF is written to the temp folder (opening it needs a desktop viewer).
+            // Print of a sent receipt: the service's PDF is written to the temp folder and handed to the viewer.
             Dugme(frm, "btnMustahsilBas").PerformClick();
             string pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ElnovanEMustahsil", no + ".pdf");
             Assert.StartsWith("%PDF", System.IO.File.ReadAllText(pdf));
+            Assert.Equal(pdf, TestOrtami.SonAcilan());
             Dugme(frm, "btnIptalEt").PerformClick();
             Assert.Equal("e-MM İptal", Y.Deger("select eFaturaDurum from fatura where ID = @p0", id));
         }

@@ -31,6 +31,17 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             // An exception inside a timer tick or handler fails the test instead of opening the
             // modal error dialog, which would wait for a click forever.
             try { Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException); } catch (InvalidOperationException) { }
+            // Mono looks a bare program name (the add-on programs, xdg-open) up in the working directory and
+            // PATH; calistir.sh puts the program's folder, where the stand-ins lie, on PATH the same way.
+            string klasor = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+            Environment.SetEnvironmentVariable("PATH", klasor + ":" + Environment.GetEnvironmentVariable("PATH"));
+        }
+
+        /// <summary>The last file or link the program handed to the desktop's opener (stubs/xdg-open), or null.</summary>
+        public static string SonAcilan()
+        {
+            string log = System.IO.Path.Combine(Environment.CurrentDirectory, "AcilanDosyalar.log");
+            return System.IO.File.Exists(log) ? System.IO.File.ReadAllLines(log).Last().Split('\t')[1] : null;
         }
 
         public static void Giris()

@@ -22,7 +22,20 @@ namespace Csharp_Elnovan_Muhasebe
             Thread.CurrentThread.CurrentUICulture = tr;
             CultureInfo.DefaultThreadCurrentCulture = tr;
             CultureInfo.DefaultThreadCurrentUICulture = tr;
+            KapananFormlariSonlandiricidanKoru();
             Application.Run(new KullaniciGirisifrm());
+        }
+
+        /// <summary>
+        /// Mono 6.8: a form shown with ShowDialog and never disposed is finalized later, and its
+        /// Dispose(false) still detaches it from its owner (a message box from its dialog), which lays
+        /// itself out with fonts already finalized; that exception on the finalizer thread ends the
+        /// program. Every form that has been open is kept from the finalizer. Nothing changes on Windows.
+        /// </summary>
+        internal static void KapananFormlariSonlandiricidanKoru()
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+                Application.Idle += (s, e) => { foreach (Form f in Application.OpenForms) GC.SuppressFinalize(f); };
         }
     }
 }

@@ -14,8 +14,8 @@ namespace Csharp_Elnovan_Muhasebe
     public class GelirGiderfrm : Form
     {
         public static LogNesnesi logNesnesi = new LogNesnesi() { ClassAdi = "GelirGiderfrm.cs" };
-        public const string TipGelir = "GELİR";
-        public const string TipGider = "GİDER";
+        public const string TipGelir = "GİRİŞ";
+        public const string TipGider = "ÇIKIŞ";
 
         public Label label1;
         public TextBox txtGider;
@@ -112,8 +112,11 @@ namespace Csharp_Elnovan_Muhasebe
             this.btnDuzenle.Click += new EventHandler(this.btnDuzenle_Click);
             this.btnGelirGiderSil.Click += new EventHandler(this.btnGelirGiderSil_Click);
             this.dgvGiderler.SelectionChanged += new EventHandler(this.dgvGiderler_SelectionChanged);
+            this.dgvHareketler.CellClick += new DataGridViewCellEventHandler(this.dgvHareketler_CellClick);
             this.btnGelirIsle.Click += new EventHandler(this.btnGelirIsle_Click);
             this.btnGiderIsle.Click += new EventHandler(this.btnGiderIsle_Click);
+            this.btnOdemeTahsilat.Click += new EventHandler(this.btnOdemeTahsilat_Click);
+            this.btnDuzelt.Click += new EventHandler(this.btnDuzelt_Click);
             this.btnSil.Click += new EventHandler(this.btnSil_Click);
             this.btnRaporla.Click += new EventHandler(this.btnRaporla_Click);
             this.btnKapat.Click += new EventHandler(this.btnKapat_Click);
@@ -136,6 +139,13 @@ namespace Csharp_Elnovan_Muhasebe
             using (IDataReader dr = VeriServisleri.baglanti.ExecuteReader(sql, parametre))
                 dt.Load(dr);
             return dt;
+        }
+
+        /// <summary>komut'u ({0}: tablo) kosul'a uyan gider_isl satırlarının bağlı kasa (kasa_id) ve banka (banka_isl_id) satırlarına uygular.</summary>
+        private static void BagliSatirlaraUygula(string komut, string kosul, object parametre)
+        {
+            VeriServisleri.baglanti.Execute(string.Format(komut, "kasalar_isl") + " where id in (select kasa_id from gider_isl where " + kosul + ")", parametre);
+            VeriServisleri.baglanti.Execute(string.Format(komut, "banka_isl") + " where id in (select banka_isl_id from gider_isl where " + kosul + ")", parametre);
         }
 
         private int SeciliGiderId()
@@ -167,7 +177,7 @@ namespace Csharp_Elnovan_Muhasebe
         /// <summary>Seçili kalemin hareketleri; raporla true ise yalnız seçili tarih aralığı.</summary>
         public void HareketleriListele(bool raporla = false)
         {
-            string sql = "select id, tarih, tip, tutar, aciklama, kullaniciAdi from gider_isl where gider_id = @giderId and subeAdi like @subeAdi";
+            string sql = "select id, tarih, tip, tutar, aciklama, odeme_sekli, odeme_durumu, kullaniciAdi from gider_isl where gider_id = @giderId and subeAdi like @subeAdi";
             if (raporla) sql += " and tarih >= @ilk and tarih < @son";
             dgvHareketler.DataSource = Tablo(sql + " order by tarih desc, id desc", new { giderId = SeciliGiderId(), subeAdi = VeriServisleri.kullanici_subeAdi, ilk = dtpIlkTarih.Value.Date, son = dtpSonTarih.Value.Date.AddDays(1) });
             dgvHareketler.Columns["id"].Visible = false;
@@ -178,12 +188,26 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
+                if (dgvGiderler.CurrentRow != null)
+                {
+                    txtGider.Text = Convert.ToString(dgvGiderler.CurrentRow.Cells["giderAdi"].Value);
+                    txtAciklama.Text = Convert.ToString(dgvGiderler.CurrentRow.Cells["giderAciklama"].Value);
+                }
                 HareketleriListele();
             }
             catch (Exception ex)
             {
                 EnumCeviri.HataCek(ex, logNesnesi);
             }
+        }
+
+        private void dgvHareketler_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            DataGridViewRow satir = dgvHareketler.Rows[e.RowIndex];
+            txtTutar.Text = Convert.ToDouble(satir.Cells["tutar"].Value).ToString("N");
+            dtpTarih.Value = Convert.ToDateTime(satir.Cells["tarih"].Value);
+            txtIslemAciklama.Text = Convert.ToString(satir.Cells["aciklama"].Value);
         }
 
         private void btnEkle_Click(object sender, EventArgs e)
@@ -225,6 +249,7 @@ namespace Csharp_Elnovan_Muhasebe
             if (MessageBox.Show("Seçili kalem ve hareketleri silinsin mi?", "Sil", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             try
             {
+                BagliSatirlaraUygula("delete from {0}", "gider_id = @id", new { id = id });
                 VeriServisleri.baglanti.Execute("delete from gider_isl where gider_id = @id", new { id = id });
                 VeriServisleri.baglanti.Execute("delete from gider where id = @id", new { id = id });
                 GiderleriListele();
@@ -245,7 +270,7 @@ namespace Csharp_Elnovan_Muhasebe
                 MessageBox.Show("Kalem seçip geçerli bir tutar giriniz.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            VeriServisleri.baglanti.Execute("insert into gider_isl (gider_id, tip, tutar, aciklama, tarih, kullaniciAdi, subeAdi) values (@giderId, @tip, @tutar, @aciklama, @tarih, @kullaniciAdi, @subeAdi)",
+            VeriServisleri.baglanti.Execute("insert into gider_isl (gider_id, tip, tutar, aciklama, tarih, odeme_durumu, kullaniciAdi, subeAdi) values (@giderId, @tip, @tutar, @aciklama, @tarih, 'Ödenmedi', @kullaniciAdi, @subeAdi)",
                 new { giderId = id, tip = tip, tutar = tutar, aciklama = txtIslemAciklama.Text, tarih = dtpTarih.Value.Date, kullaniciAdi = VeriServisleri.kullanici_kullanici, subeAdi = VeriServisleri.kullanici_subeAdi });
             txtTutar.Text = "";
             txtIslemAciklama.Text = "";
@@ -264,13 +289,79 @@ namespace Csharp_Elnovan_Muhasebe
             catch (Exception ex) { MessageBox.Show(EnumCeviri.HataCek(ex, logNesnesi).Message); }
         }
 
+        /// <summary>
+        /// Seçili hareketi kasadan (KasaSecfrm) ya da bankadan (BankaSecfrm, gelirgider kipi) öder/tahsil eder:
+        /// kasalar_isl ya da banka_isl satırı yazılır, gider_isl'e kasa_id/banka_isl_id, ödeme şekli ve "Ödendi" işlenir.
+        /// </summary>
+        private void btnOdemeTahsilat_Click(object sender, EventArgs e)
+        {
+            if (dgvHareketler.CurrentRow == null) return;
+            DataGridViewRow satir = dgvHareketler.CurrentRow;
+            if (Convert.ToString(satir.Cells["odeme_durumu"].Value) == "Ödendi")
+            {
+                MessageBox.Show("Bu hareketin ödemesi/tahsilatı yapılmış.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            DialogResult nereden = MessageBox.Show("Ödeme/tahsilat kasadan mı yapılsın?\nEvet: Kasa, Hayır: Banka", "Ödeme/Tahsilat", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (nereden == DialogResult.Cancel) return;
+            try
+            {
+                if (nereden == DialogResult.Yes && new KasaSecfrm().ShowDialog() != DialogResult.OK) return;
+                if (nereden == DialogResult.No)
+                {
+                    VeriServisleri.bankayaNeredenGeldin = "gelirgider";
+                    DialogResult secim = new BankaSecfrm().ShowDialog();
+                    VeriServisleri.bankayaNeredenGeldin = "";
+                    if (secim != DialogResult.OK) return;
+                }
+                string tip = Convert.ToString(satir.Cells["tip"].Value);
+                var hareket = new { id = Convert.ToInt32(satir.Cells["id"].Value), tutar = satir.Cells["tutar"].Value, tarih = satir.Cells["tarih"].Value, aciklama = Convert.ToString(satir.Cells["aciklama"].Value), tip = tip,
+                    kasaTip = tip == TipGelir ? "GİRİŞ(+)" : "ÇIKIŞ(-)", kasaId = VeriServisleri.kasalar_id, bankaId = VeriServisleri.giderSeciliBankaId, kullaniciAdi = VeriServisleri.kullanici_kullanici, subeAdi = VeriServisleri.kullanici_subeAdi };
+                if (nereden == DialogResult.Yes)
+                    VeriServisleri.baglanti.Execute("insert into kasalar_isl (kasalar_id, tip, tarih, tutar, aciklama, kullaniciAdi, subeAdi) values (@kasaId, @kasaTip, @tarih, @tutar, @aciklama, @kullaniciAdi, @subeAdi); "
+                        + "update gider_isl set kasa_id = last_insert_id(), odeme_sekli = 'Nakit', odeme_durumu = 'Ödendi' where id = @id", hareket);
+                else
+                    VeriServisleri.baglanti.Execute("insert into banka_isl (banka_id, tip, tutar, aciklama, tarih, odeme_sekli, kullaniciAdi, subeAdi) values (@bankaId, @tip, @tutar, @aciklama, @tarih, 'Havale', @kullaniciAdi, @subeAdi); "
+                        + "update gider_isl set banka_isl_id = last_insert_id(), odeme_sekli = 'Havale', odeme_durumu = 'Ödendi' where id = @id", hareket);
+                HareketleriListele();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(EnumCeviri.HataCek(ex, logNesnesi).Message);
+            }
+        }
+
+        /// <summary>Seçili hareketin tutarını, tarihini ve açıklamasını düzeltir; bağlı kasa/banka satırı da aynı değerleri alır.</summary>
+        private void btnDuzelt_Click(object sender, EventArgs e)
+        {
+            double tutar;
+            if (dgvHareketler.CurrentRow == null || !double.TryParse(txtTutar.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out tutar) || tutar <= 0)
+            {
+                MessageBox.Show("Hareket seçip geçerli bir tutar giriniz.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            try
+            {
+                var hareket = new { id = Convert.ToInt32(dgvHareketler.CurrentRow.Cells["id"].Value), tutar = tutar, tarih = dtpTarih.Value.Date, aciklama = txtIslemAciklama.Text };
+                BagliSatirlaraUygula("update {0} set tutar = @tutar, tarih = @tarih, aciklama = @aciklama", "id = @id", hareket);
+                VeriServisleri.baglanti.Execute("update gider_isl set tutar = @tutar, tarih = @tarih, aciklama = @aciklama where id = @id", hareket);
+                HareketleriListele();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(EnumCeviri.HataCek(ex, logNesnesi).Message);
+            }
+        }
+
         private void btnSil_Click(object sender, EventArgs e)
         {
             if (dgvHareketler.CurrentRow == null) return;
             if (MessageBox.Show("Seçili hareket silinsin mi?", "Sil", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             try
             {
-                VeriServisleri.baglanti.Execute("delete from gider_isl where id = @id", new { id = Convert.ToInt32(dgvHareketler.CurrentRow.Cells["id"].Value) });
+                var hareket = new { id = Convert.ToInt32(dgvHareketler.CurrentRow.Cells["id"].Value) };
+                BagliSatirlaraUygula("delete from {0}", "id = @id", hareket);
+                VeriServisleri.baglanti.Execute("delete from gider_isl where id = @id", hareket);
                 HareketleriListele();
             }
             catch (Exception ex)

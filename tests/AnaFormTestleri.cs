@@ -343,8 +343,20 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             gg.btnGiderIsle.PerformClick();
             DataTable dt = VeriServisleri.goster("select gider_isl.tip, gider_isl.tutar from gider_isl join gider on gider.id = gider_isl.gider_id where gider.giderAdi = 'H3 Kira " + ek + "'", false).Tables[0];
             Assert.Single(dt.Rows);
-            Assert.Equal("GİDER", dt.Rows[0]["tip"]);
+            Assert.Equal("ÇIKIŞ", dt.Rows[0]["tip"]);
             Assert.Equal(150.0, Convert.ToDouble(dt.Rows[0]["tutar"]));
+        }
+
+        [Fact]
+        public void GiderKalemiDuzenlenirkenAciklamasiKalir()
+        {
+            TestOrtami.Sql("insert into gider (giderAdi, giderAciklama, subeAdi) values (@p0, 'dükkan', 'Merkez')", "H3 Kalem " + ek);
+            Alan<Button>(frm, "btnGiderler").PerformClick();
+            var gg = (GelirGiderfrm)Application.OpenForms["GelirGiderfrm"];
+            gg.dgvGiderler.CurrentCell = gg.dgvGiderler.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["giderAdi"].Value.ToString() == "H3 Kalem " + ek).Cells["giderAdi"];
+            gg.txtGider.Text = "H3 Kalem2 " + ek;
+            gg.btnDuzenle.PerformClick();
+            Assert.Equal("dükkan", VeriServisleri.goster("select giderAciklama from gider where giderAdi = 'H3 Kalem2 " + ek + "'", false).Tables[0].Rows[0][0]);
         }
 
         [Fact]

@@ -162,6 +162,18 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             throw new Exception(sutun + "=" + deger + " satırı yok");
         }
 
+        /// <summary>An unpaid entry of a new income/expense item, and the Giderler screen opened from the main window with it selected.</summary>
+        protected GelirGiderfrm GelirGiderAc(string tip, out long isl)
+        {
+            long gider = Sql("insert into gider (giderAdi, subeAdi) values (@p0, @p1)", "Kalem " + ek, VeriServisleri.kullanici_subeAdi);
+            isl = Sql("insert into gider_isl (gider_id, tip, tutar, aciklama, tarih, odeme_durumu, subeAdi) values (@p0, @p1, 120, 'hareket', @p2, 'Ödenmedi', @p3)", gider, tip, DateTime.Today, VeriServisleri.kullanici_subeAdi);
+            Tikla(ana, "btnGiderler");
+            var gg = (GelirGiderfrm)Application.OpenForms["GelirGiderfrm"];
+            Satir(gg.dgvGiderler, "id", gider);
+            Satir(gg.dgvHareketler, "id", isl);
+            return gg;
+        }
+
         protected static string RaporCiktisi(string ad)
         {
             string yol = Path.Combine(Directory.GetCurrentDirectory(), "RaporCiktilari", ad + ".txt");
@@ -430,6 +442,38 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Contains("rapor " + ek, cikti);
             Assert.DoesNotContain("başka şube", cikti);
         }
+
+        [Fact]
+        public void GelirGiderOdemesiKasadanYapilir()
+        {
+            long kasa = Kasa("Gider Kasası " + ek);
+            GelirGiderfrm gg = GelirGiderAc("ÇIKIŞ", out long isl);
+            Pencere<KasaSecfrm>(() => Cevapla(DialogResult.Yes, () => gg.btnOdemeTahsilat.PerformClick()), k => { Satir(k.dgvKasaSec, "id", kasa); k.btnTamam.PerformClick(); });
+            DataRow r = Oku("select kasalar_isl.kasalar_id, kasalar_isl.tip, kasalar_isl.tutar, gider_isl.odeme_sekli, gider_isl.odeme_durumu from gider_isl join kasalar_isl on kasalar_isl.id = gider_isl.kasa_id where gider_isl.id = @p0", isl).Rows[0];
+            Assert.Equal(kasa, Convert.ToInt64(r["kasalar_id"]));
+            Assert.Equal("ÇIKIŞ(-)", r["tip"]);
+            Assert.Equal(120.0, Convert.ToDouble(r["tutar"]));
+            Assert.Equal("Ödendi", r["odeme_durumu"]);
+        }
+
+        [Fact]
+        public void GelirGiderDuzeltBagliKasaSatiriniDaDuzeltir()
+        {
+            GelirGiderfrm gg = GelirGiderAc("ÇIKIŞ", out long isl);
+            long kasaIsl = KasaIsl(Kasa("Düzelt Kasası " + ek), "ÇIKIŞ(-)", 120, DateTime.Today, "hareket");
+            Sql("update gider_isl set kasa_id = @p0, odeme_sekli = 'Nakit', odeme_durumu = 'Ödendi' where id = @p1", kasaIsl, isl);
+            gg.txtTutar.Text = "150";
+            gg.dtpTarih.Value = DateTime.Today.AddDays(-2);
+            gg.txtIslemAciklama.Text = "düzeltildi";
+            gg.btnDuzelt.PerformClick();
+            foreach (string tablo in new[] { "gider_isl", "kasalar_isl" })
+            {
+                DataRow r = Oku("select tutar, tarih, aciklama from " + tablo + " where id = @p0", tablo == "gider_isl" ? isl : kasaIsl).Rows[0];
+                Assert.Equal(150.0, Convert.ToDouble(r["tutar"]));
+                Assert.Equal(DateTime.Today.AddDays(-2), Convert.ToDateTime(r["tarih"]));
+                Assert.Equal("düzeltildi", r["aciklama"]);
+            }
+        }
     }
 
     // Banks (survey cari.md §2, jobs 45-58): Bankafrm from the main window's "Banka".
@@ -607,16 +651,18 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void BankaSecGelirGiderVeTemsilciKipleri()
         {
+            // Giderler › Ödeme/Tahsilat › "No" (bank): BankaSecfrm's gelirgider mode; the income is collected into the chosen bank.
             long banka = Banka("Seçilen Banka " + ek);
-            VeriServisleri.bankayaNeredenGeldin = "gelirgider";
-            var sec = new BankaSecfrm();
-            Pencere<BankaSecfrm>(() => sec.ShowDialog(), b => { Satir(Alan<DataGridView>(b, "dgvBankaSec"), "id", banka); Alan<Button>(b, "btnTamam").PerformClick(); });
-            Assert.Equal(DialogResult.OK, sec.DialogResult);
-            Assert.Equal(banka, VeriServisleri.giderSeciliBankaId);
+            GelirGiderfrm gg = GelirGiderAc("GİRİŞ", out long isl);
+            Pencere<BankaSecfrm>(() => Cevapla(DialogResult.No, () => gg.btnOdemeTahsilat.PerformClick()), b => { Satir(Alan<DataGridView>(b, "dgvBankaSec"), "id", banka); Alan<Button>(b, "btnTamam").PerformClick(); });
+            DataRow r = Oku("select banka_isl.banka_id, banka_isl.tip, banka_isl.tutar, gider_isl.odeme_durumu from gider_isl join banka_isl on banka_isl.id = gider_isl.banka_isl_id where gider_isl.id = @p0", isl).Rows[0];
+            Assert.Equal(banka, Convert.ToInt64(r["banka_id"]));
+            Assert.Equal("GİRİŞ", r["tip"]);
+            Assert.Equal("Ödendi", r["odeme_durumu"]);
 
             // Delegate mode: the owner fills the list; the pick goes to satisSeciliCariBankaId only.
             VeriServisleri.giderSeciliBankaId = 0;
-            sec = new BankaSecfrm();
+            var sec = new BankaSecfrm();
             sec.dgvCariBankaGuncelle1 = sec.caribankaguncelle;
             Pencere<BankaSecfrm>(() => sec.ShowDialog(), b => { Satir(Alan<DataGridView>(b, "dgvBankaSec"), "id", banka); Alan<Button>(b, "btnTamam").PerformClick(); });
             Assert.Equal(banka, VeriServisleri.satisSeciliCariBankaId);

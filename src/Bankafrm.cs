@@ -58,17 +58,6 @@ namespace Csharp_Elnovan_Muhasebe
             try
             {
                 dgvBankaGuncelle();
-                if (dgvBankalar.Columns.Contains("id")) dgvBankalar.Columns["id"].Visible = false;
-                if (dgvBankalar.Columns.Contains("kullaniciAdi")) dgvBankalar.Columns["kullaniciAdi"].Visible = false;
-                if (dgvBankalar.Columns.Contains("subeAdi")) dgvBankalar.Columns["subeAdi"].Visible = false;
-                if (dgvBankalar.Columns.Contains("banka_adi")) dgvBankalar.Columns["banka_adi"].HeaderText = "Banka Adı";
-                if (dgvBankalar.Columns.Contains("banka_sube")) dgvBankalar.Columns["banka_sube"].HeaderText = "Banka Şubesi";
-                if (dgvBankalar.Columns.Contains("hesap_no")) dgvBankalar.Columns["hesap_no"].HeaderText = "Hesap Numarası";
-                if (dgvBankalar.Columns.Contains("bakiye"))
-                {
-                    dgvBankalar.Columns["bakiye"].HeaderText = "Bakiye";
-                    dgvBankalar.Columns["bakiye"].DefaultCellStyle.Format = "N";
-                }
             }
             catch (Exception ex)
             {
@@ -82,13 +71,32 @@ namespace Csharp_Elnovan_Muhasebe
         /// </summary>
         public void dgvBankaGuncelle()
         {
-            string sql = "select banka.*,(select sum(IF(tip = 'GİRİŞ',tutar,tutar*-1)) from banka_isl where banka_isl.banka_id = banka.id) as bakiye from banka where subeAdi like @subeAdi order by id desc";
+            string secili = dgvBankalar.CurrentRow == null ? "" : Hucre(dgvBankalar.CurrentRow, "id");
+            string sql = "select banka.*,ifnull((select sum(IF(tip = 'GİRİŞ',tutar,tutar*-1)) from banka_isl where banka_isl.banka_id = banka.id),0) as bakiye from banka where subeAdi like @subeAdi order by id desc";
             dgvBankalar.DataSource = VeriServisleri.ParametreliGoster(sql, P("@subeAdi", VeriServisleri.kullanici_subeAdi));
+            if (dgvBankalar.Columns.Contains("id")) dgvBankalar.Columns["id"].Visible = false;
+            if (dgvBankalar.Columns.Contains("kullaniciAdi")) dgvBankalar.Columns["kullaniciAdi"].Visible = false;
+            if (dgvBankalar.Columns.Contains("subeAdi")) dgvBankalar.Columns["subeAdi"].Visible = false;
+            if (dgvBankalar.Columns.Contains("banka_adi")) dgvBankalar.Columns["banka_adi"].HeaderText = "Banka Adı";
+            if (dgvBankalar.Columns.Contains("banka_sube")) dgvBankalar.Columns["banka_sube"].HeaderText = "Banka Şubesi";
+            if (dgvBankalar.Columns.Contains("hesap_no")) dgvBankalar.Columns["hesap_no"].HeaderText = "Hesap Numarası";
+            if (dgvBankalar.Columns.Contains("bakiye"))
+            {
+                dgvBankalar.Columns["bakiye"].HeaderText = "Bakiye";
+                dgvBankalar.Columns["bakiye"].DefaultCellStyle.Format = "N";
+            }
             if (dgvBankalar.Rows.Count == 0)
             {
                 VeriServisleri.banka_id = 0;
                 dgvBankaIslemGuncelle();
             }
+            // Yeniden bağlama ilk bankaya atlar; kullanıcının bulunduğu banka (hareketleri ve bakiyesiyle) yeniden seçilir.
+            foreach (DataGridViewRow satir in dgvBankalar.Rows)
+                if (Hucre(satir, "id") == secili)
+                {
+                    dgvBankalar.CurrentCell = null;
+                    dgvBankalar.CurrentCell = satir.Cells["banka_adi"];
+                }
         }
 
         /// <summary>

@@ -686,7 +686,7 @@ namespace Csharp_Elnovan_Muhasebe
                                 VeriServisleri.calistir(q2);
                             }
 
-                            var sorgu4 = "select id,tip,tarih,tutar,cari_isl_id,aciklama,evrak_no,cek_id,kasalar_id from kasalar_isl where id = " + gt.Tables[0].Rows[0]["kasa_id"] + " order by id asc";
+                            var sorgu4 = "select id,tip,tarih,tutar,cari_isl_id,aciklama,evrak_no,cek_id,kasalar_id from kasalar_isl where id = '" + gt.Tables[0].Rows[0]["kasa_id"] + "' order by id asc";
                             var gt4 = new DataSet();
                             gt4 = VeriServisleri.goster(sorgu4);
                             if (gt4.Tables[0].Rows.Count > 0)

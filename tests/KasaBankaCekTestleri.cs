@@ -487,6 +487,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             long banka = Banka("İşlem Bankası " + ek);
             long cari = Cari("Banka Carisi " + ek);
+            // A newer bank with no movements comes first in the list; the window must stay on the chosen one.
+            long bos = Banka("Boş Banka " + ek);
             Bankafrm frm = BankaAc(banka);
             Pencere<BankaIslemfrm>(() => frm.btnParaYatir.PerformClick(), f =>
             {
@@ -506,7 +508,6 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal("ÇIKIŞ", Deger("select tip from banka_isl where aciklama = @p0", "çek " + ek));
             Assert.Equal("Bakiye : 600,25", Alan<Label>(frm, "lblBakiye").Text);
 
-            frm.dgvBankaIslemGuncelle();
             Satir(frm.dgvBankaIsl, "id", y["id"]);
             Pencere<BankaIslemfrm>(() => frm.btnDuzenle.PerformClick(), f =>
             {
@@ -515,6 +516,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             });
             Assert.Equal(900.0, Convert.ToDouble(Deger("select tutar from banka_isl where id = @p0", y["id"])));
             Assert.Equal(900.0, Convert.ToDouble(Deger("select alacak from cari_isl where id = @p0", ci["id"])));
+            Assert.Equal("Bakiye : 500,00", Alan<Label>(frm, "lblBakiye").Text);
+            Assert.False(frm.dgvBankalar.Columns["id"].Visible);
+            Assert.Equal("0,00", frm.dgvBankalar.Rows.Cast<DataGridViewRow>().First(r => r.Cells["id"].Value.ToString() == bos.ToString()).Cells["bakiye"].FormattedValue);
 
             frm.btnBakiyeRaporu.PerformClick();
             Assert.Contains("İşlem Bankası " + ek, RaporCiktisi("BankaBakiyeRapor"));
@@ -754,18 +758,15 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Satir(frm.dgvCekler, "id", id);
             Assert.False(frm.btnCekIade.Enabled);
 
-            // A waiting cheque whose account line is linked to a cash row: the return reverses it.
+            // A waiting cheque as the program writes it (no cash row): one reversal, the status set, no cash row.
             long r = YeniCek(frm, true, cari, "R" + ek, "1.234,50");
-            long k1 = KasaIsl(kasa, "GİRİŞ(+)", 1234.5, DateTime.Today, "çek girişi", "", r.ToString());
-            Sql("update cari_isl set kasa_id = @p0 where cek_id = @p1", k1, r);
-            frm.dgvCekGuncelle();
             Satir(frm.dgvCekler, "id", r);
             Cevapla(DialogResult.OK, () => frm.btnCekIade.PerformClick());
             Assert.Equal("SATIŞ FATURASI İADESİ", Deger("select cek_durumu from cek where id = @p0", r));
-            DataRow t = Oku("select * from kasalar_isl where cek_id = @p0 and id <> @p1", r.ToString(), k1).Rows[0];
-            Assert.Equal("ÇIKIŞ(-)", t["tip"]);
-            Assert.Equal(1234.5, Convert.ToDouble(t["tutar"]));
-            Assert.Equal(1234.5, Convert.ToDouble(Deger("select borc from cari_isl where cek_id = @p0 and borc > 0", r)));
+            Assert.Equal(1234.5, Convert.ToDouble(Deger("select sum(borc) from cari_isl where cek_id = @p0", r)));
+            Assert.Equal(0L, Convert.ToInt64(Deger("select count(*) from kasalar_isl where cek_id = @p0", r.ToString())));
+            Satir(frm.dgvCekler, "id", r);
+            Assert.False(frm.btnCekIade.Enabled);
         }
 
         [Fact]

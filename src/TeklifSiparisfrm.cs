@@ -34,8 +34,6 @@ namespace Csharp_Elnovan_Muhasebe
         public TeklifSiparisfrm()
         {
             InitializeComponent();
-            // Satırlar kurucuda yüklenir: ana form Show'dan hemen sonra RowCount'a bakar.
-            Listele();
         }
 
         private void InitializeComponent()
@@ -60,7 +58,7 @@ namespace Csharp_Elnovan_Muhasebe
             this.SuspendLayout();
             this.flpButonlar.Dock = DockStyle.Top;
             this.flpButonlar.Name = "flpButonlar";
-            this.flpButonlar.Size = new System.Drawing.Size(960, 90);
+            this.flpButonlar.Size = new System.Drawing.Size(960, 130);
             this.btnYeniVerilenTeklif.Name = "btnYeniVerilenTeklif";
             this.btnYeniVerilenTeklif.Size = new System.Drawing.Size(150, 36);
             this.btnYeniVerilenTeklif.Text = "Yeni Verilen Teklif";
@@ -131,7 +129,20 @@ namespace Csharp_Elnovan_Muhasebe
             this.btnVerilenSiparisFaturaDonustur.Text = "Verilen Sipariş → Fatura";
             this.btnVerilenSiparisFaturaDonustur.UseVisualStyleBackColor = true;
             this.flpButonlar.Controls.Add(this.btnVerilenSiparisFaturaDonustur);
+            this.btnYeniVerilenTeklif.Click += (s, e) => new TeklifSiparisOlustur("VERİLEN TEKLİF").Show();
+            this.btnYeniAlinanTeklif.Click += (s, e) => new TeklifSiparisOlustur("ALINAN TEKLİF").Show();
+            this.btnYeniVerilenSiparis.Click += (s, e) => new TeklifSiparisOlustur("VERİLEN SİPARİŞ").Show();
+            this.btnYeniAlinanSiparis.Click += (s, e) => new TeklifSiparisOlustur("ALINAN SİPARİŞ").Show();
+            this.btnDuzeltTeklifSiparis.Click += new EventHandler(this.btnDuzeltTeklifSiparis_Click);
             this.btnSilTeklifSiparis.Click += new EventHandler(this.btnSilTeklifSiparis_Click);
+            this.btnIptalEtTeklifSiparis.Click += new EventHandler(this.btnIptalEtTeklifSiparis_Click);
+            this.btnRaporAl.Click += new EventHandler(this.btnRaporAl_Click);
+            this.btnBasTeklifSiparis.Click += new EventHandler(this.btnBasTeklifSiparis_Click);
+            this.btnTeklifSiparisKopyala.Click += new EventHandler(this.btnTeklifSiparisKopyala_Click);
+            this.btnAlinanTeklifVerilenSipariseDonustur.Click += (s, e) => SipariseDonustur("ALINAN TEKLİF", "VERİLEN SİPARİŞ");
+            this.btnVerilenTeklifAlinanSipariseDonustur.Click += (s, e) => SipariseDonustur("VERİLEN TEKLİF", "ALINAN SİPARİŞ");
+            this.btnVerilenSiparisFaturaDonustur.Click += (s, e) => FaturayaDonustur("VERİLEN SİPARİŞ", "ALIŞ FATURASI");
+            this.btnAlinanSiparisIrsaliyeDonustur.Click += (s, e) => FaturayaDonustur("ALINAN SİPARİŞ", "SATIŞ İRSALİYESİ");
             this.dgvTeklifSiparis.AllowUserToAddRows = false;
             this.dgvTeklifSiparis.AllowUserToDeleteRows = false;
             this.dgvTeklifSiparis.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
@@ -148,6 +159,8 @@ namespace Csharp_Elnovan_Muhasebe
             this.Name = "TeklifSiparisfrm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Teklif Sipariş Kayıtları";
+            // Satırlar Load'da yüklenir: Show Load'u hemen çalıştırır, ana form Show'dan sonra RowCount'a bakar.
+            this.Load += (s, e) => Listele();
             ((System.ComponentModel.ISupportInitialize)(this.dgvTeklifSiparis)).EndInit();
             this.ResumeLayout(false);
         }
@@ -158,10 +171,11 @@ namespace Csharp_Elnovan_Muhasebe
             try
             {
                 DataTable dt = new DataTable();
-                using (IDataReader dr = VeriServisleri.baglanti.ExecuteReader("select ID, TEKSIP_TURU, teksip_durum, TEKSIP_TARIH, UNVAN, GTOPLAM, kullaniciAdi from teklifsiparis where subeAdi like @subeAdi order by ID desc", new { subeAdi = VeriServisleri.kullanici_subeAdi }))
+                using (IDataReader dr = VeriServisleri.baglanti.ExecuteReader("select ID, CARI_ID, TEKSIP_TURU, teksip_durum, TEKSIP_TARIH, UNVAN, GTOPLAM, kullaniciAdi from teklifsiparis where subeAdi like @subeAdi order by ID desc", new { subeAdi = VeriServisleri.kullanici_subeAdi }))
                     dt.Load(dr);
                 dgvTeklifSiparis.DataSource = dt;
                 dgvTeklifSiparis.Columns["ID"].Visible = false;
+                dgvTeklifSiparis.Columns["CARI_ID"].Visible = false;
                 dgvTeklifSiparis.Columns["TEKSIP_TURU"].HeaderText = "Tür";
                 dgvTeklifSiparis.Columns["teksip_durum"].HeaderText = "Durum";
                 dgvTeklifSiparis.Columns["TEKSIP_TARIH"].HeaderText = "Tarih";
@@ -176,24 +190,123 @@ namespace Csharp_Elnovan_Muhasebe
             }
         }
 
-        /// <summary>Teklif/siparişi satırlarıyla birlikte siler.</summary>
-        public void TeklifSiparisSil(int id)
-        {
-            VeriServisleri.baglanti.Execute("delete from teklifsiparis_isl where TEKSIP_ID = @id", new { id = id });
-            VeriServisleri.baglanti.Execute("delete from teklifsiparis where ID = @id", new { id = id });
-        }
-
         private void btnSilTeklifSiparis_Click(object sender, EventArgs e)
         {
             if (dgvTeklifSiparis.CurrentRow == null) return;
             if (MessageBox.Show("Seçili kayıt silinsin mi?", "Sil", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             try
             {
-                TeklifSiparisSil(Convert.ToInt32(dgvTeklifSiparis.CurrentRow.Cells["ID"].Value));
+                VeriServisleri.teklifSiparisSil(SeciliID);
                 Listele();
             }
             catch (Exception ex)
             {
+                MessageBox.Show(EnumCeviri.HataCek(ex, logNesnesi).Message);
+            }
+        }
+
+        private int SeciliID
+        {
+            get { return Convert.ToInt32(dgvTeklifSiparis.CurrentRow.Cells["ID"].Value); }
+        }
+
+        private string SeciliTur
+        {
+            get { return dgvTeklifSiparis.CurrentRow.Cells["TEKSIP_TURU"].Value.ToString(); }
+        }
+
+        private void btnDuzeltTeklifSiparis_Click(object sender, EventArgs e)
+        {
+            if (dgvTeklifSiparis.CurrentRow == null) return;
+            new TeklifSiparisOlustur(SeciliTur, SeciliID).Show();
+        }
+
+        private void btnTeklifSiparisKopyala_Click(object sender, EventArgs e)
+        {
+            if (dgvTeklifSiparis.CurrentRow == null) return;
+            new TeklifSiparisOlustur(SeciliTur, SeciliID, true).Show();
+        }
+
+        private void btnIptalEtTeklifSiparis_Click(object sender, EventArgs e)
+        {
+            if (dgvTeklifSiparis.CurrentRow == null) return;
+            if (MessageBox.Show("Seçili kayıt iptal edilsin mi?", "İptal Et", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            try
+            {
+                VeriServisleri.baglanti.Execute("update teklifsiparis set teksip_durum = 'İPTAL' where ID = @id", new { id = SeciliID });
+                Listele();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(EnumCeviri.HataCek(ex, logNesnesi).Message);
+            }
+        }
+
+        private void btnRaporAl_Click(object sender, EventArgs e)
+        {
+            RaporServisleri.DizaynMi = "Hayir";
+            new TeklifSiparisRaporfrm().Show();
+        }
+
+        private void btnBasTeklifSiparis_Click(object sender, EventArgs e)
+        {
+            if (dgvTeklifSiparis.CurrentRow == null) return;
+            try
+            {
+                VeriServisleri.teklifSiparisTuru = SeciliTur;
+                VeriServisleri.teklifSiparis_cari_id = Convert.ToInt32(dgvTeklifSiparis.CurrentRow.Cells["CARI_ID"].Value);
+                VeriServisleri.cariBakiyeHesapla(VeriServisleri.teklifSiparis_cari_id);
+                RaporServisleri.DizaynMi = "Hayir";
+                RaporServisleri.TeklifSiparis(SeciliID);
+            }
+            catch (Exception ex)
+            {
+                VeriServisleri.trTR();
+                MessageBox.Show(EnumCeviri.HataCek(ex, logNesnesi).Message);
+            }
+        }
+
+        /// <summary>Seçili kayıt kaynak türündeyse, bilgileriyle hedef türde yeni kayıt penceresini açar.</summary>
+        private void SipariseDonustur(string kaynakTur, string hedefTur)
+        {
+            if (dgvTeklifSiparis.CurrentRow == null) return;
+            if (SeciliTur != kaynakTur)
+            {
+                MessageBox.Show("Yalnızca " + kaynakTur + " " + hedefTur + " kaydına dönüştürülebilir.", "Dönüştür", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            new TeklifSiparisOlustur(hedefTur, SeciliID, true).Show();
+        }
+
+        /// <summary>Seçili siparişi satış ekranında fatura/irsaliye olarak açar (Faturafrm.FaturaSatisYapDoldur).</summary>
+        private void FaturayaDonustur(string kaynakTur, string faturaTuru)
+        {
+            if (dgvTeklifSiparis.CurrentRow == null) return;
+            if (SeciliTur != kaynakTur)
+            {
+                MessageBox.Show("Yalnızca " + kaynakTur + " " + faturaTuru + " olarak dönüştürülebilir.", "Dönüştür", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (Application.OpenForms["SatisYapfrm"] != null)
+            {
+                MessageBox.Show("Kaydetmediğiniz faturanız vardır. Faturayı kaydettikten sonra dönüştürme işlemini kullanabilirsiniz.", "Dönüştür", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            try
+            {
+                DataSet baslik = new DataSet(), satirlar = new DataSet();
+                baslik.Tables.Add(new DataTable());
+                satirlar.Tables.Add(new DataTable());
+                using (IDataReader dr = VeriServisleri.baglanti.ExecuteReader("select * from teklifsiparis where ID = @id", new { id = SeciliID }))
+                    baslik.Tables[0].Load(dr);
+                using (IDataReader dr = VeriServisleri.baglanti.ExecuteReader("select * from teklifsiparis_isl where TEKSIP_ID = @id order by ID", new { id = SeciliID }))
+                    satirlar.Tables[0].Load(dr);
+                VeriServisleri.fatura_id = 0;
+                Faturafrm.FaturaSatisYapDoldur(faturaTuru, "hayır", "Evet", "", baslik, satirlar);
+            }
+            catch (Exception ex)
+            {
+                VeriServisleri.trTR();
                 MessageBox.Show(EnumCeviri.HataCek(ex, logNesnesi).Message);
             }
         }

@@ -336,9 +336,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             TestOrtami.Sql("insert into teklifsiparis (UNVAN, TEKSIP_TURU, teksip_durum, TEKSIP_TARIH, GTOPLAM, subeAdi) values (@p0, 'TEKLİF', 'Bekliyor', NOW(), 10, 'Merkez')", "Teklif Rapor " + ek);
             RaporTestYardim.CiktiSil("TeklifSiparisRapor");
-            var frm = new TeklifSiparisRaporfrm();
-            frm.Show();
-            frm.btnRaporla.PerformClick();
+            // As the Teklif Sipariş window's Rapor Al button opens the picker.
+            var liste = new TeklifSiparisfrm();
+            liste.Show();
+            liste.btnRaporAl.PerformClick();
+            ((TeklifSiparisRaporfrm)Application.OpenForms["TeklifSiparisRaporfrm"]).btnRaporla.PerformClick();
             Assert.Contains("Teklif Rapor " + ek, RaporTestYardim.Cikti("TeklifSiparisRapor"));
         }
 

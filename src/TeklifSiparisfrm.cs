@@ -129,10 +129,10 @@ namespace Csharp_Elnovan_Muhasebe
             this.btnVerilenSiparisFaturaDonustur.Text = "Verilen Sipariş → Fatura";
             this.btnVerilenSiparisFaturaDonustur.UseVisualStyleBackColor = true;
             this.flpButonlar.Controls.Add(this.btnVerilenSiparisFaturaDonustur);
-            this.btnYeniVerilenTeklif.Click += (s, e) => new TeklifSiparisOlustur("VERİLEN TEKLİF").Show();
-            this.btnYeniAlinanTeklif.Click += (s, e) => new TeklifSiparisOlustur("ALINAN TEKLİF").Show();
-            this.btnYeniVerilenSiparis.Click += (s, e) => new TeklifSiparisOlustur("VERİLEN SİPARİŞ").Show();
-            this.btnYeniAlinanSiparis.Click += (s, e) => new TeklifSiparisOlustur("ALINAN SİPARİŞ").Show();
+            this.btnYeniVerilenTeklif.Click += (s, e) => OlusturAc("VERİLEN TEKLİF");
+            this.btnYeniAlinanTeklif.Click += (s, e) => OlusturAc("ALINAN TEKLİF");
+            this.btnYeniVerilenSiparis.Click += (s, e) => OlusturAc("VERİLEN SİPARİŞ");
+            this.btnYeniAlinanSiparis.Click += (s, e) => OlusturAc("ALINAN SİPARİŞ");
             this.btnDuzeltTeklifSiparis.Click += new EventHandler(this.btnDuzeltTeklifSiparis_Click);
             this.btnSilTeklifSiparis.Click += new EventHandler(this.btnSilTeklifSiparis_Click);
             this.btnIptalEtTeklifSiparis.Click += new EventHandler(this.btnIptalEtTeklifSiparis_Click);
@@ -215,16 +215,31 @@ namespace Csharp_Elnovan_Muhasebe
             get { return dgvTeklifSiparis.CurrentRow.Cells["TEKSIP_TURU"].Value.ToString(); }
         }
 
+        /// <summary>
+        /// Giriş penceresini açar. Cari seçme pencereleri pencereyi adıyla bulduğu için aynı anda
+        /// yalnızca bir tane açık olabilir.
+        /// </summary>
+        private void OlusturAc(string tur, int kaynakID = 0, bool kopyaMi = false)
+        {
+            if (Application.OpenForms["TeklifSiparisOlustur"] != null)
+            {
+                MessageBox.Show("Kaydetmediğiniz teklif/siparişiniz vardır. Kaydettikten ya da kapattıktan sonra yeni işlem yapabilirsiniz.", "Teklif Sipariş", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Application.OpenForms["TeklifSiparisOlustur"].BringToFront();
+                return;
+            }
+            new TeklifSiparisOlustur(tur, kaynakID, kopyaMi).Show();
+        }
+
         private void btnDuzeltTeklifSiparis_Click(object sender, EventArgs e)
         {
             if (dgvTeklifSiparis.CurrentRow == null) return;
-            new TeklifSiparisOlustur(SeciliTur, SeciliID).Show();
+            OlusturAc(SeciliTur, SeciliID);
         }
 
         private void btnTeklifSiparisKopyala_Click(object sender, EventArgs e)
         {
             if (dgvTeklifSiparis.CurrentRow == null) return;
-            new TeklifSiparisOlustur(SeciliTur, SeciliID, true).Show();
+            OlusturAc(SeciliTur, SeciliID, true);
         }
 
         private void btnIptalEtTeklifSiparis_Click(object sender, EventArgs e)
@@ -275,7 +290,7 @@ namespace Csharp_Elnovan_Muhasebe
                 MessageBox.Show("Yalnızca " + kaynakTur + " " + hedefTur + " kaydına dönüştürülebilir.", "Dönüştür", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            new TeklifSiparisOlustur(hedefTur, SeciliID, true).Show();
+            OlusturAc(hedefTur, SeciliID, true);
         }
 
         /// <summary>Seçili siparişi satış ekranında fatura/irsaliye olarak açar (Faturafrm.FaturaSatisYapDoldur).</summary>

@@ -29,9 +29,13 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void btnEkAyarlar_Click(object sender, EventArgs e)
         {
+            List<VeriServisleri.ProgramGenelAyarlar> liste = VeriServisleri.ProgramGenelAyarlarListeKullanciDuzenle;
             KullaniciProgramAyar f = new KullaniciProgramAyar();
-            // ShowDialog blocks until the settings window closes.
+            // ShowDialog blocks until the settings window closes. Its save replaces the list, and the
+            // settings shown on this form are read again from it, so that KAYDET keeps them.
             f.ShowDialog();
+            if (liste != VeriServisleri.ProgramGenelAyarlarListeKullanciDuzenle)
+                EkAyarlariGoster();
         }
 
         private void HepsiniSec(object sender, EventArgs e)
@@ -104,16 +108,21 @@ namespace Csharp_Elnovan_Muhasebe
                 {
                     VeriServisleri.ProgramGenelAyarlarListeKullanciDuzenle = JsonConvert.DeserializeObject<List<VeriServisleri.ProgramGenelAyarlar>>(VeriServisleri.JsonYetki);
                 }
-                txtSatisFrmMaxIskonto.Text = AyarDegeri("SatisYapfrmIskontoOranMax");
-                txtFaturaIlkAcilisLimit.Text = AyarDegeri("FaturafrmdgvFaturalarIlkAcilisLimit");
-                chkSatisSonFiyatGoster.Checked = AyarDegeri("SatisYapUrunEklefrmSonSatisFiyat") == "True";
-                chkSatisMustahsilStopajGenelToplamDus.Checked = AyarDegeri("SatisYapfrmStopajMustahsilGenelToplamDus") == "True";
-                chkHizliSatisProgramKurCek.Checked = AyarDegeri("HizliSatisYapfrmKurProgramCek") == "True";
+                EkAyarlariGoster();
             }
             catch (Exception hata)
             {
                 MessageBox.Show(EnumCeviri.HataCek(hata, logNesnesi).Message);
             }
+        }
+
+        private void EkAyarlariGoster()
+        {
+            txtSatisFrmMaxIskonto.Text = AyarDegeri("SatisYapfrmIskontoOranMax");
+            txtFaturaIlkAcilisLimit.Text = AyarDegeri("FaturafrmdgvFaturalarIlkAcilisLimit");
+            chkSatisSonFiyatGoster.Checked = AyarDegeri("SatisYapUrunEklefrmSonSatisFiyat") == "True";
+            chkSatisMustahsilStopajGenelToplamDus.Checked = AyarDegeri("SatisYapfrmStopajMustahsilGenelToplamDus") == "True";
+            chkHizliSatisProgramKurCek.Checked = AyarDegeri("HizliSatisYapfrmKurProgramCek") == "True";
         }
 
         private string AyarDegeri(string ayarAdi)

@@ -60,9 +60,9 @@ namespace Csharp_Elnovan_Muhasebe
                 SiraNo = Convert.ToInt32(txtSiraNo.Text);
             if (SiraNo > 0)
             {
-                // The duplicate check runs only when the number differs from the one loaded from
-                // the grid.
-                if (OncekiSiraNo != SiraNo)
+                // The duplicate check runs when the save adds a row (Düzenle enabled or no row
+                // targeted), and for an edit whose number differs from the one loaded from the grid.
+                if (OncekiSiraNo != SiraNo || btnDuzenle.Enabled || seciliId == 0)
                 {
                     DataSet gecici = new DataSet();
                     gecici = VeriServisleri.goster("select * from stokfiyatlar  where stok_id=" + VeriServisleri.stok_id.ToString() + " and  sirano=" + SiraNo.ToString() + "", false);

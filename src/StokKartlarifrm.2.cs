@@ -657,15 +657,15 @@ gorunurSutunlar = new string[] { "BARKOD", "stokRafi", "kod", "grup", "ad", "s_f
             txtStokKodu.Text = "-";
             txtStokAdi.Text = "-";
 
-            // A default is only picked when the list has items, because SelectedIndex 0 throws on
-            // an empty combo box.
+            // The first item is the default, picked only when the list has items. Its text is set,
+            // because the first item stays selected after the text was cleared above.
             if (cbGrup.Items.Count > 0)
             {
-                cbGrup.SelectedIndex = 0;
+                cbGrup.Text = cbGrup.GetItemText(cbGrup.Items[0]);
             }
             if (cbBirim.Items.Count > 0)
             {
-                cbBirim.SelectedIndex = 0;
+                cbBirim.Text = cbBirim.GetItemText(cbBirim.Items[0]);
             }
             Double dFiyat = 0;
             txtAlis.Text = dFiyat.ToString("N");

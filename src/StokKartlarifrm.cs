@@ -329,7 +329,7 @@ namespace Csharp_Elnovan_Muhasebe
                     arananlar = arananlar.Replace("stok_isl.depo like '%" + MySqlHelper.EscapeString(depoKutusu.Text) + "%'", "stok_isl.depo_id = " + DepoID.ToString());
                 }
 
-                string sqlCumlesiStokIsl = "select stok_isl.*,stok_depo.depo,FATURA.UNVAN from (stok_isl  left join stok_depo on stok_isl.depo_id = stok_depo.id) left join FATURA on stok_isl.fat_id = FATURA.ID where stok_isl.stok_id = " + VeriServisleri.stok_id.ToString() + " and stok_isl.subeAdi like '" + VeriServisleri.kullanici_subeAdi + "' and (stok_isl.id > 0 " + ggg + arananlar + ") order by tarih desc";
+                string sqlCumlesiStokIsl = "select stok_isl.*,stok_depo.depo,FATURA.UNVAN from (stok_isl  left join stok_depo on stok_isl.depo_id = stok_depo.id) left join FATURA on stok_isl.fat_id = FATURA.ID where stok_isl.stok_id = " + VeriServisleri.stok_id.ToString() + depoSorguStokIslem + " and stok_isl.subeAdi like '" + VeriServisleri.kullanici_subeAdi + "' and (stok_isl.id > 0 " + ggg + arananlar + ") order by tarih desc";
 
 
                 DataSet ds = new DataSet();

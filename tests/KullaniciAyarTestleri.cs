@@ -219,8 +219,13 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Kontrol<Button>(kai, "btnEkAyarlar").PerformClick();
             t.Stop();
             Assert.StartsWith(ad, baslik);
+            // The user window's KAYDET keeps that setting and saves a change made on its Fatura tab.
+            Kontrol<CheckBox>(kai, "chkSatisMustahsilStopajGenelToplamDus").Checked = true;
+            Kontrol<Button>(kai, "btnKaydet").PerformClick();
             string json = Deger("select programAyarListe from users where kullanici = @p0", ad).ToString();
             Assert.Contains("250", json);
+            var ayarlar = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<VeriServisleri.ProgramGenelAyarlar>>(json);
+            Assert.Equal("True", ayarlar.First(a => a.AyarAdi == "SatisYapfrmStopajMustahsilGenelToplamDus").AyarDeger);
             Assert.DoesNotContain("250", Convert.ToString(Deger("select programAyarListe from users where kullanici = 'admin'")));
         }
 

@@ -146,14 +146,16 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Sec(frm, "H8 Vida " + ek);
             Assert.Equal((int)id, VeriServisleri.stok_id);
             var isl = Alan<ucFiltreliDataGridView>(frm, "dgvStokIslem");
-            Assert.Equal(3, Tablo(isl).Rows.Count);
+            // The list opens on the first depot (Merkez): its movements only.
+            Assert.Equal(2, Tablo(isl).Rows.Count);
             // Branch balances of the barcode: one row per branch.
             var sube = Tablo(Kontrol<DataGridView>(frm, "dgvSubeBakiyeSorgula"));
             Assert.Equal(9.5, Convert.ToDouble(sube.Select("subeAdi='Merkez'")[0]["bakiye"]));
             Assert.Equal(4.0, Convert.ToDouble(sube.Select("subeAdi='Şube2'")[0]["bakiye"]));
 
-            // The depot filter narrows the movements and the totals to one depot.
+            // The depot filter narrows the movements and the totals to one depot, also for a card browsed to.
             Kontrol<ComboBox>(frm, "cbDepo").SelectedValue = (int)depo;
+            Sec(frm, "H8 Vida " + ek);
             Assert.Equal(1, Tablo(isl).Rows.Count);
             Assert.Equal("2", Kontrol<Label>(frm, "lblKalan").Text);
         }
@@ -177,11 +179,13 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void YeniKartKaydedilirDuzenlenirBosAdReddedilir()
         {
+            Sql("insert into stok_grup (grup, subeAdi) values ('Genel', 'Merkez')");
+            Sql("insert into stok_birim (birim, subeAdi) values ('Adet', 'Merkez')");
             var frm = KartlariAc();
             frm.btnYeniStok.PerformClick();
+            // Yeni shows the first group and unit; the card is saved with them.
+            string grup = Kontrol<ComboBox>(frm, "cbGrup").Text, birim = Kontrol<ComboBox>(frm, "cbBirim").Text;
             Kontrol<TextBox>(frm, "txtStokAdi").Text = "";
-            Kontrol<ComboBox>(frm, "cbGrup").Text = "Genel";
-            Kontrol<ComboBox>(frm, "cbBirim").Text = "Adet";
             frm.btnStokKaydet.PerformClick();
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("boş geçilemez"));
 
@@ -195,14 +199,13 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             object id = Deger("select id from stok where BARKOD = @p0", "H8Y" + ek);
             Assert.NotNull(id);
             Assert.Equal(12.5m, Convert.ToDecimal(Deger("select a_fiyat from stok where id = @p0", id)));
+            Assert.Equal(grup + birim, Deger("select concat(grup, birim) from stok where id = @p0", id));
             Assert.Equal("6", Deger("select adet from stok_isl where stok_id = @p0 and tur = 'GİRİŞ'", id).ToString());
 
             // The same barcode is refused for another new card.
             frm.btnYeniStok.PerformClick();
             frm.txtBarkod.Text = "H8Y" + ek;
             Kontrol<TextBox>(frm, "txtStokAdi").Text = "H8 İkinci " + ek;
-            Kontrol<ComboBox>(frm, "cbGrup").Text = "Genel";
-            Kontrol<ComboBox>(frm, "cbBirim").Text = "Adet";
             frm.btnStokKaydet.PerformClick();
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("daha önce kullanılmıştır"));
             TestOrtami.Cagir(frm, "btnStokVazgec_Click", null, EventArgs.Empty);
@@ -214,6 +217,19 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             frm.btnStokKaydet.PerformClick();
             Assert.Equal("H8 Düzenlendi " + ek, Deger("select ad from stok where id = @p0", id));
             Assert.Equal(25m, Convert.ToDecimal(Deger("select s_fiyat from stok where id = @p0", id)));
+        }
+
+        [Fact]
+        public void ResimsizKartBosResimGosterir()
+        {
+            Stok("H8 Resimsiz " + ek, "H8P" + ek);
+            var frm = KartlariAc();
+            Sec(frm, "H8 Resimsiz " + ek);
+            // The card points to Resim\resimyok.jpg in the program folder, which the build fills
+            // (under the test host, the folder Muhasebe.exe was built to).
+            var resim = Kontrol<PictureBox>(frm, "picbStokResim");
+            resim.Load(resim.ImageLocation.Replace(Application.StartupPath, AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/')).Replace('\\', '/'));
+            Assert.NotNull(resim.Image);
         }
 
         [Fact]
@@ -305,12 +321,12 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             long id = Stok("H8 Fiyat " + ek, "H8F" + ek);
             Sql("insert into stokfiyatlar (sirano, aciklama, stok_id, a_fiyat, s_fiyat, grup) values (1, 'Perakende', @p0, '1', '2', 'Varsayılan')", id);
-            Sql("insert into stokfiyatlar (sirano, aciklama, stok_id, a_fiyat, s_fiyat, grup) values (3, 'Eski', @p0, '1', '2', 'Varsayılan')", id);
             var frm = KartlariAc();
             Sec(frm, "H8 Fiyat " + ek);
             frm.btnYeniFiyatEkle.PerformClick();
             var ff = Form<StokAlisSatisFiyatlarfrm>();
-            foreach (string no in new[] { "3", "2" })
+            // The list enters its first row (number 1); a new price with that number is refused.
+            foreach (string no in new[] { "1", "2" })
             {
                 Kontrol<TextBox>(ff, "txtSiraNo").Text = no;
                 Kontrol<TextBox>(ff, "txtAciklama").Text = "Toptan";
@@ -318,9 +334,12 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 Kontrol<TextBox>(ff, "txtSatis").Text = "9,5";
                 Kontrol<Button>(ff, "btnStokKaydet").PerformClick();
             }
+            // Düzenle right after a save (no row targeted) saves a new row too: refused as well.
+            Kontrol<Button>(ff, "btnDuzenle").PerformClick();
+            Kontrol<Button>(ff, "btnStokKaydet").PerformClick();
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("sıra numarası mevcuttur"));
             Assert.Equal("9.5", Deger("select s_fiyat from stokfiyatlar where stok_id = @p0 and sirano = 2", id).ToString());
-            Assert.Equal("2", Deger("select s_fiyat from stokfiyatlar where stok_id = @p0 and sirano = 3", id).ToString());
+            Assert.Equal(1L, Deger("select count(*) from stokfiyatlar where stok_id = @p0 and sirano = 1", id));
         }
 
         [Fact]
@@ -371,6 +390,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Kontrol<Button>(duzenle, "btnTamam").PerformClick();
             Assert.Equal("H8 Grup2 " + ek, Deger("select grup from stok_grup where id = @p0", id));
 
+            // The reloaded list enters its first row: the user clicks the group again before Sil.
+            i = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["grup"].Value.ToString() == "H8 Grup2 " + ek).Index;
+            TestOrtami.Cagir(liste, "dgvStokGrup_RowEnter", dgv, new DataGridViewCellEventArgs(0, i));
             Onayla(() => Kontrol<Button>(liste, "btnGrupSil").PerformClick());
             Assert.Null(Deger("select id from stok_grup where id = @p0", id));
         }

@@ -235,13 +235,14 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 // Reads the shell "open" command registered for the http scheme under
                 // HKEY_CLASSES_ROOT and launches that executable directly with the page address as
-                // its only argument.
+                // its only argument. Where no browser is registered (no such key, as under Mono),
+                // the address goes to the desktop's opener.
                 string path = @"http\shell\open\command", browserPath, url = "http://www.vendor-support.example/sss.asp";
                 Microsoft.Win32.RegistryKey Rk = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(path, false);
+                if (Rk == null) { VeriServisleri.DosyaAc(url); return; }
                 // Splitting on the double quote and taking index 1 assumes the command starts with
                 // a quoted executable path, as in "C:\path\browser.exe" -- "%1". An unquoted
-                // command yields one piece, so [1] throws IndexOutOfRangeException; a missing key
-                // makes Rk null and GetValue throws NullReferenceException. Either case lands in
+                // command yields one piece, so [1] throws IndexOutOfRangeException, which lands in
                 // the catch and shows a message instead of opening the page.
                 browserPath = ((string)Rk.GetValue(null, null)).Split('"')[1];
                 System.Diagnostics.Process.Start(browserPath, url);
@@ -261,6 +262,7 @@ namespace Csharp_Elnovan_Muhasebe
                 // same quoting rule applies to the registered command.
                 string path = @"http\shell\open\command", browserPath, url = "https://www.vendor-support.example/iletisim_destek.html";
                 Microsoft.Win32.RegistryKey Rk = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(path, false);
+                if (Rk == null) { VeriServisleri.DosyaAc(url); return; }
                 browserPath = ((string)Rk.GetValue(null, null)).Split('"')[1];
                 System.Diagnostics.Process.Start(browserPath, url);
 

@@ -620,11 +620,12 @@ namespace Csharp_Elnovan_Muhasebe
                 DateTimePicker sonTarih = new DateTimePicker();
                 sonTarih.Value = Convert.ToDateTime("2999-01-01");
                 VeriServisleri.aramaBilgisi = "";
-                // The branch table and the balance and zero-balance filters are cleared, so the
-                // report is not narrowed by earlier choices.
+                // The branch table and the balance, zero-balance and active-accounts filters are
+                // cleared, so the report is not narrowed by earlier choices.
                 VeriServisleri.RaporSubeHangiTablo = "";
                 VeriServisleri.bakiyeDurumuBorcAlacak = "";
                 RaporServisleri.sıfırBakiyeGoster = "";
+                RaporServisleri.islemYapanCarileriGoster = false;
                 RaporServisleri.DizaynMi = "Hayir";
                 RaporServisleri.CariRapor(ilkTarih, sonTarih);
             }
@@ -705,19 +706,21 @@ namespace Csharp_Elnovan_Muhasebe
             try
             {
                 // The default command for the http protocol in HKEY_CLASSES_ROOT names the browser
-                // executable. Opening it with writable set to false only reads it.
-                string keyName = @"http\shell\open\command";
+                // executable. Opening it with writable set to false only reads it. Where no browser
+                // is registered, the address goes to the desktop's opener.
+                string keyName = @"http\shell\open\command", adres = "http://www.vendor.example";
 
                 RegistryKey Key = Registry.ClassesRoot.OpenSubKey(keyName, false);
+                if (Key == null) { VeriServisleri.DosyaAc(adres); return; }
 
                 // The command usually looks like "C:\path\browser.exe" -- "%1". Splitting on
-                // quotes makes element 1 the executable path. An unquoted command or a missing key
-                // throws, and the catch below reports it.
+                // quotes makes element 1 the executable path. An unquoted command throws, and the
+                // catch below reports it.
                 string test = ((string)Key.GetValue(null, null)).Split('"')[1];
 
                 // Starts the browser executable directly with the site address as its only
                 // argument.
-                Process.Start(test, "http://www.vendor.example");
+                Process.Start(test, adres);
             }
             catch (Exception Ex)
             {
@@ -731,13 +734,14 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                string keyName = @"http\shell\open\command";
+                string keyName = @"http\shell\open\command", adres = "http://www.vendor-software.example";
 
                 RegistryKey Key = Registry.ClassesRoot.OpenSubKey(keyName, false);
+                if (Key == null) { VeriServisleri.DosyaAc(adres); return; }
 
                 string test = ((string)Key.GetValue(null, null)).Split('"')[1];
 
-                Process.Start(test, "http://www.vendor-software.example");
+                Process.Start(test, adres);
             }
             catch (Exception Ex)
             {

@@ -271,13 +271,15 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                string key = "http\\shell\\open\\command";
+                string key = "http\\shell\\open\\command", adres = "https://www.facebook.com/examplecompany/";
                 Microsoft.Win32.RegistryKey subkey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(key, false);
+                // Where no browser is registered (no key), the address goes to the desktop's opener.
+                if (subkey == null) { VeriServisleri.DosyaAc(adres); return; }
                 // The default value looks like "C:\B\b.exe" "%1"; splitting on quotes and taking
-                // item 1 gives C:\B\b.exe. An unquoted value makes index 1 out of range, and a
-                // missing key makes subkey null. Both end in the catch below.
+                // item 1 gives C:\B\b.exe. An unquoted value makes index 1 out of range, which
+                // ends in the catch below.
                 string tarayici = subkey.GetValue(null, null).ToString().Split('"')[1];
-                Process.Start(tarayici, "https://www.facebook.com/examplecompany/");
+                Process.Start(tarayici, adres);
             }
             catch (Exception ex)
             {
@@ -290,10 +292,11 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                string key = "http\\shell\\open\\command";
+                string key = "http\\shell\\open\\command", adres = "https://twitter.com/examplecompany";
                 Microsoft.Win32.RegistryKey subkey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(key, false);
+                if (subkey == null) { VeriServisleri.DosyaAc(adres); return; }
                 string tarayici = subkey.GetValue(null, null).ToString().Split('"')[1];
-                Process.Start(tarayici, "https://twitter.com/examplecompany");
+                Process.Start(tarayici, adres);
             }
             catch (Exception ex)
             {
@@ -305,10 +308,11 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                string key = "http\\shell\\open\\command";
+                string key = "http\\shell\\open\\command", adres = "https://www.instagram.com/examplecompany/";
                 Microsoft.Win32.RegistryKey subkey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(key, false);
+                if (subkey == null) { VeriServisleri.DosyaAc(adres); return; }
                 string tarayici = subkey.GetValue(null, null).ToString().Split('"')[1];
-                Process.Start(tarayici, "https://www.instagram.com/examplecompany/");
+                Process.Start(tarayici, adres);
             }
             catch (Exception ex)
             {

@@ -86,6 +86,7 @@ namespace Csharp_Elnovan_Muhasebe
         public bool EthernetBaglanti()
         {
             int ret = 0;
+            CihazBilgiler.Baslat();
             PCPOSOKC.CommMedia comMd = new PCPOSOKC.CommMedia();
             comMd.strServerAddr = CihazBilgiler.IpAdres;
             // Convert.ToInt32 runs outside the try block, so a port value that is not a number
@@ -353,7 +354,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                System.Diagnostics.Process.Start("https://www.yardim.example/egitimVideolari.aspx");
+                VeriServisleri.DosyaAc("https://www.yardim.example/egitimVideolari.aspx");
             }
             catch (Exception ex)
             {

@@ -50,8 +50,8 @@ namespace Csharp_Elnovan_Muhasebe
             this.lblIlkTarih.Text = "İlk Tarih";
             this.Controls.Add(this.lblIlkTarih);
             this.dtpilkTarih.Name = "dtpilkTarih";
-            this.dtpilkTarih.Location = new Point(110, 12);
-            this.dtpilkTarih.Size = new Size(200, 20);
+            this.dtpilkTarih.Location = new Point(135, 12);
+            this.dtpilkTarih.Size = new Size(175, 20);
             this.dtpilkTarih.Format = DateTimePickerFormat.Short;
             this.Controls.Add(this.dtpilkTarih);
             this.lblSonTarih.Name = "lblSonTarih";
@@ -60,8 +60,8 @@ namespace Csharp_Elnovan_Muhasebe
             this.lblSonTarih.Text = "Son Tarih";
             this.Controls.Add(this.lblSonTarih);
             this.dtpsonTarih.Name = "dtpsonTarih";
-            this.dtpsonTarih.Location = new Point(110, 38);
-            this.dtpsonTarih.Size = new Size(200, 20);
+            this.dtpsonTarih.Location = new Point(135, 38);
+            this.dtpsonTarih.Size = new Size(175, 20);
             this.dtpsonTarih.Format = DateTimePickerFormat.Short;
             this.Controls.Add(this.dtpsonTarih);
             this.lblCekTuru.Name = "lblCekTuru";
@@ -70,8 +70,8 @@ namespace Csharp_Elnovan_Muhasebe
             this.lblCekTuru.Text = "Çek / Senet Türü";
             this.Controls.Add(this.lblCekTuru);
             this.cmbCekTuru.Name = "cmbCekTuru";
-            this.cmbCekTuru.Location = new Point(110, 64);
-            this.cmbCekTuru.Size = new Size(200, 21);
+            this.cmbCekTuru.Location = new Point(135, 64);
+            this.cmbCekTuru.Size = new Size(175, 21);
             this.cmbCekTuru.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbCekTuru.Items.AddRange(new object[] { "HEPSİ", "KENDİ EVRAĞIMIZ", "MÜŞTERİ EVRAĞI" });
             this.cmbCekTuru.SelectedIndex = 0;
@@ -82,8 +82,8 @@ namespace Csharp_Elnovan_Muhasebe
             this.lblCekDurumu.Text = "Çek / Senet Durumu";
             this.Controls.Add(this.lblCekDurumu);
             this.cmbCekDurumu.Name = "cmbCekDurumu";
-            this.cmbCekDurumu.Location = new Point(110, 91);
-            this.cmbCekDurumu.Size = new Size(200, 21);
+            this.cmbCekDurumu.Location = new Point(135, 91);
+            this.cmbCekDurumu.Size = new Size(175, 21);
             this.cmbCekDurumu.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbCekDurumu.Items.AddRange(new object[] { "HEPSİ", "BEKLEMEDE", "ÖDENDİ", "BANKADA", "CİROLU", "İADE" });
             this.cmbCekDurumu.SelectedIndex = 0;

@@ -54,18 +54,18 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void HesapBilgilerimfrm_Load(object sender, EventArgs e)
         {
-            string unvan = "";
+            string unvan = "", vergiNo = "";
             try
             {
-                DataTable dt = VeriServisleri.goster("select sirket_unvan from firma", false).Tables[0];
-                if (dt.Rows.Count > 0) unvan = dt.Rows[0]["sirket_unvan"].ToString();
+                DataTable dt = VeriServisleri.goster("select sirket_unvan, vergi_no from firma", false).Tables[0];
+                if (dt.Rows.Count > 0) { unvan = dt.Rows[0]["sirket_unvan"].ToString(); vergiNo = dt.Rows[0]["vergi_no"].ToString(); }
             }
             catch (Exception ex)
             {
                 EnumCeviri.HataCek(ex, logNesnesi);
             }
             lblBilgiler.Text = "Firma: " + unvan
-                + "\nVergi No: " + VeriServisleri.vergi_no
+                + "\nVergi No: " + vergiNo
                 + "\nSunucu: " + VeriServisleri.Server + ":" + VeriServisleri.Port
                 + "\nVeritabanı: " + VeriServisleri.Database + "  Dönem: " + (VeriServisleri.Donem ?? "").Replace("_", "")
                 + "\nKullanıcı: " + VeriServisleri.kullanici_kullanici

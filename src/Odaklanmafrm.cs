@@ -304,7 +304,7 @@ namespace Csharp_Elnovan_Muhasebe
             }
             else
             {
-                txtAciklama.Height = Butonlarfrm.Height - (lblBaslik.Height + lblBaslik.Top) - (btnIlerle.Height + btnIlerle.Height + btnIlerle.Top) - 10;
+                txtAciklama.Height = Butonlarfrm.Height - (lblBaslik.Height + lblBaslik.Top) - (btnIlerle.Height + (Butonlarfrm.Height - btnIlerle.Bottom)) - 10;
             }
 
             if (odakNoktalari.IndexOf(odak) == odakNoktalari.Count - 1)

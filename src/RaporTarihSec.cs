@@ -134,6 +134,7 @@ namespace Csharp_Elnovan_Muhasebe
             this.rbAZ.AutoSize = true;
             this.rbAZ.Checked = true;
             this.rbAZ.Location = new Point(110, 139);
+            this.rbAZ.Size = new Size(55, 24);
             this.rbAZ.Name = "rbAZ";
             this.rbAZ.Text = "A-Z";
             // rbZA

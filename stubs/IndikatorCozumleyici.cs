@@ -10,7 +10,8 @@
 //     </Paket>
 //   </Protokol>
 // A group is complete when as many lines as there are <Paket> elements have arrived; an empty
-// line starts a new group.
+// line starts a new group. A file name not found in the working directory is read from the stubs
+// folder next to the program, where the build puts stubs/protokol(MEB_yeni).xml.
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -46,6 +47,8 @@ namespace IndikatorCozumleyici
 
         public cProtokol(string protokolDosyasi)
         {
+            if (!System.IO.File.Exists(protokolDosyasi))
+                protokolDosyasi = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "stubs", protokolDosyasi);
             XmlDocument xml = new XmlDocument();
             xml.Load(protokolDosyasi);
             foreach (XmlNode paketDugum in xml.SelectNodes("/Protokol/Paket"))

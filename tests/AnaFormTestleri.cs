@@ -328,6 +328,31 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
+        public void WebBaglantilariAdresiMasaustununAcicisinaVerir()
+        {
+            foreach (string isleyici in new[] { "sıkSorulanSorularToolStripMenuItem_Click", "bizeYazınToolStripMenuItem_Click", "lblSiteyeYönlen_Click",
+                "pcbElnovan_Click", "pctbFace_Click", "pctbTwitter_Click", "pctbInstagram_Click", "eğitimVideolarıToolStripMenuItem_Click" })
+            {
+                string onceki = TestOrtami.SonAcilan();
+                TestOrtami.Cagir(frm, isleyici, frm, EventArgs.Empty);
+                Assert.True(TestOrtami.SonAcilan() != onceki && TestOrtami.SonAcilan().StartsWith("http"), isleyici + " " + string.Join("|", TestOrtami.Mesajlar));
+            }
+            Assert.Empty(TestOrtami.Mesajlar);
+        }
+
+        [Fact]
+        public void HesapBilgilerimCariSecildiktenSonraFirmaninVergiNosunuGosterir()
+        {
+            TestOrtami.Sql("insert into cari_kart (fatura_unvan, vergi_no, subeAdi, personelMi) values (@p0, '5550001112', 'Merkez', 0)", "HB Cari " + ek);
+            TestOrtami.Cagir(frm, "btnCariHesaplar_Click", frm, EventArgs.Empty);
+            Application.DoEvents();
+            Assert.Equal("5550001112", VeriServisleri.vergi_no);
+            TestOrtami.Cagir(frm, "hesapBilgilerimToolStripMenuItem_Click", frm, EventArgs.Empty);
+            string firmaVkn = VeriServisleri.goster("select vergi_no from firma", false).Tables[0].Rows[0][0].ToString();
+            Assert.Contains("Vergi No: " + firmaVkn + "\n", Application.OpenForms["HesapBilgilerimfrm"].Controls["lblBilgiler"].Text);
+        }
+
+        [Fact]
         public void GiderlerEkranindaKalemEklenipGiderIslenir()
         {
             Alan<Button>(frm, "btnGiderler").PerformClick();

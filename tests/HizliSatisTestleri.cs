@@ -148,18 +148,12 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             {
                 Alan<object>(frm, "temTeraziBaglanti", true);
                 VeriServisleri.agirlikTem = "0";
-                // the scale decoder reports "+" and 0,750 kg while the form waits
-                var paket = new IndikatorCozumleyici.cProtokol.PaketGrup();
-                for (int i = 0; i < 3; i++)
-                {
-                    var p = new IndikatorCozumleyici.cProtokol.Paket();
-                    for (int j = 0; j < 3; j++) p.Degiskenler.Add(new IndikatorCozumleyici.cProtokol.Degisken());
-                    paket.Paketler.Add(p);
-                }
-                paket.Paketler[2].Degiskenler[0].SimdikiDeger = "+";
-                paket.Paketler[2].Degiskenler[2].SimdikiDeger = "0,750";
+                // while the form waits, the scale sends gross, tare and net (+0,750 kg), decoded by
+                // the protocol file the quick sale hands to the decoder, which ships with the build
+                var protokol = new IndikatorCozumleyici.cProtokol("protokol(MEB_yeni).xml");
+                protokol.onPaketGrupGeldi += (s, e) => TestOrtami.Cagir(frm, "serialPort_DataReceived", s, e);
                 var t = new System.Windows.Forms.Timer { Interval = 300 };
-                t.Tick += (s, e) => { t.Stop(); TestOrtami.Cagir(frm, "serialPort_DataReceived", paket, EventArgs.Empty); };
+                t.Tick += (s, e) => { t.Stop(); foreach (string satir in new[] { "+B   1,000", "+D   0,250", "+N   0,750" }) protokol.SatirGeldi(satir); };
                 t.Start();
                 Okut(frm, gramajli);
                 Assert.Equal(0.75m, Convert.ToDecimal(Grid(frm).Rows[0].Cells["MIKTAR"].Value));
@@ -178,6 +172,19 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 Properties.Settings.Default.temTeraziAktif = false;
                 VeriServisleri.agirlikTem = "";
             }
+        }
+
+        [Fact]
+        public void OdakTuruBaloncuktaAciklamayiGosterir()
+        {
+            HizliSatisYapfrm frm = SatisAc();
+            var adimlar = new System.Collections.Generic.List<Odaklanmafrm.OdakNesne> {
+                new Odaklanmafrm.OdakNesne { OdakKontrol = Alan<TextBox>(frm, "txtBarkod"), Baslik = "Barkod", Aciklama = "Ürünün barkodunu okutun." },
+                new Odaklanmafrm.OdakNesne { OdakKontrol = Grid(frm), Baslik = "Satış", Aciklama = "Okutulan ürünler burada listelenir." } };
+            Odaklanmafrm odak = Odaklanmafrm.Goster(frm, adimlar);
+            RichTextBox aciklama = Alan<RichTextBox>(odak, "txtAciklama");
+            Assert.Equal("Ürünün barkodunu okutun.", aciklama.Text);
+            Assert.True(aciklama.Height > 20, aciklama.Height.ToString());
         }
 
         [Fact]

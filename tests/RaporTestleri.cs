@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -218,6 +219,34 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             frm.Show();
             frm.btnRaporla.PerformClick();
             Assert.True(RaporTestYardim.Cikti("cariRaporu").Contains("Bakiye Cari " + ek), string.Join(" | ", TestOrtami.Mesajlar));
+        }
+
+        [Fact]
+        public void DogrudanCariBakiyeRaporuSecimdekiIslemYapanlarSeceneginiTasimaz()
+        {
+            TestOrtami.Sql("insert into cari_kart (fatura_unvan, subeAdi) values (@p0, 'Merkez')", "Hareketsiz " + ek);
+            Menu("CariRapor", "cari_isl");
+            var frm = new RaporSecimfrm();
+            frm.Show();
+            frm.chkIslemYapanCariler.Checked = true;
+            frm.btnRaporla.PerformClick();
+            Assert.DoesNotContain("Hareketsiz " + ek, RaporTestYardim.Cikti("cariRaporu"));
+            AnaForm ana = new KullaniciGirisifrm().AnaFormuAc();
+            TestOrtami.Cagir(ana, "cariBakiyeRaporuToolStripMenuItem_Click", ana, EventArgs.Empty);
+            HizliSatisTestleri.Alan<object>(ana, "OturumuKapat", true);
+            Assert.Contains("Hareketsiz " + ek, RaporTestYardim.Cikti("cariRaporu"));
+        }
+
+        [Fact]
+        public void SiralamaVeCekDurumuSecimleriOrtulmez()
+        {
+            var frm = new RaporTarihSec();
+            frm.Show();
+            Point za = new Point(frm.rbZA.Left + 8, frm.rbZA.Top + frm.rbZA.Height / 2);
+            Assert.Same(frm.rbZA, frm.GetChildAtPoint(za));
+            var cek = new CekRaporfrm();
+            cek.Show();
+            Assert.True(cek.lblCekDurumu.Right <= cek.cmbCekDurumu.Left, cek.lblCekDurumu.Bounds + " " + cek.cmbCekDurumu.Bounds);
         }
 
         [Fact]

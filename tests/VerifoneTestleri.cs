@@ -78,6 +78,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             }
 
             TestOrtami.Cagir(v, "btnUygulamaBaslat_Click", v, EventArgs.Empty);
+            // the connection goes to the saved address (the terminal stand-in logs it)
+            Assert.EndsWith("UDPSOCKET kasa.test:5000 -> no device", System.IO.File.ReadAllLines("Logs/ecr.log").Last());
             TestOrtami.Cagir(v, "btnEslesmeYap_Click", v, EventArgs.Empty);
             Assert.Equal("Eşleşme Başarısız. - Cihaz bulunamadı.", Alan<Label>(v, "lblEslesmeYap").Text);
             // after the Z report the automatic reconnect dialog opens; it is closed as the user would

@@ -21,15 +21,15 @@ namespace Csharp_Elnovan_Muhasebe
                     {
                         // "=" in the stored path is turned into "//" before the file is looked up.
                         string deger2 = VeriServisleri.fatura_ResimYolu.Replace("=", "//");
-                        // The database column is reset to '-' only when the file existed and was
-                        // deleted. If the file is missing, the record keeps its old path.
+                        // A local file is deleted when it exists; the database column is reset to '-'
+                        // in every case, so a link or a missing file is removed too.
                         if (System.IO.File.Exists(deger2))
                         {
                             System.IO.File.Delete(deger2);
-                            //evraklar kolonu boşaltılacak.
-                            string updateEvrak = "update FATURA set faturaResimYolu ='-' where id = " + VeriServisleri.fatura_id;
-                            VeriServisleri.calistir(updateEvrak, "", false, true); //evrak kolonu komple boşalt.
                         }
+                        //evraklar kolonu boşaltılacak.
+                        string updateEvrak = "update FATURA set faturaResimYolu ='-' where id = " + VeriServisleri.fatura_id;
+                        VeriServisleri.calistir(updateEvrak, "", false, true); //evrak kolonu komple boşalt.
                     }
                 }
                 catch (Exception ex)

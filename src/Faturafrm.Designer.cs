@@ -178,7 +178,6 @@ namespace Csharp_Elnovan_Muhasebe
             btnYeniIrsaliye.Tag = "btnFaturafrmbtnYeniIrsaliye";
             btnYeniIrsaliye.Text = "SATIŞ İRSALİYESİ";
             btnYeniIrsaliye.UseVisualStyleBackColor = false;
-            btnYeniIrsaliye.Visible = false;
             btnYeniIrsaliye.Click += btnYeniIrsaliye_Click;
             // 
             // btnIrsaliyeFaturalandir
@@ -196,7 +195,6 @@ namespace Csharp_Elnovan_Muhasebe
             btnIrsaliyeFaturalandir.Tag = "btnFaturafrmbtnIrsaliyeFaturalandir";
             btnIrsaliyeFaturalandir.Text = "İRSALİYE FATURALANDIR";
             btnIrsaliyeFaturalandir.UseVisualStyleBackColor = false;
-            btnIrsaliyeFaturalandir.Visible = false;
             btnIrsaliyeFaturalandir.Click += btnIrsaliyeFaturalandir_Click;
             // 
             // btnCikis
@@ -232,7 +230,6 @@ namespace Csharp_Elnovan_Muhasebe
             btnIrsaliyeYazdir.Tag = "btnFaturafrmbtnIrsaliyeYazdir";
             btnIrsaliyeYazdir.Text = "İRSALİYE";
             btnIrsaliyeYazdir.UseVisualStyleBackColor = false;
-            btnIrsaliyeYazdir.Visible = false;
             btnIrsaliyeYazdir.Click += btnIrsaliyeYazdir_Click;
             // 
             // btnFaturaDuzelt
@@ -586,7 +583,6 @@ namespace Csharp_Elnovan_Muhasebe
             btnAlisIrsaliyesi.Tag = "btnFaturafrmbtnYeniIrsaliye";
             btnAlisIrsaliyesi.Text = "ALIŞ İRSALİYESİ";
             btnAlisIrsaliyesi.UseVisualStyleBackColor = false;
-            btnAlisIrsaliyesi.Visible = false;
             btnAlisIrsaliyesi.Click += btnAlisIrsaliyesi_Click;
             // 
             // txtAraFaturaTarih

@@ -94,6 +94,7 @@ namespace Csharp_Elnovan_Muhasebe
             Yerlestir(this, txtBirimFiyati, "txtBirimFiyati", 110, 56, 90);
             Etiket(this, label17, "Maliyet", 210, 56);
             Yerlestir(this, txtMaliyet, "txtMaliyet", 260, 56, 100);
+            label17.Visible = false; txtMaliyet.Visible = false;
             Etiket(this, label2, "KDV %", 8, 80);
             Yerlestir(this, txtKdv, "txtKdv", 110, 80, 90);
             Yerlestir(this, cbKdvDurumu, "cbKdvDurumu", 210, 80, 150);
@@ -165,8 +166,8 @@ namespace Csharp_Elnovan_Muhasebe
             Etiket(pnlOiv, label37, "ÖİV Türü", 0, 28);
             Yerlestir(pnlOiv, cbOivTuru, "cbOivTuru", 60, 28, 380);
             cbOivTuru.DropDownStyle = ComboBoxStyle.DropDownList;
-            tpVergiler.Controls.Add(pnlOiv);
             tpVergiler.Controls.Add(pnlOtv);
+            tpVergiler.Controls.Add(pnlOiv);
             groupBox1.Name = "groupBox1"; groupBox1.Text = "Tevkifat / Muafiyet"; groupBox1.Location = new Point(6, 90); groupBox1.Size = new Size(450, 105);
             tpVergiler.Controls.Add(groupBox1);
             Etiket(groupBox1, label14, "Tevkifat", 6, 18);

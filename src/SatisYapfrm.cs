@@ -879,7 +879,7 @@ namespace Csharp_Elnovan_Muhasebe
                         RaporServisleri.SatisMakbuzu(sonid, Properties.Settings.Default.TanimlananMakbuzYazici, 1);
                     }
                 }
-                if (Properties.Settings.Default.eFaturaAktif && VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.IxviviasyonTur.EFatura) && chbEFaturaOlarakIsle.Checked)
+                if (Properties.Settings.Default.eFaturaAktif && VeriServisleri.EFaturaAyariDic.ContainsKey(IrsaliyeMi ? VeriServisleri.IxviviasyonTur.EIrsaliye : VeriServisleri.IxviviasyonTur.EFatura) && chbEFaturaOlarakIsle.Checked)
                     EfaturaIsle();
                 DialogResult = DialogResult.OK;
                 FormuKapat();

@@ -856,11 +856,12 @@ namespace Csharp_Elnovan_Muhasebe
         }
 
         /// <summary>
-        /// Adjustments of the free edition to a form: the title names the edition.
+        /// Adjustments of the free edition to a form: the title names the edition. Other editions
+        /// keep the form as it is.
         /// </summary>
         public static void LoadFormU(Form form)
         {
-            if (!form.Text.EndsWith(" (Ücretsiz Sürüm)"))
+            if (ProgramTuru == ProgramTuru.Ucretsiz && !form.Text.EndsWith(" (Ücretsiz Sürüm)"))
                 form.Text += " (Ücretsiz Sürüm)";
         }
     }

@@ -117,6 +117,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         // Picks the test account through the account search box and the "SEÇ" button.
         void CariSec(SatisYapfrm sy)
         {
+            Button dugme = sy.btnCariSec;   // no sale form: fails here, before the picker is awaited
             Bekle("SatisYapCariArafrm", f =>
             {
                 Alan<TextBox>(f, "txtCariAra").Text = unvan;
@@ -124,11 +125,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 dgv.CurrentCell = dgv.Rows[0].Cells["fatura_unvan"];
                 Cagir(f, "btnSec_Click");
             });
-            sy.btnCariSec.PerformClick();
+            dugme.PerformClick();
         }
 
         // Adds a line: product dialog, F1 stock search by barcode, quantity and first discount, save.
-        void Satir(SatisYapfrm sy, string miktar, string iskonto = "0")
+        void Satir(SatisYapfrm sy, string miktar, string iskonto = "0", Action<Form> ek = null)
         {
             Bekle("SatisYapUrunEklefrm", f =>
             {
@@ -142,6 +143,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 Cagir(f, "btnStokBul_Click");
                 Alan<TextBox>(f, "txtMiktar").Text = miktar;
                 Alan<TextBox>(f, "txtIskontoYuzde").Text = iskonto;
+                if (ek != null) ek(f);
                 Cagir(f, "btnKaydet_Click");
             });
             sy.btnUrunEkle.PerformClick();
@@ -222,16 +224,16 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Theory]
-        [InlineData("btnYeniIrsaliye_Click", "SATIŞ İRSALİYESİ", -1)]
-        [InlineData("btnAlisIrsaliyesi_Click", "ALIŞ İRSALİYESİ", 1)]
+        [InlineData("btnYeniIrsaliye", "SATIŞ İRSALİYESİ", -1)]
+        [InlineData("btnAlisIrsaliyesi", "ALIŞ İRSALİYESİ", 1)]
         public void Irsaliyeler_CariyeIslenmez(string dugme, string tur, int yon)
         {
             Cagir(ana, "btnFaturalar_Click");
             Faturafrm ff = (Faturafrm)Application.OpenForms["Faturafrm"];
-            Cagir(ff, dugme);
+            Alan<Button>(ff, dugme).PerformClick();
             SatisYapfrm sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
             Assert.Equal(tur, sy.Text);
-            Cagir(ff, dugme);   // only one sale form may be open
+            Alan<Button>(ff, dugme).PerformClick();   // only one sale form may be open
             Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("Kaydetmediğiniz faturanız vardır"));
             double once = StokBakiye();
             CariSec(sy);
@@ -363,6 +365,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             int id;
             Faturafrm ff = KayitlarSatirinda(out id);
+            Assert.Equal("Faturalar", ff.Text);   // not the free edition's title
             Assert.Equal(1, Liste(ff).Rows.Count);
             Assert.Equal(unvan, Liste(ff).Rows[0].Cells["UNVAN"].Value);
             Assert.Equal(id, VeriServisleri.fatura_id);
@@ -461,7 +464,6 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Theory]
-        [InlineData("btnIrsaliyeYazdir_Click", "Irsaliye")]
         [InlineData("btnMakbuzBas_Click", "SatisMakbuzu")]
         [InlineData("btnBilgiFisiBas_Click", "BilgiFisi")]
         [InlineData("btnMustahsilBas_Click", "Mustahsil")]
@@ -530,6 +532,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal("https://ornek.example/" + ek + ".pdf", VeriServisleri.fatura_ResimYolu);
             Cagir(ff, "evrağıGösterToolStripMenuItem_Click");
             Assert.Equal("https://ornek.example/" + ek + ".pdf", TestOrtami.SonAcilan());
+            Onayla(() => Alan<ToolStripMenuItem>(ff, "evrağıSilToolStripMenuItem").PerformClick());
+            Assert.Equal("-", Deger("select faturaResimYolu from FATURA where ID = @p0", id));
         }
 
         [Fact]
@@ -537,7 +541,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             Cagir(ana, "btnFaturalar_Click");
             Faturafrm ff = (Faturafrm)Application.OpenForms["Faturafrm"];
-            Cagir(ff, "btnYeniIrsaliye_Click");
+            Alan<Button>(ff, "btnYeniIrsaliye").PerformClick();
             SatisYapfrm sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
             CariSec(sy);
             Satir(sy, "3");
@@ -547,7 +551,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Ara(ff, "FTIRS" + ek);
             Liste(ff).CurrentCell = Liste(ff).Rows[0].Cells["UNVAN"];
             Application.DoEvents();
-            Onayla(() => Cagir(ff, "btnIrsaliyeFaturalandir_Click"));
+            string yol = Path.Combine(Directory.GetCurrentDirectory(), "RaporCiktilari", "Irsaliye.txt");
+            if (File.Exists(yol)) File.Delete(yol);
+            Alan<Button>(ff, "btnIrsaliyeYazdir").PerformClick();
+            Assert.Contains("FTIRS" + ek, File.ReadAllText(yol));
+            Onayla(() => Alan<Button>(ff, "btnIrsaliyeFaturalandir").PerformClick());
             sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
             Assert.Equal("SATIŞ FATURASI", sy.fatura_turu);
             Assert.Equal("3", sy.dgvSatisUrun.Rows[0].Cells["MIKTAR"].Value.ToString());
@@ -556,6 +564,60 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal("1", Deger("select IrsaliyeFaturalandi from FATURA where ID = @p0", irs).ToString());
             Assert.Equal(0, Tablo("select id from stok_isl where fat_id = @p0", irs).Rows.Count);
             Assert.Equal(once, StokBakiye());   // the note's stock movement moves to the invoice
+        }
+
+        [Fact]
+        public void Kayitlar_IrsaliyeEIrsaliyeTaslaklarindaGorunur()
+        {
+            EBelgeTest.Sql("delete from efaturaayari where ixviviasyonTur = 'EFatura'");
+            EBelgeTest.AyarlariKaydet("EIrsaliye");   // e-waybill only
+            Cagir(ana, "btnFaturalar_Click");
+            Alan<Button>(Application.OpenForms["Faturafrm"], "btnYeniIrsaliye").PerformClick();
+            SatisYapfrm sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
+            CariSec(sy);
+            Satir(sy, "1");
+            sy.cbeFaturaSenaryoTipi.SelectedItem = "TEMELIRSALIYE";
+            sy.cbeFaturaTipi.SelectedItem = "SEVK";
+            sy.chbEFaturaOlarakIsle.Checked = true;
+            int id = Kaydet(sy);
+            Assert.Equal("Taslak", Deger("select eFaturaDurum from FATURA where ID = @p0", id));
+            Cagir(ana, "btnEIrsaliye_Click");
+            Form ei = Application.OpenForms["EIrsaliyefrm"];
+            Alan<ToolStripMenuItem>(ei, "tASLAKLArToolStripMenuItem").PerformClick();
+            Alan<TextBox>(ei, "txtTaslakAliciUnvan").Text = unvan;
+            EBelgeTest.Tikla(ei, "btnTaslakAra");
+            Assert.Equal(id.ToString(), Alan<DataGridView>(ei, "dgvTaslaklar").Rows.Cast<DataGridViewRow>().Single().Cells["ID"].Value.ToString());
+        }
+
+        [Fact]
+        public void AlisFaturasi_YazilanAlisFiyatiStokKartinaIslenir()
+        {
+            VeriServisleri.StokOncekiFiyatlar.Clear();
+            SatisYapfrm sy = Ac("btnAlisYap_Click");
+            CariSec(sy);
+            sy.chkbAlisFiyatlariStoklaraIsle.Checked = true;
+            Satir(sy, "2", ek: f => Alan<TextBox>(f, "txtBirimFiyati").Text = "6");   // card's purchase price is 5
+            int id = Kaydet(sy);
+            Assert.Equal(6m, Convert.ToDecimal(Deger("select a_fiyat from stok where id = @p0", stokId)));
+            Assert.Equal(12m, Convert.ToDecimal(Deger("select maliyet from FAT_ISL where FAT_ID = @p0", id)));
+            DataGridView dgv = Alan<DataGridView>(Application.OpenForms["FiyatAyarlamafrm"], "dgvUrunFiyatlar");
+            VeriServisleri.StokFiyat satir = ((System.Collections.Generic.List<VeriServisleri.StokFiyat>)dgv.DataSource).Single();
+            Assert.Equal(5m, satir.AlisFiyat);
+            Assert.Equal(6m, satir.YeniAlisFiyat);
+        }
+
+        [Fact]
+        public void UrunEkle_SeciliVergininAlanlariGorunur()
+        {
+            SatisYapfrm sy = Ac("btnSatisYap_Click");
+            Satir(sy, "1", ek: f =>
+            {
+                // ÖTV is ticked; the rate goes into the box shown where the tax fields lie
+                Control ust = Alan<TabPage>(f, "tpVergiler").GetChildAtPoint(Alan<Panel>(f, "pnlOtv").Location + new System.Drawing.Size(70, 5));
+                ust.Controls.OfType<TextBox>().First().Text = "10";
+            });
+            Assert.Equal("10", sy.dgvSatisUrun.Rows[0].Cells["Otv"].Value);
+            Assert.Equal("0", sy.dgvSatisUrun.Rows[0].Cells["Oiv"].Value);
         }
 
         [Fact]

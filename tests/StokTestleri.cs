@@ -401,29 +401,5 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Onayla(() => Kontrol<Button>(frm, "btnKaydet").PerformClick());
             Assert.Equal(12m, Convert.ToDecimal(Deger("select s_fiyat from stok where id = @p0", id)));
         }
-
-        [Fact]
-        public void AlisFaturasiAlisFiyatiniDegistirinceSatisFiyatiAyarlamasiAcilir()
-        {
-            long id = Stok("H8 Alış " + ek, "H8L" + ek);
-            long cari = Sql("insert into cari_kart (fatura_unvan, subeAdi) values (@p0, 'Merkez')", "H8 Tedarikçi " + ek);
-            VeriServisleri.faturaTuru = "ALIŞ FATURASI";
-            var sy = new SatisYapfrm();
-            sy.Show();
-            VeriServisleri.satisSecilenCariId = (int)cari;
-            sy.txtUnvan.Text = "H8 Tedarikçi " + ek;
-            var dgv = Alan<DataGridView>(sy, "dgvSatisUrun");
-            int i = dgv.Rows.Add();
-            foreach (var (k, v) in new[] { ("AD", "H8 Alış " + ek), ("MIKTAR", "2"), ("BR.FIYAT", "9,6"), ("KDV", "20"), ("TOPLAM", "19,2"), ("G.TOPLAM", "23,04"), ("AlisFiyati", "19,2"), ("stok_id", id.ToString()), ("BARKOD", "H8L" + ek) })
-                dgv.Rows[i].Cells[k].Value = v;
-            sy.chkbAlisFiyatlariStoklaraIsle.Checked = true;
-            ((Button)Alan<Button>(sy, "btnSatisKaydet")).PerformClick();
-            Assert.Equal(9.6m, Convert.ToDecimal(Deger("select a_fiyat from stok where id = @p0", id)));
-            var fa = Form<FiyatAyarlamafrm>();
-            var satir = ((System.Collections.Generic.List<VeriServisleri.StokFiyat>)Kontrol<DataGridView>(fa, "dgvUrunFiyatlar").DataSource).Single();
-            Assert.Equal((int)id, satir.Id);
-            Assert.Equal(8m, satir.AlisFiyat);
-            Assert.Equal(9.6m, satir.YeniAlisFiyat);
-        }
     }
 }

@@ -253,6 +253,32 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
+        public void KapatilanDiyalogSonlandirilirkenProgramDurmaz()
+        {
+            // Issue 24: a message box shown from a dialog stays owned by it, and neither is disposed. The
+            // dialog's finalizer (Form.Dispose(false)) detached it and laid the dialog out on the finalizer
+            // thread, which under Mono ended the program once the dialog's fonts were finalized (the test
+            // host swallows that). A finalized dialog, seen through a resurrection-tracking reference,
+            // owns nothing any more. Program.Main makes the same call.
+            Program.KapananFormlariSonlandiricidanKoru();
+            var diyaloglar = new List<WeakReference>();
+            Kasalarfrm frm = KasalarAc(Kasa("Sonlandırıcı " + ek));
+            for (int i = 0; i < 3; i++)
+                Pencere<KasaEklefrm>(() => frm.btnEkle.PerformClick(), f =>
+                {
+                    f.btnKaydet.PerformClick();
+                    diyaloglar.Add(new WeakReference(f, true));
+                    f.Close();
+                });
+            frm.Close();
+            frm = null;
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal(3, TestOrtami.Mesajlar.Count(m => m.Contains("Kasa adını boş bırakmayınız")));
+            Assert.DoesNotContain(diyaloglar, d => d.IsAlive && ((Form)d.Target).OwnedForms.Length == 0);
+        }
+
+        [Fact]
         public void UcretsizSurumdeKasaEklenmez()
         {
             Kasalarfrm frm = KasalarAc(Kasa("Lisans " + ek));

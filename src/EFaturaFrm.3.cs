@@ -414,7 +414,7 @@ namespace Csharp_Elnovan_Muhasebe
                         if (tekliMi)
                         {
                             MessageBox.Show("Faturalandırma işlemi tamamlandı.\n Fatura NO: " + eFatura + "\n Fatura Tarih: " + taslakLocalFaturaTarih + "\n Fatura Ünvan: " + taslakLocalFaturaUnvan);
-                            dgvTaslaklar.Rows.RemoveAt(rowIndex);
+                            ((DataRowView)dgvTaslaklar.Rows[rowIndex].DataBoundItem).Row.Delete();
                         }
                     }
                     else
@@ -444,11 +444,11 @@ namespace Csharp_Elnovan_Muhasebe
                                     if (fatDurum == "Reddedildi" || fatDurum == "Hata")
                                     {
                                         VeriServisleri.faturaIptalEt(VeriServisleri.IstenilenSonBilgiVerInt("FATURA", "eFaturaNo", "ID", FaturaNesne.DocumentId.ToString()), "SATIŞ FATURASI");
-                                        dgvTaslaklar.Rows.RemoveAt(rowIndex);
+                                        ((DataRowView)dgvTaslaklar.Rows[rowIndex].DataBoundItem).Row.Delete();
                                     }
                                     else if (fatDurum == "Onaylandı")
                                     {
-                                        dgvTaslaklar.Rows.RemoveAt(rowIndex);
+                                        ((DataRowView)dgvTaslaklar.Rows[rowIndex].DataBoundItem).Row.Delete();
                                     }
 
                                     MessageBox.Show(FaturaNesne.DocumentId + " durum güncellendi yeni durumu " + fatDurum, "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -924,6 +924,16 @@ namespace Csharp_Elnovan_Muhasebe
                 foreach (var satir in fatura.InvoiceLine ?? new InvoiceLineType[0])
                     satirlar.Rows.Add(satir.TaxTotal != null && satir.TaxTotal.TaxAmount != null ? satir.TaxTotal.TaxAmount.Value.ToString() : "0");
                 Faturafrm.FaturaSatisYapDoldur("ALIŞ FATURASI", "hayır", "hayır", "hayır", dsFatura, dsFatIsl, fatura, fatura.ID != null ? fatura.ID.Value : "");
+                // The saved purchase invoice gets the e-invoice fields, as the e-waybill import does.
+                var satis = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
+                var gelen = dgvGelenFaturalar.CurrentRow == null ? null : dgvGelenFaturalar.CurrentRow.Tag as InboxInvoiceListItem;
+                string durum = gelen != null && faturaDurum.ContainsKey(gelen.Status) ? faturaDurum[gelen.Status] : "";
+                satis.FormClosed += (s, a) =>
+                {
+                    if (satis.sonid != 0)
+                        SorguCalistir("update FATURA set eFaturaNo = @p0, eFaturaSenaryo = 'E-Fatura', eFaturaTipi = @p1, eFaturaDurum = @p2, eFaturaSenaryoTipi = @p3 where ID = @p4",
+                            ettn, fatura.InvoiceTypeCode != null ? fatura.InvoiceTypeCode.Value : "", durum, fatura.ProfileID != null ? fatura.ProfileID.Value : "", satis.sonid);
+                };
                 CreateElnovanApiClient().gelenFaturaOkunduIsaretle(ettn);
             });
         }

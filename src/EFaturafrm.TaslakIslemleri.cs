@@ -501,7 +501,7 @@ namespace Csharp_Elnovan_Muhasebe
                         var api = CreateElnovanApiClient();
                         int selectedindex = dgvTaslaklar.CurrentRow == null ? 0 : dgvTaslaklar.CurrentRow.Index;
                         var eFaturaGuid = dgvTaslaklar.Rows[selectedindex].Cells["eFaturaNo"].Value.ToString();
-                        var faturaId = Convert.ToInt32(dgvTaslaklar.Rows[selectedindex].Cells["id"].Value.ToString());
+                        var faturaId = Convert.ToInt32(dgvTaslaklar.Rows[selectedindex].Cells["ID"].Value.ToString());
                         VeriServisleri.EfaturaLogKaydet(eFaturaGuid, "Sil", "", "eFatura-Taslak");
                         string[] ttGuidleri = new string[] { eFaturaGuid };
                         // The draft is deleted at the provider first. The local invoice and the
@@ -515,7 +515,7 @@ namespace Csharp_Elnovan_Muhasebe
                             VeriServisleri.EfaturaLogKaydet(eFaturaGuid, "Sil-Başarılı", "", "eFatura-Taslak");
                             // The row is removed directly rather than reloading the grid.
                             // selectedindex still refers to the row that was deleted.
-                            dgvTaslaklar.Rows.RemoveAt(selectedindex);
+                            ((DataRowView)dgvTaslaklar.Rows[selectedindex].DataBoundItem).Row.Delete();
                             MessageBox.Show("Taslak fatura başarıyla silindi.");
                         }
                         else

@@ -1256,15 +1256,15 @@ namespace Csharp_Elnovan_Muhasebe
         }
 
         /// <summary>
-        /// Kaydedilen faturayı e-belge taslağı yapar: senaryo, senaryo tipi ve fatura tipi FATURA
-        /// satırına yazılır, durum "Taslak" olur; e-fatura ekranının taslak listesinden gönderilir.
+        /// Kaydedilen faturayı e-belge taslağı yapar: belge numarası (ETTN), senaryo, senaryo tipi ve
+        /// fatura tipi FATURA satırına yazılır, durum "Taslak" olur; e-fatura ekranının taslak listesinden gönderilir.
         /// </summary>
         public void EfaturaIsle()
         {
             string senaryoTipi = Convert.ToString(cbeFaturaSenaryoTipi.SelectedItem);
             string senaryo = IrsaliyeMi ? "E-Irsaliye" : (senaryoTipi == "EARSIVFATURA" ? "E-Arşiv" : "E-Fatura");
-            VeriServisleri.calistir("update FATURA set eFaturaSenaryo = @senaryo, eFaturaSenaryoTipi = @senaryoTipi, eFaturaTipi = @tip, eFaturaDurum = 'Taslak' where ID = @id",
-                new { senaryo = senaryo, senaryoTipi = senaryoTipi, tip = Convert.ToString(cbeFaturaTipi.SelectedItem), id = sonid });
+            VeriServisleri.calistir("update FATURA set eFaturaNo = @ettn, eFaturaSenaryo = @senaryo, eFaturaSenaryoTipi = @senaryoTipi, eFaturaTipi = @tip, eFaturaDurum = 'Taslak' where ID = @id",
+                new { ettn = Guid.NewGuid().ToString().ToUpperInvariant(), senaryo = senaryo, senaryoTipi = senaryoTipi, tip = Convert.ToString(cbeFaturaTipi.SelectedItem), id = sonid });
         }
 
         /// <summary>

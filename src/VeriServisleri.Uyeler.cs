@@ -756,11 +756,12 @@ namespace Csharp_Elnovan_Muhasebe
 
         /// <summary>
         /// Renders an e-document XML with its XSLT into an .html file in the temp folder and, when
-        /// goster is set, opens it. Returns the file path.
+        /// goster is set, opens it. Returns the file path. With no design imported, the plain one
+        /// shipped next to the program (Efatura.xslt) is used.
         /// </summary>
         public static string EFaturaTaslakGoruntule(string xml, string xslt, bool goster)
         {
-            string xsltMetni = xslt ?? "";
+            string xsltMetni = string.IsNullOrEmpty(xslt) ? File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Efatura.xslt"), Encoding.UTF8) : xslt;
             if (!xsltMetni.TrimStart().StartsWith("<"))
             {
                 try { xsltMetni = Encoding.UTF8.GetString(Convert.FromBase64String(xsltMetni)); } catch (FormatException) { }

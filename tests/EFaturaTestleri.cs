@@ -48,16 +48,20 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             VeriServisleri.apiBilgileriAl();
         }
 
-        /// <summary>A draft as the sale form saves it: FATURA with the e-document fields, one line, and its customer.</summary>
-        public static int Taslak(string unvan, string vkn, string turu = "SATIŞ FATURASI", string senaryoTipi = "TEMELFATURA", string senaryo = "E-Fatura")
+        /// <summary>A saved invoice (FATURA, one line, its customer) made an e-document draft by the sale form's own step.</summary>
+        public static int Taslak(string unvan, string vkn, string turu = "SATIŞ FATURASI", string senaryoTipi = "TEMELFATURA")
         {
             Sql("insert into cari_kart(fatura_unvan, vergi_no, subeAdi, SeciliPKEtiketi) values(@p0, @p1, @p2, '')", unvan, vkn, VeriServisleri.kullanici_subeAdi);
             int cari = Convert.ToInt32(Oku("select max(id) from cari_kart").Rows[0][0]);
-            Sql("insert into FATURA(CARI_ID, UNVAN, VN, FAT_TARIH, SAAT, TOPLAM, KDV, GTOPLAM, FATURA_TURU, EVRAK_NO, subeAdi, eFaturaNo, eFaturaSenaryo, eFaturaTipi, eFaturaDurum, eFaturaSenaryoTipi) " +
-                "values(@p0, @p1, @p2, @p3, '10:30', 100, 18, 118, @p4, @p5, @p6, @p7, @p8, 'SATIS', 'Taslak', @p9)",
-                cari, unvan, vkn, DateTime.Today, turu, "TSL" + DateTime.Now.Ticks % 1000000000, VeriServisleri.kullanici_subeAdi, Guid.NewGuid().ToString().ToUpperInvariant(), senaryo, senaryoTipi);
+            Sql("insert into FATURA(CARI_ID, UNVAN, VN, FAT_TARIH, SAAT, TOPLAM, KDV, GTOPLAM, FATURA_TURU, EVRAK_NO, subeAdi) values(@p0, @p1, @p2, @p3, '10:30', 100, 18, 118, @p4, @p5, @p6)",
+                cari, unvan, vkn, DateTime.Today, turu, "TSL" + DateTime.Now.Ticks % 1000000000, VeriServisleri.kullanici_subeAdi);
             int id = Convert.ToInt32(Oku("select max(ID) from FATURA").Rows[0][0]);
             Sql("insert into FAT_ISL(FAT_ID, URUN_KODU, AD, MIKTAR, BRFIYAT, TOPFIYAT, kdv_tutar, kdv_oran, birim, subeAdi) values(@p0, 'U1', 'Test ürünü', '2', 50, 100, 18, '18', 'ADET', @p1)", id, VeriServisleri.kullanici_subeAdi);
+            using (var satis = new SatisYapfrm { fatura_turu = turu, sonid = id })
+            {
+                satis.cbeFaturaSenaryoTipi.SelectedItem = senaryoTipi;
+                satis.EfaturaIsle();
+            }
             return id;
         }
 
@@ -129,6 +133,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
 
         EFaturafrm Ac()
         {
+            VeriServisleri.trTR(); // the culture the main window runs the program in
             frm = new EFaturafrm();
             frm.Show();
             Application.DoEvents();
@@ -271,7 +276,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             EBelgeTest.AyarlariKaydet("EFatura");
             string unvan = "Taslak Toplu " + Guid.NewGuid().ToString("N").Substring(0, 8);
             int id1 = EBelgeTest.Taslak(unvan, "1111111111");
-            int id2 = EBelgeTest.Taslak(unvan, "2222222222", senaryoTipi: "EARSIVFATURA", senaryo: "E-Arşiv");
+            int id2 = EBelgeTest.Taslak(unvan, "2222222222", senaryoTipi: "EARSIVFATURA");
             Ac();
             TaslakAra(unvan);
             Assert.Equal(2, Taslaklar.Rows.Count);
@@ -310,6 +315,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Contains(unvan, File.ReadAllText(xml));
             File.Delete(pdf); File.Delete(xml);
 
+            // first view, no design imported: the plain one shipped with the program shows this draft
+            EBelgeTest.Tikla(frm, "btnTaslakYazdir");
+            Assert.Contains(ettn, File.ReadAllText(TestOrtami.SonAcilan()));
             // view: the draft's XML through the stored design (XSLT) into an HTML page
             VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EFatura].xsltEfatura =
                 "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:template match=\"/\"><html><body><xsl:value-of select=\"//AccountingCustomerParty//Name\"/></body></html></xsl:template></xsl:stylesheet>";
@@ -327,23 +335,23 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             TestOrtami.Giris();
             EBelgeTest.AyarlariKaydet("EFatura");
             string unvan = "Taslak Sil " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            int id = EBelgeTest.Taslak(unvan, "1111111111");
+            int id = EBelgeTest.Taslak(unvan, "1111111111"), id2 = EBelgeTest.Taslak(unvan, "1111111111");
             Ac();
             TaslakAra(unvan);
+            int silinen = Convert.ToInt32(Taslaklar.CurrentRow.Cells["ID"].Value), kalan = silinen == id ? id2 : id;
             EBelgeTest.OnayVer();
             EBelgeTest.Tikla(frm, "btnTaslakSil");
-            Assert.Equal(0, EBelgeTest.Oku("select * from FATURA where ID = @p0", id).Rows.Count);
-            Assert.Equal(0, Taslaklar.Rows.Count);
+            Assert.Equal(0, EBelgeTest.Oku("select * from FATURA where ID = @p0", silinen).Rows.Count);
+            Assert.Equal(kalan, Convert.ToInt32(Taslaklar.Rows.Cast<DataGridViewRow>().Single().Cells["ID"].Value));
             Assert.Contains("Taslak fatura başarıyla silindi.", EBelgeTest.Mesajlar());
 
             // a draft already sent is refused by the service and stays
-            int id2 = EBelgeTest.Taslak(unvan, "1111111111");
             TaslakAra(unvan);
             EBelgeTest.Tikla(frm, "btnTaslakFaturalandir");
-            EBelgeTest.Sql("update FATURA set eFaturaDurum = 'Taslak' where ID = @p0", id2);
+            EBelgeTest.Sql("update FATURA set eFaturaDurum = 'Taslak' where ID = @p0", kalan);
             TaslakAra(unvan);
             EBelgeTest.Tikla(frm, "btnTaslakSil");
-            Assert.Equal(1, EBelgeTest.Oku("select * from FATURA where ID = @p0", id2).Rows.Count);
+            Assert.Equal(1, EBelgeTest.Oku("select * from FATURA where ID = @p0", kalan).Rows.Count);
             Assert.Contains("Taslak fatura silinemedi", EBelgeTest.Mesajlar());
         }
 
@@ -459,6 +467,35 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             EBelgeTest.Tikla(frm, "btnGelenAra");
             var gelen = EBelgeTest.Alan<DataGridView>(frm, "dgvGelenFaturalar");
             Assert.Contains(gelenUnvan, gelen.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["TargetTitle"].Value)));
+        }
+
+        [Fact]
+        public void GelenFaturaIceriKaydedilirIkinciKezKaydedilmez()
+        {
+            TestOrtami.Giris();
+            EBelgeTest.AyarlariKaydet("EFatura");
+            string gelenId = Guid.NewGuid().ToString().ToUpperInvariant(), unvan = "Gelen Kayit " + gelenId.Substring(0, 6), vkn = "7" + (DateTime.Now.Ticks % 1000000000).ToString("000000000");
+            EBelgeTest.Sql("insert into cari_kart(fatura_unvan, vergi_no, subeAdi) values(@p0, @p1, @p2)", unvan, vkn, VeriServisleri.kullanici_subeAdi);
+            var satir = new EFaturaApiWS.FaturaIslem { AD = "Gelen ürün", birim = "ADET", MIKTAR = 2, BRFIYAT = 50, TOPFIYAT = 100, kdv_oran = 18, kdv_tutar = 18 };
+            var belge = EFaturaApiWS.UblYapici.Fatura(new EFaturaApiWS.Fatura { EVRAK_NO = "GLN" + gelenId.Substring(0, 8), FAT_TARIH = DateTime.Today, faturaIslems = new[] { satir } },
+                new EFaturaApiWS.FirmaBilgileri { gondericiVkn = vkn, gondericiUnvan = unvan }, gelenId, "TEMELFATURA");
+            File.WriteAllText(Path.Combine(EBelgeServisi.EBelgeDeposu.Klasor("EFatura", "Gelen"), gelenId + ".xml"), EBelgeServisi.EBelgeDeposu.Serilestir(belge));
+            Ac();
+            EBelgeTest.Alan<CheckBox>(frm, "chbkPortalAra").Checked = true;
+            EBelgeTest.Alan<DateTimePicker>(frm, "dtpGelenilkFaturaTarihi").Value = DateTime.Today.AddDays(-1);
+            EBelgeTest.Alan<DateTimePicker>(frm, "dtpGelensonFaturaTarihi").Value = DateTime.Today.AddDays(1);
+            EBelgeTest.Tikla(frm, "btnGelenAra");
+            var gelen = EBelgeTest.Alan<DataGridView>(frm, "dgvGelenFaturalar");
+            gelen.CurrentCell = gelen.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["TargetTitle"].Value) == unvan).Cells["TargetTitle"];
+            EBelgeTest.OnayVer();
+            EBelgeTest.Tikla(frm, "btnGelenFaturaIceriKaydet");
+            var satis = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
+            satis.btnSatisKaydet.PerformClick();
+            Application.DoEvents();
+            Assert.Equal(gelenId, EBelgeTest.Fatura(satis.sonid)["eFaturaNo"].ToString());
+            // the same document is refused the second time
+            EBelgeTest.Tikla(frm, "btnGelenFaturaIceriKaydet");
+            Assert.Contains("Bu fatura daha önce içeri kaydedilmiş.", EBelgeTest.Mesajlar());
         }
 
         [Fact]

@@ -56,7 +56,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             TestOrtami.Giris();
             EBelgeTest.AyarlariKaydet("EIrsaliye");
             string unvan = "Irsaliye Taslak " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            int id = EBelgeTest.Taslak(unvan, "1111111111", "SATIŞ İRSALİYESİ", "TEMELIRSALIYE", "E-Irsaliye");
+            int id = EBelgeTest.Taslak(unvan, "1111111111", "SATIŞ İRSALİYESİ", "TEMELIRSALIYE");
             Ac();
             TaslakGonder(unvan);
             DataRow f = EBelgeTest.Fatura(id);

@@ -218,8 +218,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             VeriServisleri.eFaturaAyarBilgileriAl();
             VeriServisleri.apiBilgileriAl();
             Properties.Settings.Default.eFaturaAktif = true;
-            string unvan = "e-MM Üretici " + ek, no = Guid.NewGuid().ToString();
-            long id = Makbuz(unvan, eNo: no, durum: "Taslak");
+            string unvan = "e-MM Üretici " + ek;
+            long id = Makbuz(unvan), diger = Makbuz("Üretici " + ek);
+            // the sale form makes the saved receipt an e-MM draft
+            using (var satis = new SatisYapfrm { fatura_turu = "MÜSTAHSİL", sonid = (int)id }) satis.EfaturaIsle();
+            string no = Y.Deger("select eFaturaNo from fatura where ID = @p0", id).ToString();
             Mustahsilfrm frm = Ac(unvan);
             Assert.True(Y.Alan<GroupBox>(frm, "grbEMustahsilIslem").Visible);
 
@@ -236,6 +239,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal(pdf, TestOrtami.SonAcilan());
             Dugme(frm, "btnIptalEt").PerformClick();
             Assert.Equal("e-MM İptal", Y.Deger("select eFaturaDurum from fatura where ID = @p0", id));
+            Assert.Equal("", Y.Deger("select eFaturaDurum from fatura where ID = @p0", diger));
         }
 
         [Fact]

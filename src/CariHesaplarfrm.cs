@@ -43,10 +43,11 @@ namespace Csharp_Elnovan_Muhasebe
         
         public void dgvCariGuncelle()
         {
+            int seciliCari = cari_id;
             // Fatura veya bir işlem yapıldığında önceden açık olan arama paremetereleri boş değilse aynı aramayı tekrar getirir.
-            if (Properties.Settings.Default.CariEkranYenileme == true)
+            if (Convert.ToBoolean(VeriServisleri.AyarGetir("CariEkranYenileme").AyarDeger))
             {
-                bool aramaVarmi = false;
+                bool aramaVarmi = dgvCariler.GetDoluTextBoxList().Count > 0;
                 foreach (Control item in groupBox1.Controls)
                 {
                     if (item.GetType().Name == "TextBox")
@@ -71,7 +72,7 @@ namespace Csharp_Elnovan_Muhasebe
                         {
                             dgvCariKartArama();
                         }
-
+                        index = CariSatiri(seciliCari, index);
                         if (index < dgvCariler.RowCount)
                         {
                             for (int i = 0; i < dgvCariler.Columns.Count; i++)
@@ -107,12 +108,20 @@ namespace Csharp_Elnovan_Muhasebe
             dgvCariler.DataSource = dgvcari.Tables[0];
             if (dgvCariler.Rows.Count > 0)
             {
+                CariRowIndexTemp = CariSatiri(seciliCari, CariRowIndexTemp);
                 if (CariRowIndexTemp >= dgvCariler.Rows.Count) CariRowIndexTemp = dgvCariler.Rows.Count - 1;
                 var args = new DataGridViewCellEventArgs(0, CariRowIndexTemp);
                 dgvCariler_RowEnter(dgvCariler, args);
                 dgvCariler.Rows[CariRowIndexTemp].Selected = true;
 
             }
+        }
+
+        // Yenilenen listede seçili carinin satırı; cari listede yoksa verilen satır.
+        int CariSatiri(int id, int satir)
+        {
+            DataGridViewRow bulunan = dgvCariler.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(r.Cells["id"].Value) == id);
+            return bulunan == null ? satir : bulunan.Index;
         }
 
         public void dgvCariIslGuncelle()
@@ -322,6 +331,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private string araIslTarih = "";
         private string araIslVade = "";
+        private bool vadeSecildi = false; // Vade aralığı yalnız kullanıcı değiştirdiyse süzer.
         private string araIslEvrakNo = "";
         private string araIslOdemeSekli = "";
         private string araIslAciklama = "";
@@ -360,7 +370,7 @@ namespace Csharp_Elnovan_Muhasebe
                 var basVade = dgvCariIslem.GetTarihHucreDeger("vade", true);
                 var bitVade = dgvCariIslem.GetTarihHucreDeger("vade", false);
 
-                if (basVade != null && bitVade != null)
+                if (vadeSecildi && basVade != null && bitVade != null)
                 {
                     DateTime ilkVade = DateTime.Now;
                     DateTime sonVade = DateTime.Now;
@@ -1587,6 +1597,8 @@ namespace Csharp_Elnovan_Muhasebe
                         VeriServisleri.fatura_cari_id = VeriServisleri.cari_isl_cari_id;
                         cariBakiyeHesapla();
                         VeriServisleri.fatura_id = VeriServisleri.cari_isl_fatura_id;
+                        VeriServisleri.dolarTLYaziIle = dt.Rows[0]["GTOPLAM"].ToString();
+                        VeriServisleri.euroTLYaziIle = dt.Rows[0]["GTOPLAM"].ToString();
                         RaporServisleri.DizaynMi = "Hayir";
                         RaporServisleri.Fatura(VeriServisleri.cari_isl_fatura_id, "TL", Properties.Settings.Default.TanimlananFaturaYazici, 1);
 
@@ -1777,7 +1789,8 @@ namespace Csharp_Elnovan_Muhasebe
 
 
                     }
-                    //Kullanıcı izinlerini kontrol ediyor
+                    //Kullanıcı izinlerini kontrol ediyor: i + 7. izin sütunu "taksit_" ve butonun adıdır.
+                    for (int i = 62; i < 67; i++) VeriServisleri.butonlar[i] = VeriServisleri.kullaniciIzni.Tables[0].Columns[i + 7].ColumnName.Replace("taksit_", "");
                     for (int i = 62; i < 65; i++)
                     {
                         if (VeriServisleri.kullaniciIzni.Tables[0].Rows[0][i + 7].ToString() == "True")
@@ -2264,6 +2277,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void dgvCariIslem_TarihKutulariValueChanged(object sender, EventArgs e)
         {
+            if (((Control)sender).Parent.Name == "vade") vadeSecildi = true;
             dgvCariIslArama();
         }
 

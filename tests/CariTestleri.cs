@@ -69,13 +69,13 @@ namespace Csharp_Elnovan_Muhasebe.Tests
 
         public static void Tus(CariHesaplarfrm frm, Keys tus) { TestOrtami.Cagir(frm, "CariHesaplarfrm_KeyDown", frm, new KeyEventArgs(tus)); }
 
-        /// <summary>T türünden pencere modal açılınca islem'i bir kez çalıştırır (ShowDialog testi bekletmesin diye).</summary>
-        public static void ModalIsle<T>(Action<T> islem) where T : Form
+        /// <summary>T türünden (tipAdi verilirse o adlı türden) pencere modal açılınca islem'i bir kez çalıştırır (ShowDialog testi bekletmesin diye).</summary>
+        public static void ModalIsle<T>(Action<T> islem, string tipAdi = null) where T : Form
         {
             var zaman = new Timer { Interval = 50 };
             zaman.Tick += (s, e) =>
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (tipAdi == null || x.GetType().Name == tipAdi));
                 if (f == null) return;
                 zaman.Stop();
                 zaman.Dispose();
@@ -292,6 +292,36 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             int satir = frm.dgvCariler.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["id"].Value) == id).Index;
             TestOrtami.Cagir(frm, "dgvCariler_CellDoubleClick", frm.dgvCariler, new DataGridViewCellEventArgs(0, satir));
             Assert.Equal(yeni, gosterilen);
+        }
+
+        [Fact]
+        public void AramaAcikkenResimEklenenCariGuncellenirListeOndaKalir()
+        {
+            TestOrtami.Giris();
+            string ek = Cari.Ad("Ara");
+            int alfa = Cari.Ekle(ek + " Alfa");
+            int beta = Cari.Ekle(ek + " Beta");
+            Cari.Ekle(Cari.Ad("Sonraki"));
+            string resim = Path.Combine(Path.GetTempPath(), "cari" + alfa + ".png");
+            new System.Drawing.Bitmap(2, 2).Save(resim);
+            var frm = Cari.Ac();
+            Control arama = frm.Controls["groupBox1"].Controls["txtBasitArama"];
+            arama.Text = ek;
+            TestOrtami.Cagir(frm, "txtBasitArama_KeyDown", arama, new KeyEventArgs(Keys.Return));
+            Cari.CariSec(frm, alfa);
+            Cari.ModalIsle<Form>(dosya => { dosya.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = resim; dosya.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick(); }, "DialogForm");
+            Cari.ModalIsle<CariHesapCariEklefrm>(kart =>
+            {
+                kart.txtYetkili.Text = "Yeni Yetkili";
+                TestOrtami.Cagir(kart, "CariHesapCariEklefrmbtnResimEkle_Click", kart, EventArgs.Empty);
+                kart.btnDuzenle.PerformClick();
+            });
+            frm.btnCariDüzenle.PerformClick();
+            DataTable dt = Cari.Oku("select id,fatura_unvan,yetkili,resimYolu from cari_kart where id in (@a,@b) order by id", "@a", alfa, "@b", beta);
+            Assert.Equal(new[] { ek + " Alfa:Yeni Yetkili", ek + " Beta:" }, dt.Rows.Cast<DataRow>().Select(r => r["fatura_unvan"] + ":" + r["yetkili"]).ToArray());
+            Assert.EndsWith("cari" + alfa + ".png", dt.Rows[0]["resimYolu"].ToString());
+            Assert.Equal(2, frm.dgvCariler.Rows.Count);
+            Assert.Equal(alfa, VeriServisleri.secilencari);
         }
 
         [Fact]
@@ -570,6 +600,61 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             var tarih = (RaporTarihSec)Application.OpenForms["RaporTarihSec"];
             tarih.btnRaporla.PerformClick();
             Assert.True(File.Exists(dosya), Cari.Mesajlar);
+        }
+
+        [Fact]
+        public void TaksitDetayiYetkilerleAcilir()
+        {
+            TestOrtami.Giris();
+            int id = Cari.Ekle(Cari.Ad("Taksit Cari"));
+            long taksit = TestOrtami.Sql("insert into taksit (cari_id, cari_unvan, subeAdi) values (@p0, 'Taksit Cari', 'Merkez')", id);
+            int isl = Cari.Islem(id, 90, 0, 4, "Taksit", "taksit_id", taksit);
+            DataRow izin = VeriServisleri.kullaniciIzni.Tables[0].Rows[0];
+            object eski = izin["taksit_btnTaksitSil"];
+            izin["taksit_btnTaksitSil"] = false;
+            try
+            {
+                var frm = Cari.Ac(id, isl);
+                TestOrtami.Cagir(frm, "taksitDetayınıGösterToolStripMenuItem_Click", frm, EventArgs.Empty);
+                var t = (TaksitTakipfrm)Application.OpenForms["TaksitTakipfrm"];
+                Assert.Empty(TestOrtami.Mesajlar);
+                Assert.False(t.btnTaksitSil.Enabled);
+                Assert.True(t.btnTaksitIslIadeEt.Enabled);
+            }
+            finally { izin["taksit_btnTaksitSil"] = eski; }
+        }
+
+        [Fact]
+        public void FaturaliIslemdenFaturaGosterilir()
+        {
+            TestOrtami.Giris();
+            int id = Cari.Ekle(Cari.Ad("Fatura Goster"));
+            long fat = TestOrtami.Sql("insert into fatura (CARI_ID, FAT_TARIH, GTOPLAM, FATURA_TURU, subeAdi) values (@p0, NOW(), 86, 'SATIŞ FATURASI', 'Merkez')", id);
+            int isl = Cari.Islem(id, 86, 0, 4, "Açık Hesap", "fat_id", fat);
+            VeriServisleri.dolarTLYaziIle = VeriServisleri.euroTLYaziIle = ""; // as the program starts
+            VeriServisleri.dolarSatis = VeriServisleri.euroSatis = "43"; // the rates the main window fetches
+            string dosya = Path.Combine(Directory.GetCurrentDirectory(), "RaporCiktilari", "Fatura.txt");
+            if (File.Exists(dosya)) File.Delete(dosya);
+            var frm = Cari.Ac(id, isl);
+            TestOrtami.Cagir(frm, "faturayıGösterToolStripMenuItem_Click", frm, EventArgs.Empty);
+            Assert.True(File.Exists(dosya), Cari.Mesajlar);
+            Assert.Contains("dolarTLYaziIle = İki Dolar", File.ReadAllText(dosya));
+        }
+
+        [Fact]
+        public void VadeAraligiYalnizKullaniciSecinceSuzer()
+        {
+            TestOrtami.Giris();
+            int id = Cari.Ekle(Cari.Ad("Vade Cari"));
+            Cari.Islem(id, 200, 0, 4, "Açık Hesap", "vade", DateTime.Today.AddMonths(1));
+            Cari.Islem(id, 50, 0, 3);
+            var frm = Cari.Ac(id);
+            frm.Refresh();
+            Control kutu = frm.dgvCariIslem.GetAramaKutusu("aciklama");
+            TestOrtami.Cagir(frm, "dgvCariIslem_AramaKutulariKeyDown", kutu, new KeyEventArgs(Keys.Return));
+            Assert.Equal(2, frm.dgvCariIslem.Rows.Count);
+            frm.dgvCariIslem.GetTarihHucreDeger("vade", false).Value = DateTime.Today.AddDays(1);
+            Assert.Equal(1, frm.dgvCariIslem.Rows.Count);
         }
 
         [Fact]

@@ -1127,25 +1127,35 @@ namespace Csharp_Elnovan_Muhasebe
 
         /// <summary>
         /// Fills the four dashboard counters (outgoing in error, incoming unread, incoming and
-        /// outgoing awaiting approval). Runs on a worker thread.
+        /// outgoing awaiting approval). Runs on a worker thread, which only asks the service; the
+        /// outgoing counts are read and the labels written on the form's thread, which owns them
+        /// and shares the program's one connection.
         /// </summary>
         private void tblPanelleriGuncelleGelenGiden()
         {
             try
             {
-                string sube = VeriServisleri.kullanici_subeAdi;
-                int hatali = SorguOku("select ID from FATURA where subeAdi = @p0 and eFaturaDurum = 'Hata' and FATURA_TURU not like '%İRSALİYE%'", sube).Rows.Count;
-                int gidenOnay = SorguOku("select ID from FATURA where subeAdi = @p0 and eFaturaDurum = 'Onay Bekliyor' and FATURA_TURU not like '%ALIŞ%' and FATURA_TURU not like '%İRSALİYE%'", sube).Rows.Count;
                 int gelenYeni = 0, gelenOnay = 0;
                 var api = CreateElnovanApiClient();
                 var yeni = api.gelenFaturalar("Okunmayanlar", DateTime.Today.AddYears(-1), DateTime.Now);
                 if (yeni.basariliMi) gelenYeni = yeni.Tveri.Length;
                 var onay = api.gelenFaturalar("Onay Bekleyenler", DateTime.Today.AddYears(-1), DateTime.Now);
                 if (onay.basariliMi) gelenOnay = onay.Tveri.Length;
-                lblAnaGidenHatayaDusen.Text = hatali.ToString();
-                lblAnaGidenOnayBekleyen.Text = gidenOnay.ToString();
-                lblAnaGelenGoruntulenmeyen.Text = gelenYeni.ToString();
-                lblAnaGelenOnayBekleyen.Text = gelenOnay.ToString();
+                BeginInvoke((MethodInvoker)(() =>
+                {
+                    try
+                    {
+                        string sube = VeriServisleri.kullanici_subeAdi;
+                        lblAnaGidenHatayaDusen.Text = SorguOku("select ID from FATURA where subeAdi = @p0 and eFaturaDurum = 'Hata' and FATURA_TURU not like '%İRSALİYE%'", sube).Rows.Count.ToString();
+                        lblAnaGidenOnayBekleyen.Text = SorguOku("select ID from FATURA where subeAdi = @p0 and eFaturaDurum = 'Onay Bekliyor' and FATURA_TURU not like '%ALIŞ%' and FATURA_TURU not like '%İRSALİYE%'", sube).Rows.Count.ToString();
+                        lblAnaGelenGoruntulenmeyen.Text = gelenYeni.ToString();
+                        lblAnaGelenOnayBekleyen.Text = gelenOnay.ToString();
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine(ex.ToString());
+                    }
+                }));
             }
             catch (Exception ex)
             {

@@ -212,7 +212,9 @@ namespace Csharp_Elnovan_Muhasebe
                 BackgroundWorker worker = sender as BackgroundWorker;
                 // The progress bar counts invoices, not percent. With 5 selected rows, Maximum is
                 // 5 and the reported values go 1, 2, 3, 4, 5.
-                pbTaslak.Maximum = SelectedRows.Count;
+                // The progress bar, the draft grid and the program's one connection belong to the
+                // form's thread; only the wait runs here.
+                Invoke((MethodInvoker)(() => pbTaslak.Maximum = SelectedRows.Count));
                 for (int i = 0; i < SelectedRows.Count; i++)
                 {
                     // Once cancellation is pending, each remaining index is skipped without being
@@ -231,7 +233,7 @@ namespace Csharp_Elnovan_Muhasebe
                         // Entries are grid row positions taken when the batch started. The grid
                         // must not be re-sorted or reloaded until the run ends, or these positions
                         // point at different drafts.
-                        TaslagiFaturalandir(Convert.ToInt32(SelectedRows[i].ToString()), false);
+                        Invoke((MethodInvoker)(() => TaslagiFaturalandir(Convert.ToInt32(SelectedRows[i].ToString()), false)));
                     }
                 }
             }

@@ -432,7 +432,9 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 ArrayList taslaklar = (ArrayList)e.Argument;
                 BackgroundWorker worker = sender as BackgroundWorker;
-                pbTaslak.Maximum = taslaklar.Count;
+                // The progress bar, the draft grid and the program's one connection belong to the
+                // form's thread; only the wait runs here.
+                Invoke((MethodInvoker)(() => pbTaslak.Maximum = taslaklar.Count));
                 for (int i = 0; i < taslaklar.Count; i++)
                 {
                     // After a cancel request, the loop still runs to the end but skips every
@@ -450,7 +452,7 @@ namespace Csharp_Elnovan_Muhasebe
                         // 10 tamamlandı" appears as the third one starts.
                         bwTaslak.ReportProgress(i + 1, " / " + taslaklar.Count.ToString() + " tamamlandı");
                         Application.DoEvents();
-                        TaslagiFaturalandir(Convert.ToInt32(taslaklar[i].ToString()), false);
+                        Invoke((MethodInvoker)(() => TaslagiFaturalandir(Convert.ToInt32(taslaklar[i].ToString()), false)));
                     }
                 }
             }

@@ -270,6 +270,25 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
+        public void AnaSayfaSayaciHatayaDusenleriGosterir()
+        {
+            TestOrtami.Giris();
+            EBelgeTest.AyarlariKaydet("EFatura");
+            int id = EBelgeTest.Taslak("Sayaç " + Guid.NewGuid().ToString("N").Substring(0, 8), "1111111111");
+            EBelgeTest.Sql("update FATURA set eFaturaDurum = 'Hata' where ID = @p0", id);
+            string hatali = EBelgeTest.Oku("select count(*) from FATURA where subeAdi = @p0 and eFaturaDurum = 'Hata' and FATURA_TURU not like '%İRSALİYE%'", VeriServisleri.kullanici_subeAdi).Rows[0][0].ToString();
+            frm = new EFaturafrm();
+            // the refresh asks the service on its own thread; the label is written on the form's
+            int yazan = 0;
+            Label sayac = EBelgeTest.Alan<Label>(frm, "lblAnaGidenHatayaDusen");
+            sayac.TextChanged += (s, e) => yazan = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            frm.Show();
+            EBelgeTest.Bekle(() => sayac.Text == hatali);
+            Assert.Equal(hatali, sayac.Text);
+            Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, yazan);
+        }
+
+        [Fact]
         public void SeciliTaslaklarTopluGonderilir()
         {
             TestOrtami.Giris();
@@ -323,10 +342,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:template match=\"/\"><html><body><xsl:value-of select=\"//AccountingCustomerParty//Name\"/></body></html></xsl:template></xsl:stylesheet>";
             DateTime once = DateTime.Now.AddSeconds(-1);
             EBelgeTest.Tikla(frm, "btnTaslakYazdir");
-            string html = Directory.GetFiles(Path.GetTempPath(), "EFaturaTaslak_*.html").OrderBy(File.GetLastWriteTime).Last();
+            string html = TestOrtami.SonAcilan();
             Assert.True(File.GetLastWriteTime(html) >= once);
             Assert.Contains(unvan, File.ReadAllText(html));
-            Assert.Equal(html, TestOrtami.SonAcilan());
         }
 
         [Fact]

@@ -259,7 +259,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             // dialog's finalizer (Form.Dispose(false)) detached it and laid the dialog out on the finalizer
             // thread, which under Mono ended the program once the dialog's fonts were finalized (the test
             // host swallows that). A finalized dialog, seen through a resurrection-tracking reference,
-            // owns nothing any more. TestOrtami makes Program.Main's call (KapananFormlariSonlandiricidanKoru).
+            // owns nothing any more. Program.Main makes the same call.
+            Program.KapananFormlariSonlandiricidanKoru();
             var diyaloglar = new List<WeakReference>();
             Kasalarfrm frm = KasalarAc(Kasa("Sonlandırıcı " + ek));
             for (int i = 0; i < 3; i++)

@@ -35,9 +35,6 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             // PATH; calistir.sh puts the program's folder, where the stand-ins lie, on PATH the same way.
             string klasor = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
             Environment.SetEnvironmentVariable("PATH", klasor + ":" + Environment.GetEnvironmentVariable("PATH"));
-            // As Program.Main does: under Mono a closed, undisposed form finalized on the finalizer
-            // thread works on its controls there, beside the test's own thread.
-            Program.KapananFormlariSonlandiricidanKoru();
         }
 
         /// <summary>The last file or link the program handed to the desktop's opener (stubs/xdg-open), or null.</summary>

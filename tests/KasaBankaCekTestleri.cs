@@ -259,7 +259,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             // dialog's finalizer (Form.Dispose(false)) detached it and laid the dialog out on the finalizer
             // thread, which under Mono ended the program once the dialog's fonts were finalized (the test
             // host swallows that). A finalized dialog, seen through a resurrection-tracking reference,
-            // owns nothing any more. Program.Main makes the same call.
+            // is disposed (its message box, finalized alone, would only leave it). Program.Main makes the
+            // same call.
             Program.KapananFormlariSonlandiricidanKoru();
             var diyaloglar = new List<WeakReference>();
             Kasalarfrm frm = KasalarAc(Kasa("Sonlandırıcı " + ek));
@@ -275,7 +276,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             GC.Collect();
             GC.WaitForPendingFinalizers();
             Assert.Equal(3, TestOrtami.Mesajlar.Count(m => m.Contains("Kasa adını boş bırakmayınız")));
-            Assert.DoesNotContain(diyaloglar, d => d.IsAlive && ((Form)d.Target).OwnedForms.Length == 0);
+            Assert.DoesNotContain(diyaloglar, d => d.IsAlive && ((Form)d.Target).IsDisposed);
         }
 
         [Fact]

@@ -46,6 +46,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
 
         public static void Giris()
         {
+            // The fonts the earlier tests' forms left behind are finalized now, while this thread waits:
+            // under Mono, libgdiplus deleting a font on the finalizer thread while this thread lays out
+            // text has corrupted the heap ("double free or corruption").
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             using (KullaniciGirisifrm frm = new KullaniciGirisifrm())
                 Assert.True(frm.GirisYap("admin", "admin", Donem), frm.HataMesaji);
             DiyaloglariKapat();

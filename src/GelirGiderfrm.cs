@@ -112,7 +112,7 @@ namespace Csharp_Elnovan_Muhasebe
             this.btnDuzenle.Click += new EventHandler(this.btnDuzenle_Click);
             this.btnGelirGiderSil.Click += new EventHandler(this.btnGelirGiderSil_Click);
             this.dgvGiderler.SelectionChanged += new EventHandler(this.dgvGiderler_SelectionChanged);
-            this.dgvHareketler.CellClick += new DataGridViewCellEventHandler(this.dgvHareketler_CellClick);
+            this.dgvHareketler.RowEnter += new DataGridViewCellEventHandler(this.dgvHareketler_RowEnter);
             this.btnGelirIsle.Click += new EventHandler(this.btnGelirIsle_Click);
             this.btnGiderIsle.Click += new EventHandler(this.btnGiderIsle_Click);
             this.btnOdemeTahsilat.Click += new EventHandler(this.btnOdemeTahsilat_Click);
@@ -201,7 +201,7 @@ namespace Csharp_Elnovan_Muhasebe
             }
         }
 
-        private void dgvHareketler_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvHareketler_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return;
             DataGridViewRow satir = dgvHareketler.Rows[e.RowIndex];

@@ -489,6 +489,14 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             GelirGiderfrm gg = GelirGiderAc("ÇIKIŞ", out long isl);
             long kasaIsl = KasaIsl(Kasa("Düzelt Kasası " + ek), "ÇIKIŞ(-)", 120, DateTime.Today, "hareket");
             Sql("update gider_isl set kasa_id = @p0, odeme_sekli = 'Nakit', odeme_durumu = 'Ödendi' where id = @p1", kasaIsl, isl);
+            long diger = Sql("insert into gider_isl (gider_id, tip, tutar, aciklama, tarih, odeme_durumu, subeAdi) select gider_id, tip, 80, 'diğer', @p1, 'Ödenmedi', subeAdi from gider_isl where id = @p0", isl, DateTime.Today.AddDays(-3));
+            gg.btnRaporla.PerformClick();
+            // The second entry, reached without a click, is edited from its own values; after the reload a second Düzelt edits the first from its own.
+            Satir(gg.dgvHareketler, "id", diger);
+            gg.txtIslemAciklama.Text = "diğeri";
+            gg.btnDuzelt.PerformClick();
+            gg.btnDuzelt.PerformClick();
+            Assert.Equal("80 diğeri 120 hareket", string.Join(" ", Oku("select tutar, aciklama from gider_isl where id in (@p0, @p1) order by tarih", diger, isl).Rows.Cast<DataRow>().SelectMany(x => x.ItemArray)));
             gg.txtTutar.Text = "150";
             gg.dtpTarih.Value = DateTime.Today.AddDays(-2);
             gg.txtIslemAciklama.Text = "düzeltildi";

@@ -324,6 +324,8 @@ namespace Csharp_Elnovan_Muhasebe
                     VeriServisleri.baglanti.Execute("insert into banka_isl (banka_id, tip, tutar, aciklama, tarih, odeme_sekli, kullaniciAdi, subeAdi) values (@bankaId, @tip, @tutar, @aciklama, @tarih, 'Havale', @kullaniciAdi, @subeAdi); "
                         + "update gider_isl set banka_isl_id = last_insert_id(), odeme_sekli = 'Havale', odeme_durumu = 'Ödendi' where id = @id", hareket);
                 HareketleriListele();
+                if (nereden == DialogResult.Yes && Application.OpenForms["Kasalarfrm"] != null)
+                    ((Kasalarfrm)Application.OpenForms["Kasalarfrm"]).dgvKasaArama();
             }
             catch (Exception ex)
             {

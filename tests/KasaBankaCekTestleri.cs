@@ -474,6 +474,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public void GelirGiderOdemesiKasadanYapilir()
         {
             long kasa = Kasa("Gider Kasası " + ek);
+            Kasalarfrm kf = KasalarAc(Kasa("Açık Kasa " + ek));
             GelirGiderfrm gg = GelirGiderAc("ÇIKIŞ", out long isl);
             Pencere<KasaSecfrm>(() => Cevapla(DialogResult.Yes, () => gg.btnOdemeTahsilat.PerformClick()), k => { Satir(k.dgvKasaSec, "id", kasa); k.btnTamam.PerformClick(); });
             DataRow r = Oku("select kasalar_isl.kasalar_id, kasalar_isl.tip, kasalar_isl.tutar, gider_isl.odeme_sekli, gider_isl.odeme_durumu from gider_isl join kasalar_isl on kasalar_isl.id = gider_isl.kasa_id where gider_isl.id = @p0", isl).Rows[0];
@@ -481,6 +482,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal("ÇIKIŞ(-)", r["tip"]);
             Assert.Equal(120.0, Convert.ToDouble(r["tutar"]));
             Assert.Equal("Ödendi", r["odeme_durumu"]);
+            // Back in the Kasalar window, an entry goes to the box selected there.
+            Pencere<KasaHareketlerifrm>(() => kf.btnGirisYap.PerformClick(), f => Hareket(f, "10", "açık kasa " + ek));
+            Assert.Equal(kf.dgvKasalar.CurrentRow.Cells["id"].Value.ToString(), Deger("select kasalar_id from kasalar_isl where aciklama = @p0", "açık kasa " + ek).ToString());
         }
 
         [Fact]

@@ -351,6 +351,21 @@ namespace Csharp_Elnovan_Muhasebe
             }
         }
 
+        /// <summary>
+        /// Drops a row of a grid bound to a table through its data row (Mono's Rows.RemoveAt on a bound
+        /// grid drops the last row and keeps the data). The grid leaves its current cell while the data
+        /// goes, then enters the row now in that place: under Mono it would otherwise move on, after the
+        /// data has moved up, into a row whose cells are empty or belong to the row below.
+        /// </summary>
+        public static void SatiriKaldir(DataGridView dgv, int rowIndex)
+        {
+            int sutun = dgv.CurrentCell == null ? -1 : dgv.CurrentCell.ColumnIndex;
+            dgv.CurrentCell = null;
+            ((DataRowView)dgv.Rows[rowIndex].DataBoundItem).Row.Delete();
+            if (sutun >= 0 && dgv.Rows.Count > 0)
+                dgv.CurrentCell = dgv.Rows[Math.Min(rowIndex, dgv.Rows.Count - 1)].Cells[sutun];
+        }
+
         private void dgvTaslaklar_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             try
@@ -414,7 +429,7 @@ namespace Csharp_Elnovan_Muhasebe
                         if (tekliMi)
                         {
                             MessageBox.Show("Faturalandırma işlemi tamamlandı.\n Fatura NO: " + eFatura + "\n Fatura Tarih: " + taslakLocalFaturaTarih + "\n Fatura Ünvan: " + taslakLocalFaturaUnvan);
-                            ((DataRowView)dgvTaslaklar.Rows[rowIndex].DataBoundItem).Row.Delete();
+                            SatiriKaldir(dgvTaslaklar, rowIndex);
                         }
                     }
                     else
@@ -444,11 +459,11 @@ namespace Csharp_Elnovan_Muhasebe
                                     if (fatDurum == "Reddedildi" || fatDurum == "Hata")
                                     {
                                         VeriServisleri.faturaIptalEt(VeriServisleri.IstenilenSonBilgiVerInt("FATURA", "eFaturaNo", "ID", FaturaNesne.DocumentId.ToString()), "SATIŞ FATURASI");
-                                        ((DataRowView)dgvTaslaklar.Rows[rowIndex].DataBoundItem).Row.Delete();
+                                        SatiriKaldir(dgvTaslaklar, rowIndex);
                                     }
                                     else if (fatDurum == "Onaylandı")
                                     {
-                                        ((DataRowView)dgvTaslaklar.Rows[rowIndex].DataBoundItem).Row.Delete();
+                                        SatiriKaldir(dgvTaslaklar, rowIndex);
                                     }
 
                                     MessageBox.Show(FaturaNesne.DocumentId + " durum güncellendi yeni durumu " + fatDurum, "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

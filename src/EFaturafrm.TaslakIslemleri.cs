@@ -517,7 +517,7 @@ namespace Csharp_Elnovan_Muhasebe
                             VeriServisleri.EfaturaLogKaydet(eFaturaGuid, "Sil-Başarılı", "", "eFatura-Taslak");
                             // The row is removed directly rather than reloading the grid.
                             // selectedindex still refers to the row that was deleted.
-                            ((DataRowView)dgvTaslaklar.Rows[selectedindex].DataBoundItem).Row.Delete();
+                            SatiriKaldir(dgvTaslaklar, selectedindex);
                             MessageBox.Show("Taslak fatura başarıyla silindi.");
                         }
                         else

@@ -237,16 +237,19 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             TestOrtami.Giris();
             EBelgeTest.AyarlariKaydet("EFatura");
             string unvan = "Taslak Tekli " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            int id = EBelgeTest.Taslak(unvan, "1111111111");
+            int id1 = EBelgeTest.Taslak(unvan, "1111111111"), id2 = EBelgeTest.Taslak(unvan, "1111111111");
             Ac();
             TaslakAra(unvan);
-            Assert.Equal(1, Taslaklar.Rows.Count);
+            int id = Convert.ToInt32(Taslaklar.CurrentRow.Cells["ID"].Value), kalan = id == id1 ? id2 : id1;
             EBelgeTest.OnayVer();
             EBelgeTest.Tikla(frm, "btnTaslakFaturalandir");
             DataRow f = EBelgeTest.Fatura(id);
             Assert.Equal("Kuyrukta", f["eFaturaDurum"].ToString());
             Assert.StartsWith("EFT", f["EVRAK_NO"].ToString());
-            Assert.Equal(0, Taslaklar.Rows.Count);
+            // the sent draft leaves the list, which goes on from the other one, with no error box
+            Assert.Equal(kalan, Convert.ToInt32(Taslaklar.Rows.Cast<DataGridViewRow>().Single().Cells["ID"].Value));
+            Assert.Equal(kalan, VeriServisleri.eFaturaTaslakIcınLocalID);
+            Assert.Equal(2, TestOrtami.Mesajlar.Count);
             Assert.Contains("Faturalandırma işlemi tamamlandı", EBelgeTest.Mesajlar());
             // the stand-in keeps the document with its number and status
             var kayit = EBelgeServisi.EBelgeDeposu.Oku("EFatura", "Giden", f["eFaturaNo"].ToString());
@@ -361,6 +364,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             EBelgeTest.Tikla(frm, "btnTaslakSil");
             Assert.Equal(0, EBelgeTest.Oku("select * from FATURA where ID = @p0", silinen).Rows.Count);
             Assert.Equal(kalan, Convert.ToInt32(Taslaklar.Rows.Cast<DataGridViewRow>().Single().Cells["ID"].Value));
+            Assert.Equal(kalan, VeriServisleri.eFaturaTaslakIcınLocalID); // the list goes on from the remaining draft
+            Assert.Equal(2, TestOrtami.Mesajlar.Count); // the question and the answer, no error box
             Assert.Contains("Taslak fatura başarıyla silindi.", EBelgeTest.Mesajlar());
 
             // a draft already sent is refused by the service and stays

@@ -450,7 +450,7 @@ namespace Csharp_Elnovan_Muhasebe
                         if (tekliMi)
                         {
                             MessageBox.Show("İrsaliyelendirme işlemi tamamlandı.\n İrsaliye NO: " + eFatura + "\n İrsaliye Tarih: " + taslakLocalFaturaTarih + "\n İrsaliye Ünvan: " + taslakLocalFaturaUnvan);
-                            dgvTaslaklar.Rows.RemoveAt(rowIndex);
+                            EFaturafrm.SatiriKaldir(dgvTaslaklar, rowIndex);
                         }
                     }
                     else

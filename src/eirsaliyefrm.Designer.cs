@@ -214,7 +214,7 @@ namespace Csharp_Elnovan_Muhasebe
                         VeriServisleri.fatura_id = System.Convert.ToInt32(num2);
                         Faturafrm.FaturaSatisYapDoldur("SATIŞ İRSALİYESİ", "hayır", "hayır", "", ds, ds2, null, "");
                         VeriServisleri.EfaturaLogKaydet(text, "Tekrar-Aynı-Id-Başarılı", "", "eFatura-Giden", "");
-                        dgvGidenIrsaliyeler.Rows.RemoveAt(num);
+                        EFaturafrm.SatiriKaldir(dgvGidenIrsaliyeler, num);
                     }
                 }
             }
@@ -252,7 +252,7 @@ namespace Csharp_Elnovan_Muhasebe
                         ds.Tables[0].Rows[0]["EVRAK_NO"] = "";
                         Faturafrm.FaturaSatisYapDoldur("SATIŞ İRSALİYESİ", "hayır", "hayır", "FATURA DÜZELT", ds, ds2, null, "");
                         VeriServisleri.EfaturaLogKaydet(text, "Tekrar-Yeni-Id-Başarılı", "", "eFatura-Giden", "");
-                        dgvGidenIrsaliyeler.Rows.RemoveAt(num);
+                        EFaturafrm.SatiriKaldir(dgvGidenIrsaliyeler, num);
                     }
                 }
             }

@@ -37,18 +37,21 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             EBelgeTest.Alan<DateTimePicker>(frm, son).Value = DateTime.Today.AddDays(1);
         }
 
-        /// <summary>Sends the e-waybill draft of the given receiver for approval from the drafts tab.</summary>
-        void TaslakGonder(string unvan)
+        /// <summary>Sends the first e-waybill draft of the given receiver for approval from the drafts tab; returns its ID.</summary>
+        int TaslakGonder(string unvan)
         {
             EBelgeTest.Alan<TextBox>(frm, "txtTaslakAliciUnvan").Text = unvan;
             Tarihler("dtpTaslakilkFaturaTarihi", "dtpTaslaksonFaturaTarihi");
             EBelgeTest.Tikla(frm, "btnTaslakAra");
             var t = Tablo("dgvTaslaklar");
-            Assert.Equal(1, t.Rows.Count);
             t.CurrentCell = t.Rows[0].Cells["EVRAK_NO"];
+            int id = Convert.ToInt32(t.CurrentRow.Cells["ID"].Value);
             EBelgeTest.OnayVer();
             EBelgeTest.Tikla(frm, "btnTaslakIrsaliyelendir");
+            return id;
         }
+
+        int TekSatir(string tablo) { return Convert.ToInt32(Tablo(tablo).Rows.Cast<DataGridViewRow>().Single().Cells["ID"].Value); }
 
         [Fact]
         public void TaslakIrsaliyeGonderilirGidenDeDurumuGuncellenir()
@@ -56,11 +59,12 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             TestOrtami.Giris();
             EBelgeTest.AyarlariKaydet("EIrsaliye");
             string unvan = "Irsaliye Taslak " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            int id = EBelgeTest.Taslak(unvan, "1111111111", "SATIŞ İRSALİYESİ", "TEMELIRSALIYE");
+            int id1 = EBelgeTest.Taslak(unvan, "1111111111", "SATIŞ İRSALİYESİ", "TEMELIRSALIYE"), id2 = EBelgeTest.Taslak(unvan, "1111111111", "SATIŞ İRSALİYESİ", "TEMELIRSALIYE");
             Ac();
-            TaslakGonder(unvan);
+            int id = TaslakGonder(unvan), kalan = id == id1 ? id2 : id1;
             DataRow f = EBelgeTest.Fatura(id);
             Assert.Equal("Kuyrukta", f["eFaturaDurum"].ToString());
+            Assert.Equal(kalan, TekSatir("dgvTaslaklar")); // the sent waybill leaves the drafts, the other stays
             var kayit = EBelgeServisi.EBelgeDeposu.Oku("EIrsaliye", "Giden", f["eFaturaNo"].ToString());
             Assert.Equal(f["EVRAK_NO"].ToString(), kayit.Numara);
 
@@ -98,6 +102,15 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.NotEqual(ettn, f["eFaturaNo"].ToString());
             Assert.Equal("Kuyrukta", f["eFaturaDurum"].ToString());
             Assert.Equal("Queued", EBelgeServisi.EBelgeDeposu.Oku("EIrsaliye", "Giden", f["eFaturaNo"].ToString()).Durum);
+
+            // the other one sent too; "Aynı ID ile taslağa kopyala" takes the chosen waybill off the outgoing list
+            TaslakGonder(unvan);
+            EBelgeTest.Tikla(frm, "btnGidenAra");
+            giden.CurrentCell = giden.Rows[0].Cells["EVRAK_NO"];
+            int kopyalanan = Convert.ToInt32(giden.CurrentRow.Cells["ID"].Value);
+            EBelgeTest.Alan<ToolStripMenuItem>(frm, "aynıIDİleTaslakaKoplamaToolStripMenuItem").PerformClick();
+            Application.OpenForms["SatisYapfrm"].Dispose(); // opened with the waybill, to save it again
+            Assert.Equal(kopyalanan == id ? kalan : id, TekSatir("dgvGidenIrsaliyeler"));
         }
 
         [Fact]

@@ -105,6 +105,9 @@ namespace Csharp_Elnovan_Muhasebe
                 sql = "select top " + limit + " cari_kart.*,tBakiye.Bakiye from cari_kart left join (select cari_id,(sum(borc) - sum(alacak)) as Bakiye from cari_isl where cari_isl.subeAdi like '" + VeriServisleri.kullanici_subeAdi + "' group by cari_id) as tBakiye on cari_kart.id = tBakiye.cari_id where cari_kart.subeAdi like '" + VeriServisleri.kullanici_subeAdi + "' " + b + " order by id desc";
             }
             dgvcari = VeriServisleri.goster(sql, false);
+            // Seçili cari ilk satırlarda değilse de listede kalır (silinmediyse); yoksa yenileme başka bir cariyi seçerdi.
+            if (seciliCari > 0 && dgvcari.Tables[0].Select("id = " + seciliCari).Length == 0)
+                dgvcari.Tables[0].Merge(VeriServisleri.ParametreliGoster("select cari_kart.*,tBakiye.Bakiye from cari_kart left join (select cari_id,(sum(borc) - sum(alacak)) as Bakiye from cari_isl where cari_isl.subeAdi like @subeAdi group by cari_id) as tBakiye on cari_kart.id = tBakiye.cari_id where cari_kart.id = @id", new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@subeAdi", VeriServisleri.kullanici_subeAdi), VeriServisleri.Parametre("@id", seciliCari) }));
             dgvCariler.DataSource = dgvcari.Tables[0];
             if (dgvCariler.Rows.Count > 0)
             {

@@ -325,6 +325,40 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
+        public void IlkListedeOlmayanCariResimEklenipGuncellenirKendisineYazilir()
+        {
+            TestOrtami.Giris();
+            string ad = Cari.Ad("Eski");
+            int eski = Cari.Ekle(ad);
+            Cari.Ekle(Cari.Ad("Sonraki"));
+            string resim = Path.Combine(Path.GetTempPath(), "cari" + eski + ".png");
+            new System.Drawing.Bitmap(2, 2).Save(resim);
+            var yenileme = VeriServisleri.AyarGetir("CariEkranYenileme");
+            var limit = VeriServisleri.AyarGetir("CariHesaplarfrmdgvCarilerIlkAcilisLimit");
+            string[] eskiDegerler = { yenileme.AyarDeger, limit.AyarDeger };
+            yenileme.AyarDeger = "False";
+            limit.AyarDeger = "1";
+            try
+            {
+                var frm = Cari.Ac();
+                Control arama = frm.Controls["groupBox1"].Controls["txtBasitArama"];
+                arama.Text = ad;
+                TestOrtami.Cagir(frm, "txtBasitArama_KeyDown", arama, new KeyEventArgs(Keys.Return));
+                Cari.CariSec(frm, eski);
+                Cari.ModalIsle<Form>(dosya => { dosya.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = resim; dosya.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick(); }, "DialogForm");
+                Cari.ModalIsle<CariHesapCariEklefrm>(kart =>
+                {
+                    TestOrtami.Cagir(kart, "CariHesapCariEklefrmbtnResimEkle_Click", kart, EventArgs.Empty);
+                    kart.txtYetkili.Text = ad;
+                    kart.btnDuzenle.PerformClick();
+                });
+                frm.btnCariDüzenle.PerformClick();
+                Assert.Equal(new[] { eski }, Cari.Oku("select id from cari_kart where yetkili=@u or fatura_unvan=@u", "@u", ad).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+            }
+            finally { yenileme.AyarDeger = eskiDegerler[0]; limit.AyarDeger = eskiDegerler[1]; }
+        }
+
+        [Fact]
         public void HareketliCariSilinmezHareketsizSilinir()
         {
             TestOrtami.Giris();

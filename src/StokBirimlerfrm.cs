@@ -12,5 +12,14 @@ namespace Csharp_Elnovan_Muhasebe
             : base("stok_birim", "Stok Birimleri", false, true, false, "birim|Birim")
         {
         }
+
+        /// <summary>Açık stok formlarının birim listesi yeni birimlerle yenilenir.</summary>
+        protected override void Kaydedildi()
+        {
+            if (Application.OpenForms["StokKartlarifrm"] != null)
+                ((StokKartlarifrm)Application.OpenForms["StokKartlarifrm"]).cbGrupCbBirimGuncelle();
+            if (Application.OpenForms["StokEklefrm"] != null)
+                ((StokEklefrm)Application.OpenForms["StokEklefrm"]).cbGrupCbBirimGuncelle();
+        }
     }
 }

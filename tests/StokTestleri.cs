@@ -400,13 +400,17 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void StokBirimiKartinGirisineEklenir()
         {
+            Sql("insert into stok_birim (birim, subeAdi) values (@p0, 'Merkez')", "H8A" + ek);
             var frm = KartlariAc();
             frm.btnYeniStok.PerformClick();
+            frm.cbBirim.Text = "H8A" + ek;
             Kontrol<Button>(frm, "btnBirimEkle").PerformClick();
             var birim = Form<StokBirimlerfrm>();
             birim.Kutular["birim"].Text = "H8B" + ek;
             birim.btnEkle.PerformClick();
             Assert.NotNull(Deger("select id from stok_birim where birim = @p0 and subeAdi = 'Merkez'", "H8B" + ek));
+            Assert.Contains(frm.cbBirim.Items.Cast<DataRowView>(), r => r["birim"].ToString() == "H8B" + ek);
+            Assert.Equal("H8A" + ek, frm.cbBirim.Text);
         }
 
         [Fact]

@@ -78,12 +78,14 @@ namespace Csharp_Elnovan_Muhasebe
             this.rbHepsi.Name = "rbHepsi";
             this.rbHepsi.Location = new Point(20, 90);
             this.rbHepsi.AutoSize = true;
+            this.rbHepsi.Size = new Size(85, 24);
             this.rbHepsi.Text = "Hepsi";
             this.rbHepsi.Checked = true;
             this.Controls.Add(this.rbHepsi);
             this.rbBorclu.Name = "rbBorclu";
             this.rbBorclu.Location = new Point(110, 90);
             this.rbBorclu.AutoSize = true;
+            this.rbBorclu.Size = new Size(85, 24);
             this.rbBorclu.Text = "Borçlu";
             this.Controls.Add(this.rbBorclu);
             this.rbAlacakli.Name = "rbAlacakli";

@@ -238,6 +238,15 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
+        public void CariBakiyeRaporuBakiyeDurumlariOrtulmez()
+        {
+            var frm = new RaporSecimfrm();
+            frm.Show();
+            foreach (RadioButton rb in new[] { frm.rbBorclu, frm.rbAlacakli })
+                Assert.Same(rb, frm.GetChildAtPoint(new Point(rb.Left + 8, rb.Top + rb.Height / 2)));
+        }
+
+        [Fact]
         public void SiralamaVeCekDurumuSecimleriOrtulmez()
         {
             var frm = new RaporTarihSec();

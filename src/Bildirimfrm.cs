@@ -36,7 +36,8 @@ namespace Csharp_Elnovan_Muhasebe
             this.lblMesaj.Padding = new Padding(10);
             this.lblMesaj.TextAlign = ContentAlignment.MiddleLeft;
             this.lblMesaj.Click += (s, e) => this.Close();
-            this.tmrKapat.Tick += (s, e) => { tmrKapat.Stop(); this.Close(); };
+            // Mono'da sonradan açılan modal pencerenin devre dışı bıraktığı form Close ile kapanmaz; Dispose kapatır.
+            this.tmrKapat.Tick += (s, e) => { tmrKapat.Stop(); this.Dispose(); };
             this.ClientSize = new Size(350, 80);
             this.Controls.Add(this.lblMesaj);
             this.FormBorderStyle = FormBorderStyle.None;

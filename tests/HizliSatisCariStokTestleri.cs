@@ -93,13 +93,14 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Alan<TextBox>(ekle, "txtUnvan").Text = "H10 Yeni " + ek;
             Alan<TextBox>(ekle, "txtMail").Text = "yeni@h10.test";
             Tikla(ekle, "btnKaydet");
+            Form bildirim = Application.OpenForms["Bildirimfrm"];
             DataTable dt = Tablo("select id, mail, subeAdi from cari_kart where fatura_unvan = @p0", "H10 Yeni " + ek);
             Assert.Equal("Merkez", dt.Rows[0]["subeAdi"].ToString());
 
-            // the new customer is in the refreshed list; edit it
+            // the new customer is in the refreshed list; edit it, the card staying open past the "Cari eklendi" notice's time
             Alan<TextBox>(cs, "txtCariAra").Text = "H10 Yeni " + ek;
             Assert.Equal(1, cs.dgvCarilerSec.Rows.Count);
-            var t = new System.Windows.Forms.Timer { Interval = 200 };
+            var t = new System.Windows.Forms.Timer { Interval = 3500 };
             t.Tick += (s, e) =>
             {
                 Form d = Application.OpenForms["HizliSatisCariEkleDuzenlefrm"];
@@ -112,6 +113,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Tikla(cs, "btnSatisDuzenleCariEkle");
             t.Dispose();
             Assert.Equal("H10 Düzenlendi " + ek, Tablo("select fatura_unvan from cari_kart where id = @p0", dt.Rows[0]["id"]).Rows[0][0].ToString());
+            Assert.True(bildirim.IsDisposed);
         }
 
         [Fact]

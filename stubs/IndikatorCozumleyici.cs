@@ -1,7 +1,10 @@
 // Stand-in for the scale-indicator decoder library "IndikatorCozumleyici" (Cozumleyici and
 // cProtokol). It reads the indicator's frames from a serial port and splits them into the
 // packets and variables described by a protocol file, then raises onPaketGrupGeldi with the
-// decoded cProtokol.PaketGrup as sender.
+// decoded cProtokol.PaketGrup as sender. The port (a device path such as /dev/ttyUSB0, or one end
+// of a pseudo-terminal pair) is read line by line on a background thread: Mono 6.8 never raises
+// SerialPort.DataReceived, and its SerialPort does not open a pseudo-terminal. The line settings of
+// a real device (9600 8N1) are left to the system (stty).
 //
 // Protocol file (XML):
 //   <Protokol>
@@ -14,7 +17,8 @@
 // folder next to the program, where the build puts stubs/protokol(MEB_yeni).xml.
 using System;
 using System.Collections.Generic;
-using System.IO.Ports;
+using System.IO;
+using System.Threading;
 using System.Xml;
 
 namespace IndikatorCozumleyici
@@ -101,33 +105,35 @@ namespace IndikatorCozumleyici
     public class Cozumleyici
     {
         public cProtokol Protokol;
-        readonly SerialPort port;
-        string tampon = "";
+        readonly FileStream port;
 
         /// <summary>Loads the protocol file and opens the port; either failure throws.</summary>
         public Cozumleyici(string portAdi, string protokolDosyasi)
         {
             Protokol = new cProtokol(protokolDosyasi);
-            port = new SerialPort(portAdi, 9600, Parity.None, 8, StopBits.One);
-            port.DataReceived += Port_DataReceived;
-            port.Open();
+            port = new FileStream(portAdi, FileMode.Open, FileAccess.Read);
+            new Thread(Oku) { IsBackground = true }.Start();
         }
 
-        void Port_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        void Oku()
         {
-            tampon += port.ReadExisting();
-            int son;
-            while ((son = tampon.IndexOf('\n')) >= 0)
+            try
             {
-                string satir = tampon.Substring(0, son).TrimEnd('\r');
-                tampon = tampon.Substring(son + 1);
-                Protokol.SatirGeldi(satir);
+                StreamReader okuyucu = new StreamReader(port);
+                string satir;
+                while ((satir = okuyucu.ReadLine()) != null)
+                    Protokol.SatirGeldi(satir);
+            }
+            catch (Exception)
+            {
+                // The port was closed or went away, or the window that took the weights is gone:
+                // reading ends.
             }
         }
 
         public void Kapat()
         {
-            if (port.IsOpen) port.Close();
+            port.Close();
         }
     }
 }

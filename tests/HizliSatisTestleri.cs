@@ -3,6 +3,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -137,23 +138,33 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal(3, dgv.Rows.Count);
         }
 
+        // A pseudo-terminal pair stands in for the scale's serial line: the slave's path is the port in the user's settings.
+        [DllImport("libc")] static extern int posix_openpt(int bayrak);
+        [DllImport("libc")] static extern int grantpt(int uc);
+        [DllImport("libc")] static extern int unlockpt(int uc);
+        [DllImport("libc")] static extern IntPtr ptsname(int uc);
+        [DllImport("libc")] static extern IntPtr write(int uc, byte[] veri, IntPtr uzunluk);
+        [DllImport("libc")] static extern int close(int uc);
+
         [Fact]
         public void KisaGramajliKodTeraziAgirliginiBeklerF6IleVazgecilir()
         {
             string gramajli = "28" + ek.Substring(ek.Length - 5);
             Stok(gramajli, "H10 Terazi " + ek, 100);
-            HizliSatisYapfrm frm = SatisAc();
+            int terazi = posix_openpt(0x102); // O_RDWR | O_NOCTTY
+            Assert.True(grantpt(terazi) == 0 && unlockpt(terazi) == 0);
+            string eskiPort = Properties.Settings.Default.temTeraziPort;
             Properties.Settings.Default.temTeraziAktif = true;
+            Properties.Settings.Default.temTeraziPort = Marshal.PtrToStringAnsi(ptsname(terazi));
             try
             {
-                Alan<object>(frm, "temTeraziBaglanti", true);
+                HizliSatisYapfrm frm = SatisAc();
                 VeriServisleri.agirlikTem = "0";
-                // while the form waits, the scale sends gross, tare and net (+0,750 kg), decoded by
+                // while the form waits, the scale writes gross, tare and net (+0,750 kg) to its line, decoded by
                 // the protocol file the quick sale hands to the decoder, which ships with the build
-                var protokol = new IndikatorCozumleyici.cProtokol("protokol(MEB_yeni).xml");
-                protokol.onPaketGrupGeldi += (s, e) => TestOrtami.Cagir(frm, "serialPort_DataReceived", s, e);
+                byte[] satirlar = System.Text.Encoding.ASCII.GetBytes("+B   1,000\n+D   0,250\n+N   0,750\n");
                 var t = new System.Windows.Forms.Timer { Interval = 300 };
-                t.Tick += (s, e) => { t.Stop(); foreach (string satir in new[] { "+B   1,000", "+D   0,250", "+N   0,750" }) protokol.SatirGeldi(satir); };
+                t.Tick += (s, e) => { t.Stop(); write(terazi, satirlar, (IntPtr)satirlar.Length); };
                 t.Start();
                 Okut(frm, gramajli);
                 Assert.Equal(0.75m, Convert.ToDecimal(Grid(frm).Rows[0].Cells["MIKTAR"].Value));
@@ -170,7 +181,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             finally
             {
                 Properties.Settings.Default.temTeraziAktif = false;
+                Properties.Settings.Default.temTeraziPort = eskiPort;
                 VeriServisleri.agirlikTem = "";
+                close(terazi);
             }
         }
 

@@ -828,7 +828,10 @@ namespace Csharp_Elnovan_Muhasebe
                     btnCariSec.PerformClick();
                     return;
                 }
+                // Toplamlar yeniden hesaplanır; elle yazılan ödenen tutar korunur.
+                string odenen = Sayi(txtOdenen.Text) != GenelToplamTutar ? txtOdenen.Text : null;
                 txtBilgiGirisleri();
+                if (odenen != null) txtOdenen.Text = odenen;
                 if (fatura_turu == "SATIŞ FATURASI" && cbOdemeSekli.Text == "Açık Hesap" && !RiskLimitiUygun())
                     return;
                 btnSatisKaydet.Enabled = false;

@@ -168,20 +168,22 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Satir(sy, "3", "10");
             Assert.Equal(1, sy.dgvSatisUrun.Rows.Count);
             Assert.Equal("32,40", sy.txtGenelToplam.Text);
+            sy.txtOdenen.Text = "30";   // part paid: the account owes the rest
             int id = Kaydet(sy);
 
             DataRow f = Tablo("select * from FATURA where ID = @p0", id).Rows[0];
             Assert.Equal("SATIŞ FATURASI", f["FATURA_TURU"]);
             Assert.Equal(cariId, Convert.ToInt32(f["CARI_ID"]));
             Assert.Equal(32.4m, Convert.ToDecimal(f["GTOPLAM"]));
+            Assert.Equal(30m, Convert.ToDecimal(f["odenen"]));
             Assert.Equal(3m, Convert.ToDecimal(Deger("select ISKONTO from FATURA where ID = @p0", id)));
             Assert.Equal("3", Deger("select MIKTAR from FAT_ISL where FAT_ID = @p0", id));
             DataRow c = Tablo("select * from cari_isl where fat_id = @p0", id).Rows[0];
             Assert.Equal(32.4m, Convert.ToDecimal(c["borc"]));
-            Assert.Equal(32.4m, Convert.ToDecimal(c["alacak"]));
+            Assert.Equal(30m, Convert.ToDecimal(c["alacak"]));
             DataRow k = Tablo("select * from kasalar_isl where fatura_id = @p0", id.ToString()).Rows[0];
             Assert.Equal("GİRİŞ(+)", k["tip"]);
-            Assert.Equal(32.4, Convert.ToDouble(k["tutar"]), 2);
+            Assert.Equal(30, Convert.ToDouble(k["tutar"]), 2);
             Assert.Equal(c["id"].ToString(), k["cari_isl_id"].ToString());
             Assert.Equal(once - 3, StokBakiye());
         }

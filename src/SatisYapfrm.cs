@@ -769,11 +769,13 @@ namespace Csharp_Elnovan_Muhasebe
 
         /// <summary>
         /// Carinin vergi numarası e-fatura mükellefi ise "E-Fatura olarak işle" işaretlenir;
-        /// değilse senaryo e-arşiv olur.
+        /// değilse senaryo e-arşiv olur. Alış faturası ve alış irsaliyesi giden e-belge olmaz, bakılmaz.
         /// </summary>
         public void MukellefKontrolu()
         {
             if (!Properties.Settings.Default.eFaturaAktif || !VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.IxviviasyonTur.EFatura))
+                return;
+            if (fatura_turu == "ALIŞ FATURASI" || fatura_turu == "ALIŞ İRSALİYESİ")
                 return;
             string vergiNo = "";
             Invoke((MethodInvoker)(() => vergiNo = txtVN.Text));

@@ -209,6 +209,20 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal(once + 2, StokBakiye());
         }
 
+        [Fact]
+        public void AlisFaturasi_MukellefTedarikcidenGidenTaslakOlmaz()
+        {
+            EBelgeTest.AyarlariKaydet("EFatura");
+            TestOrtami.Sql("update cari_kart set vergi_no = '1111111111' where id = @p0", cariId);   // listed in stubs/mukellefler.txt
+            SatisYapfrm sy = Ac("btnAlisYap_Click");
+            CariSec(sy);
+            Thread kontrol = Alan<Thread>(sy, "threadMukellefKontrolu");
+            while (kontrol.IsAlive) Application.DoEvents();
+            Satir(sy, "1");
+            int id = Kaydet(sy);
+            Assert.Equal("", Deger("select eFaturaDurum from FATURA where ID = @p0", id));
+        }
+
         [Theory]
         [InlineData("iadeGirToolStripMenuItem_Click", "SATIŞ FATURASI İADESİ", 1)]
         [InlineData("alışİadesiToolStripMenuItem_Click", "ALIŞ FATURASI İADESİ", -1)]

@@ -625,7 +625,6 @@ namespace Csharp_Elnovan_Muhasebe
             btnGiderIsle.Tag = "btnFaturafrmbtnIrsaliyeFaturalandir";
             btnGiderIsle.Text = "GELİR/GİDER İŞLE";
             btnGiderIsle.UseVisualStyleBackColor = false;
-            btnGiderIsle.Visible = false;
             btnGiderIsle.Click += btnGiderIsle_Click;
             // 
             // dgvFaturalar

@@ -521,7 +521,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             int giderId = (int)TestOrtami.Sql("insert into gider (giderAdi, subeAdi) values (@p0, 'Merkez')", "FT Gelir " + ek);
             int id;
             Faturafrm ff = KayitlarSatirinda(out id);
-            Cagir(ff, "btnGiderIsle_Click");
+            Alan<Button>(ff, "btnGiderIsle").PerformClick();
             Gider.FaturaGelirGiderIslefrm frm = (Gider.FaturaGelirGiderIslefrm)Application.OpenForms["FaturaGelirGiderIslefrm"];
             Assert.Equal("Gelir İşle", frm.btnGiderIsle.Text);
             frm.cbGider.SelectedValue = giderId;

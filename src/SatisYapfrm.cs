@@ -895,6 +895,8 @@ namespace Csharp_Elnovan_Muhasebe
                     ((AnaForm)Application.OpenForms["AnaForm"]).GenelAnalizBilgiGoster();
                 if (Application.OpenForms["Faturafrm"] != null)
                     ((Faturafrm)Application.OpenForms["Faturafrm"]).DgvGuncelle();
+                if (Application.OpenForms["CariHesaplarfrm"] != null)
+                    ((CariHesaplarfrm)Application.OpenForms["CariHesaplarfrm"]).dgvCariGuncelle();
             }
             catch (Exception hata)
             {

@@ -223,6 +223,20 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal("", Deger("select eFaturaDurum from FATURA where ID = @p0", id));
         }
 
+        [Fact]
+        public void SatisFaturasi_AcikCariHesaplarYeniBakiyeyiGosterir()
+        {
+            Cagir(ana, "cariHesaplarToolStripMenuItem_Click");
+            CariHesaplarfrm ch = (CariHesaplarfrm)Application.OpenForms["CariHesaplarfrm"];
+            SatisYapfrm sy = Ac("btnSatisYap_Click");
+            CariSec(sy);
+            Satir(sy, "1");
+            sy.cbOdemeSekli.Text = "Açık Hesap";
+            Kaydet(sy);
+            DataGridViewRow r = ch.dgvCariler.Rows.Cast<DataGridViewRow>().First(x => Convert.ToInt32(x.Cells["id"].Value) == cariId);
+            Assert.Equal(12m, Convert.ToDecimal(r.Cells["Bakiye"].Value));
+        }
+
         [Theory]
         [InlineData("iadeGirToolStripMenuItem_Click", "SATIŞ FATURASI İADESİ", 1)]
         [InlineData("alışİadesiToolStripMenuItem_Click", "ALIŞ FATURASI İADESİ", -1)]

@@ -769,11 +769,13 @@ namespace Csharp_Elnovan_Muhasebe
 
         /// <summary>
         /// Carinin vergi numarası e-fatura mükellefi ise "E-Fatura olarak işle" işaretlenir;
-        /// değilse senaryo e-arşiv olur.
+        /// değilse senaryo e-arşiv olur. Alış faturası ve alış irsaliyesi giden e-belge olmaz, bakılmaz.
         /// </summary>
         public void MukellefKontrolu()
         {
             if (!Properties.Settings.Default.eFaturaAktif || !VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.IxviviasyonTur.EFatura))
+                return;
+            if (fatura_turu == "ALIŞ FATURASI" || fatura_turu == "ALIŞ İRSALİYESİ")
                 return;
             string vergiNo = "";
             Invoke((MethodInvoker)(() => vergiNo = txtVN.Text));
@@ -828,7 +830,10 @@ namespace Csharp_Elnovan_Muhasebe
                     btnCariSec.PerformClick();
                     return;
                 }
+                // Toplamlar yeniden hesaplanır; elle yazılan ödenen tutar korunur.
+                string odenen = Sayi(txtOdenen.Text) != GenelToplamTutar ? txtOdenen.Text : null;
                 txtBilgiGirisleri();
+                if (odenen != null) txtOdenen.Text = odenen;
                 if (fatura_turu == "SATIŞ FATURASI" && cbOdemeSekli.Text == "Açık Hesap" && !RiskLimitiUygun())
                     return;
                 btnSatisKaydet.Enabled = false;
@@ -890,6 +895,8 @@ namespace Csharp_Elnovan_Muhasebe
                     ((AnaForm)Application.OpenForms["AnaForm"]).GenelAnalizBilgiGoster();
                 if (Application.OpenForms["Faturafrm"] != null)
                     ((Faturafrm)Application.OpenForms["Faturafrm"]).DgvGuncelle();
+                if (Application.OpenForms["CariHesaplarfrm"] != null)
+                    ((CariHesaplarfrm)Application.OpenForms["CariHesaplarfrm"]).dgvCariGuncelle();
             }
             catch (Exception hata)
             {

@@ -168,20 +168,22 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Satir(sy, "3", "10");
             Assert.Equal(1, sy.dgvSatisUrun.Rows.Count);
             Assert.Equal("32,40", sy.txtGenelToplam.Text);
+            sy.txtOdenen.Text = "30";   // part paid: the account owes the rest
             int id = Kaydet(sy);
 
             DataRow f = Tablo("select * from FATURA where ID = @p0", id).Rows[0];
             Assert.Equal("SATIŞ FATURASI", f["FATURA_TURU"]);
             Assert.Equal(cariId, Convert.ToInt32(f["CARI_ID"]));
             Assert.Equal(32.4m, Convert.ToDecimal(f["GTOPLAM"]));
+            Assert.Equal(30m, Convert.ToDecimal(f["odenen"]));
             Assert.Equal(3m, Convert.ToDecimal(Deger("select ISKONTO from FATURA where ID = @p0", id)));
             Assert.Equal("3", Deger("select MIKTAR from FAT_ISL where FAT_ID = @p0", id));
             DataRow c = Tablo("select * from cari_isl where fat_id = @p0", id).Rows[0];
             Assert.Equal(32.4m, Convert.ToDecimal(c["borc"]));
-            Assert.Equal(32.4m, Convert.ToDecimal(c["alacak"]));
+            Assert.Equal(30m, Convert.ToDecimal(c["alacak"]));
             DataRow k = Tablo("select * from kasalar_isl where fatura_id = @p0", id.ToString()).Rows[0];
             Assert.Equal("GİRİŞ(+)", k["tip"]);
-            Assert.Equal(32.4, Convert.ToDouble(k["tutar"]), 2);
+            Assert.Equal(30, Convert.ToDouble(k["tutar"]), 2);
             Assert.Equal(c["id"].ToString(), k["cari_isl_id"].ToString());
             Assert.Equal(once - 3, StokBakiye());
         }
@@ -205,6 +207,34 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal(Convert.ToDateTime(c["tarih"]).AddDays(30), Convert.ToDateTime(c["vade"]));
             Assert.Equal(0, Tablo("select id from kasalar_isl where fatura_id = @p0", id.ToString()).Rows.Count);
             Assert.Equal(once + 2, StokBakiye());
+        }
+
+        [Fact]
+        public void AlisFaturasi_MukellefTedarikcidenGidenTaslakOlmaz()
+        {
+            EBelgeTest.AyarlariKaydet("EFatura");
+            TestOrtami.Sql("update cari_kart set vergi_no = '1111111111' where id = @p0", cariId);   // listed in stubs/mukellefler.txt
+            SatisYapfrm sy = Ac("btnAlisYap_Click");
+            CariSec(sy);
+            Thread kontrol = Alan<Thread>(sy, "threadMukellefKontrolu");
+            while (kontrol.IsAlive) Application.DoEvents();
+            Satir(sy, "1");
+            int id = Kaydet(sy);
+            Assert.Equal("", Deger("select eFaturaDurum from FATURA where ID = @p0", id));
+        }
+
+        [Fact]
+        public void SatisFaturasi_AcikCariHesaplarYeniBakiyeyiGosterir()
+        {
+            Cagir(ana, "cariHesaplarToolStripMenuItem_Click");
+            CariHesaplarfrm ch = (CariHesaplarfrm)Application.OpenForms["CariHesaplarfrm"];
+            SatisYapfrm sy = Ac("btnSatisYap_Click");
+            CariSec(sy);
+            Satir(sy, "1");
+            sy.cbOdemeSekli.Text = "Açık Hesap";
+            Kaydet(sy);
+            DataGridViewRow r = ch.dgvCariler.Rows.Cast<DataGridViewRow>().First(x => Convert.ToInt32(x.Cells["id"].Value) == cariId);
+            Assert.Equal(12m, Convert.ToDecimal(r.Cells["Bakiye"].Value));
         }
 
         [Theory]
@@ -505,7 +535,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             int giderId = (int)TestOrtami.Sql("insert into gider (giderAdi, subeAdi) values (@p0, 'Merkez')", "FT Gelir " + ek);
             int id;
             Faturafrm ff = KayitlarSatirinda(out id);
-            Cagir(ff, "btnGiderIsle_Click");
+            Alan<Button>(ff, "btnGiderIsle").PerformClick();
             Gider.FaturaGelirGiderIslefrm frm = (Gider.FaturaGelirGiderIslefrm)Application.OpenForms["FaturaGelirGiderIslefrm"];
             Assert.Equal("Gelir İşle", frm.btnGiderIsle.Text);
             frm.cbGider.SelectedValue = giderId;

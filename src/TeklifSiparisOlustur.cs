@@ -142,6 +142,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             VeriServisleri.teklifSiparisYapMi = "evet";
             new HizliSatisCariSec().ShowDialog(this);
+            VeriServisleri.teklifSiparisYapMi = "-";
         }
 
         private void cbStok_SelectedIndexChanged(object sender, EventArgs e)

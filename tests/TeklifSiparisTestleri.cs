@@ -109,6 +109,26 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
+        public void CariSecimindenCikilincaFaturadakiSecimTeklifeYazilmaz()
+        {
+            Ac().btnYeniVerilenTeklif.PerformClick();
+            TeklifSiparisOlustur o = Olustur();
+            Y.ModalIcinde("HizliSatisCariSec", f => Y.Alan<Button>(f, "btnCikis").PerformClick(), () => o.btnCariSec.PerformClick());
+            VeriServisleri.faturaTuru = "SATIŞ FATURASI";
+            var satis = new SatisYapfrm();
+            satis.Show();
+            Y.ModalIcinde("SatisYapCariArafrm", f =>
+            {
+                Y.Alan<TextBox>(f, "txtCariAra").Text = "Teklif Cari " + ek;
+                var dgv = Y.Alan<DataGridView>(f, "dgvCarilerSec");
+                dgv.CurrentCell = dgv.Rows[0].Cells["fatura_unvan"];
+                Y.Alan<Button>(f, "btnSec").PerformClick();
+            }, () => satis.btnCariSec.PerformClick());
+            Assert.Equal("Teklif Cari " + ek, satis.txtUnvan.Text);
+            Assert.Equal("", o.txtUnvan.Text);
+        }
+
+        [Fact]
         public void DuzeltKaydiAcarVeDegisikligiKaydeder()
         {
             long id = Kayit("VERİLEN TEKLİF");

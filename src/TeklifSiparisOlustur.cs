@@ -102,7 +102,7 @@ namespace Csharp_Elnovan_Muhasebe
 
             try
             {
-                using (IDataReader dr = VeriServisleri.baglanti.ExecuteReader("select id, ad, s_fiyat, kdv_oran from stok where subeAdi like @subeAdi order by ad", new { subeAdi = VeriServisleri.kullanici_subeAdi }))
+                using (IDataReader dr = VeriServisleri.baglanti.ExecuteReader("select id, ad, s_fiyat, kdv_oran, kdv_dahil from stok where subeAdi like @subeAdi order by ad", new { subeAdi = VeriServisleri.kullanici_subeAdi }))
                     stoklar.Load(dr);
                 foreach (DataRow r in stoklar.Rows)
                     cbStok.Items.Add(r["ad"].ToString());
@@ -152,7 +152,7 @@ namespace Csharp_Elnovan_Muhasebe
             txtKdv.Text = stoklar.Rows[cbStok.SelectedIndex]["kdv_oran"].ToString();
         }
 
-        /// <summary>Seçili stoğu miktar, fiyat ve kdv oranı ile satır olarak ekler (fiyat kdv hariç).</summary>
+        /// <summary>Seçili stoğu miktar, fiyat ve kdv oranı ile satır olarak ekler (fiyat, stok kartı kdv dahilse kdv dahil; satıra kdv hariç yazılır).</summary>
         private void btnUrunEkle_Click(object sender, EventArgs e)
         {
             try
@@ -163,6 +163,7 @@ namespace Csharp_Elnovan_Muhasebe
                     return;
                 }
                 decimal miktar = Convert.ToDecimal(txtMiktar.Text), fiyat = Convert.ToDecimal(txtFiyat.Text), kdv = Convert.ToDecimal(txtKdv.Text);
+                if (stoklar.Rows[cbStok.SelectedIndex]["kdv_dahil"].ToString() == "Kdv Dahil") fiyat = fiyat / (1 + kdv / 100);
                 decimal toplam = miktar * fiyat, kdvTutar = toplam * kdv / 100;
                 dgvUrunler.Rows.Add(stoklar.Rows[cbStok.SelectedIndex]["id"], cbStok.Text, miktar, fiyat, kdv, toplam, kdvTutar, toplam + kdvTutar);
                 ToplamlariHesapla();
@@ -220,7 +221,7 @@ namespace Csharp_Elnovan_Muhasebe
                 foreach (DataGridViewRow r in dgvUrunler.Rows)
                 {
                     VeriServisleri.baglanti.Execute("insert into teklifsiparis_isl (TEKSIP_ID, STOK_ID, AD, BARKOD, URUN_KODU, birim, MIKTAR, BRFIYAT, kdv_oran, kdv_dahil, TOPFIYAT, kdv_tutar, gtopfiyat, maliyet, depo_id, kullaniciAdi, subeAdi) " +
-                        "select @id, id, @ad, BARKOD, URUN_KODU, birim, @miktar, @fiyat, @kdvOran, 'Kdv Haric', @toplam, @kdvTutar, @gtoplam, a_fiyat * @miktarSayi, ifnull((select min(id) from stok_depo where subeAdi like @subeAdi), 0), @kullanici, @subeAdi from stok where id = @stokId",
+                        "select @id, id, @ad, BARKOD, URUN_KODU, birim, @miktar, @fiyat, @kdvOran, kdv_dahil, @toplam, @kdvTutar, @gtoplam, a_fiyat * @miktarSayi, ifnull((select min(id) from stok_depo where subeAdi like @subeAdi), 0), @kullanici, @subeAdi from stok where id = @stokId",
                         new { id = yeniID, stokId = Convert.ToInt32(r.Cells["STOK_ID"].Value), ad = r.Cells["AD"].Value.ToString(), miktar = r.Cells["MIKTAR"].Value.ToString(), miktarSayi = Convert.ToDecimal(r.Cells["MIKTAR"].Value), fiyat = Convert.ToDecimal(r.Cells["BRFIYAT"].Value), kdvOran = r.Cells["kdv_oran"].Value.ToString(),
                             toplam = Convert.ToDecimal(r.Cells["TOPFIYAT"].Value), kdvTutar = Convert.ToDecimal(r.Cells["kdv_tutar"].Value), gtoplam = Convert.ToDecimal(r.Cells["gtopfiyat"].Value), kullanici = VeriServisleri.kullanici_kullanici, subeAdi = VeriServisleri.kullanici_subeAdi });
                 }

@@ -75,6 +75,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public void YeniKayitCariVeIkiSatirlaKaydedilirVeListedeGorunur()
         {
             TestOrtami.Sql("insert into teklifsiparis_durum (durum, subeAdi) values (@p0, 'Merkez')", "Durum " + ek);
+            TestOrtami.Sql("insert into stok (ad, birim, s_fiyat, kdv_oran, kdv_dahil, subeAdi) values (@p0, 'Adet', 10, 20, 'Kdv Haric', 'Merkez')", "Teklif Haric " + ek);
             var frm = Ac();
             var turler = new (Button, string)[] { (frm.btnYeniVerilenTeklif, "VERİLEN TEKLİF"), (frm.btnYeniAlinanTeklif, "ALINAN TEKLİF"), (frm.btnYeniVerilenSiparis, "VERİLEN SİPARİŞ"), (frm.btnYeniAlinanSiparis, "ALINAN SİPARİŞ") };
             foreach (var (dugme, tur) in turler)
@@ -93,18 +94,19 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             }, () => o.btnCariSec.PerformClick());
             Assert.Equal("Teklif Cari " + ek, o.txtUnvan.Text);
             Assert.Equal("1112223334", o.txtVN.Text);
-            foreach (string miktar in new[] { "2", "3" })
+            // the stock card's price 10 includes VAT, "Teklif Haric" excludes it
+            foreach (string ad in new[] { "Teklif Stok " + ek, "Teklif Haric " + ek })
             {
-                o.cbStok.SelectedItem = "Teklif Stok " + ek;
-                o.txtMiktar.Text = miktar;
+                o.cbStok.SelectedItem = ad;
+                o.txtMiktar.Text = "2";
                 o.btnUrunEkle.PerformClick();
             }
             o.cbDurum.SelectedItem = "Durum " + ek;
             o.btnKaydet.PerformClick();
 
             long id = Convert.ToInt64(Deger("select max(ID) from teklifsiparis where UNVAN = @p0", "Teklif Cari " + ek));
-            Assert.Equal("ALINAN SİPARİŞ|Durum " + ek + "|60.0000|" + cari, Deger("select concat(TEKSIP_TURU, '|', teksip_durum, '|', GTOPLAM, '|', CARI_ID) from teklifsiparis where ID = @p0", id));
-            Assert.Equal(2L, Convert.ToInt64(Deger("select count(*) from teklifsiparis_isl where TEKSIP_ID = @p0 and AD = @p1 and BRFIYAT = 10", id, "Teklif Stok " + ek)));
+            Assert.Equal("ALINAN SİPARİŞ|Durum " + ek + "|44.0000|" + cari, Deger("select concat(TEKSIP_TURU, '|', teksip_durum, '|', GTOPLAM, '|', CARI_ID) from teklifsiparis where ID = @p0", id));
+            Assert.Equal("Kdv Dahil|20.0000,Kdv Haric|24.0000", Deger("select group_concat(concat(kdv_dahil, '|', gtopfiyat) order by ID) from teklifsiparis_isl where TEKSIP_ID = @p0", id));
             Assert.Contains(frm.dgvTeklifSiparis.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt64(r.Cells["ID"].Value) == id);
         }
 

@@ -130,7 +130,8 @@ namespace Csharp_Elnovan_Muhasebe
             txtIL.Text = b["IL"].ToString(); txtIlce.Text = b["ILCE"].ToString(); txtVD.Text = b["VD"].ToString(); txtVN.Text = b["VN"].ToString();
             VeriServisleri.teklifSiparisSecilenCariId = Convert.ToInt32(b["CARI_ID"]);
             if (b["TEKSIP_TARIH"] != DBNull.Value) dtpTarih.Value = Convert.ToDateTime(b["TEKSIP_TARIH"]);
-            if (cbDurum.Items.Contains(b["teksip_durum"].ToString())) cbDurum.SelectedItem = b["teksip_durum"].ToString();
+            if (!cbDurum.Items.Contains(b["teksip_durum"].ToString())) cbDurum.Items.Add(b["teksip_durum"].ToString());
+            cbDurum.SelectedItem = b["teksip_durum"].ToString();
             using (IDataReader dr = VeriServisleri.baglanti.ExecuteReader("select STOK_ID, AD, MIKTAR, BRFIYAT, kdv_oran, TOPFIYAT, kdv_tutar, gtopfiyat from teklifsiparis_isl where TEKSIP_ID = @id order by ID", new { id = id }))
                 satirlar.Load(dr);
             foreach (DataRow r in satirlar.Rows)

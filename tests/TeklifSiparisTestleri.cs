@@ -145,12 +145,16 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
-        public void IptalEtKaydiIptalOlarakIsaretler()
+        public void IptalEtKaydiIptalOlarakIsaretlerDuzeltmedeIptalKalir()
         {
             long id = Kayit("VERİLEN SİPARİŞ");
             var frm = Ac(id);
             Y.Onayla(() => frm.btnIptalEtTeklifSiparis.PerformClick());
             Assert.Equal("İPTAL", Deger("select teksip_durum from teklifsiparis where ID = @p0", id));
+            Sec(frm, id);
+            frm.btnDuzeltTeklifSiparis.PerformClick();
+            Olustur().btnKaydet.PerformClick();
+            Assert.Equal("İPTAL", Deger("select group_concat(teksip_durum) from teklifsiparis where UNVAN = @p0", "Teklif Cari " + ek));
         }
 
         [Fact]

@@ -102,6 +102,8 @@ namespace Csharp_Elnovan_Muhasebe
 
             dgvSatisUrunDoldur(invoice, sy);
             sy.txtBilgiGirisleri();
+            // Kayıtlı ödenen tutar gösterilir; kısmen ödenmiş fatura tamamı ödenmiş olarak açılmaz.
+            if (FaturaAlani(f, "odenen") != "") sy.txtOdenen.Text = Convert.ToDouble(f["odenen"]).ToString("N");
             if (Properties.Settings.Default.eFaturaAktif)
                 sy.ThreadMukellefKontrolu();
         }

@@ -372,11 +372,12 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         // Saves a cash sale of the test stock and opens the invoice records on its row.
-        Faturafrm KayitlarSatirinda(out int id, string miktar = "2")
+        Faturafrm KayitlarSatirinda(out int id, string miktar = "2", string odenen = null)
         {
             SatisYapfrm sy = Ac("btnSatisYap_Click");
             CariSec(sy);
             Satir(sy, miktar);
+            if (odenen != null) sy.txtOdenen.Text = odenen;
             sy.txtFaturaNo.Text = "FTNO" + ek;
             int no = Kaydet(sy);
             id = no;
@@ -422,6 +423,19 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal(0, Tablo("select id from cari_isl where fat_id = @p0", id).Rows.Count);
             Assert.Equal(2, Tablo("select ID from FAT_ISL where FAT_ID = @p0", yeni).Rows.Count);
             Assert.Equal(once - 1, StokBakiye());
+        }
+
+        [Fact]
+        public void Kayitlar_DuzeltKismenOdenmisFaturaninOdenenTutariniKorur()
+        {
+            int id;
+            Faturafrm ff = KayitlarSatirinda(out id, odenen: "15");   // 24,00 Nakit, 15 paid
+            Onayla(() => Cagir(ff, "btnFaturaDuzelt_Click"));
+            SatisYapfrm sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
+            Assert.Equal("15,00", sy.txtOdenen.Text);
+            int yeni = Kaydet(sy);
+            Assert.Equal(15m, Convert.ToDecimal(Deger("select odenen from FATURA where ID = @p0", yeni)));
+            Assert.Equal(15, Convert.ToDouble(Deger("select tutar from kasalar_isl where fatura_id = @p0", yeni.ToString())), 2);
         }
 
         [Fact]

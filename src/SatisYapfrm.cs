@@ -884,7 +884,9 @@ namespace Csharp_Elnovan_Muhasebe
                         RaporServisleri.SatisMakbuzu(sonid, Properties.Settings.Default.TanimlananMakbuzYazici, 1);
                     }
                 }
-                if (Properties.Settings.Default.eFaturaAktif && VeriServisleri.EFaturaAyariDic.ContainsKey(IrsaliyeMi ? VeriServisleri.IxviviasyonTur.EIrsaliye : VeriServisleri.IxviviasyonTur.EFatura) && chbEFaturaOlarakIsle.Checked)
+                // Müstahsil makbuzu e-MM ayarı varsa taslak olur; diğerleri kendi ayarı ve "E-Fatura olarak işle" ile.
+                if (Properties.Settings.Default.eFaturaAktif && (fatura_turu == "MÜSTAHSİL" ? VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.IxviviasyonTur.EMustahsil)
+                    : VeriServisleri.EFaturaAyariDic.ContainsKey(IrsaliyeMi ? VeriServisleri.IxviviasyonTur.EIrsaliye : VeriServisleri.IxviviasyonTur.EFatura) && chbEFaturaOlarakIsle.Checked))
                     EfaturaIsle();
                 DialogResult = DialogResult.OK;
                 FormuKapat();

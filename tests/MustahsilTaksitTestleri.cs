@@ -210,18 +210,37 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void EMustahsilTaslakOnaylanirDurumuSorgulanirVeIptalEdilir()
         {
-            foreach (string tur in new[] { "EFatura", "EMustahsil" })
-                if (Y.Deger("select id from eFaturaAyari where subeAdi = 'Merkez' and ixviviasyonTur = @p0", tur) == null)
-                    TestOrtami.Sql("insert into eFaturaAyari (kullanici, sifre, subeAdi, ixviviasyonTur) values ('k', 's', 'Merkez', @p0)", tur);
+            // Only the e-MM user: no E-Fatura setting is needed for a receipt to become a draft.
+            if (Y.Deger("select id from eFaturaAyari where subeAdi = 'Merkez' and ixviviasyonTur = 'EMustahsil'") == null)
+                TestOrtami.Sql("insert into eFaturaAyari (kullanici, sifre, subeAdi, ixviviasyonTur) values ('k', 's', 'Merkez', 'EMustahsil')");
             if (Y.Deger("select id from api_kullanici where ixviviasyontur = 'EFatura'") == null)
                 TestOrtami.Sql("insert into api_kullanici (apitur, kullanici, sifre, ixviviasyontur) values ('Elnovan', 'k', 's', 'EFatura')");
             VeriServisleri.eFaturaAyarBilgileriAl();
             VeriServisleri.apiBilgileriAl();
             Properties.Settings.Default.eFaturaAktif = true;
             string unvan = "e-MM Üretici " + ek;
-            long id = Makbuz(unvan), diger = Makbuz("Üretici " + ek);
-            // the sale form makes the saved receipt an e-MM draft
-            using (var satis = new SatisYapfrm { fatura_turu = "MÜSTAHSİL", sonid = (int)id }) satis.EfaturaIsle();
+            long diger = Makbuz("Üretici " + ek);
+            // a new receipt saved from the sale form is an e-MM draft ("E-Fatura olarak işle" left as it is)
+            TestOrtami.Sql("insert into cari_kart (fatura_unvan, subeAdi) values (@p0, 'Merkez')", unvan);
+            Mustahsilfrm liste = Ac();
+            Dugme(liste, "btnYeniMustahsil").PerformClick();
+            var satis = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
+            Y.ModalIcinde("SatisYapCariArafrm", f =>
+            {
+                Y.Alan<TextBox>(f, "txtCariAra").Text = unvan;
+                var cariler = Y.Alan<DataGridView>(f, "dgvCarilerSec");
+                cariler.CurrentCell = cariler.Rows[0].Cells["fatura_unvan"];
+                Y.Alan<Button>(f, "btnSec").PerformClick();
+            }, () => satis.btnCariSec.PerformClick());
+            Y.ModalIcinde("SatisYapUrunEklefrm", f =>
+            {
+                Y.Alan<TextBox>(f, "txtUrunAdi").Text = "Buğday";
+                Y.Alan<TextBox>(f, "txtBirimFiyati").Text = "10";
+                Y.Alan<Button>(f, "btnKaydet").PerformClick();
+            }, () => satis.btnUrunEkle.PerformClick());
+            satis.btnSatisKaydet.PerformClick();
+            long id = satis.sonid;
+            liste.Close();
             string no = Y.Deger("select eFaturaNo from fatura where ID = @p0", id).ToString();
             Mustahsilfrm frm = Ac(unvan);
             Assert.True(Y.Alan<GroupBox>(frm, "grbEMustahsilIslem").Visible);

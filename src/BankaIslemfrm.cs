@@ -162,18 +162,10 @@ namespace Csharp_Elnovan_Muhasebe
                 DateTime dttarih = dtpTarih.Value;
                 string tarih = VeriServisleri.tarihFormatla(dttarih, "bas", false);
 
-                if (txtUnvan.Text == "" & txtTutar.Text == "" & VeriServisleri.secilencari == 0)
+                if (txtTutar.Text == "")
                 {
-                    if (txtUnvan.Text == "")
-                    {
-                        MessageBox.Show("Cari seçmediniz.", "Cari Seçiniz", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        txtUnvan.Focus();
-                    }
-                    else if (txtTutar.Text == "")
-                    {
-                        MessageBox.Show("Tutarı boş bıraktınız.", "Tutar Boş", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        txtTutar.Focus();
-                    }
+                    MessageBox.Show("Tutarı boş bıraktınız.", "Tutar Boş", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    txtTutar.Focus();
                 }
                 else
                 {

@@ -610,6 +610,24 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
+        public void BosTutarUyarirKaydetmez()
+        {
+            long banka = Banka("Boş Tutar Bankası " + ek);
+            Bankafrm frm = BankaAc(banka);
+            Pencere<BankaIslemfrm>(() => frm.btnParaYatir.PerformClick(), f =>
+            {
+                Cevapla(DialogResult.OK, () => Islem(f, "", "boş " + ek));
+                // As the account search (SatisYapCariArafrm) leaves it.
+                VeriServisleri.secilencari = (int)Cari("Boş Tutar Carisi " + ek);
+                Alan<TextBox>(f, "txtUnvan").Text = "Boş Tutar Carisi " + ek;
+                Cevapla(DialogResult.OK, () => Islem(f, "", "boş " + ek));
+                f.Close();
+            });
+            Assert.Equal(2, TestOrtami.Mesajlar.Count(m => m.Contains("Tutarı boş bıraktınız.")));
+            Assert.Equal(0L, Convert.ToInt64(Deger("select count(*) from banka_isl where banka_id = @p0", banka)));
+        }
+
+        [Fact]
         public void KrediKartiVeHavaleSecimiDogruGelir()
         {
             var frm = new BankaIslemfrm(null);

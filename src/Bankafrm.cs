@@ -180,6 +180,17 @@ namespace Csharp_Elnovan_Muhasebe
             }
         }
 
+        /// <summary>
+        /// Başka pencerelerdeki banka seçimi (BankaSecfrm) ortak banka_id/banka_adi'yi değiştirir;
+        /// bu pencerenin işlemleri ve listesi için burada seçili banka yeniden atanır.
+        /// </summary>
+        private void SeciliBankayiAta()
+        {
+            if (dgvBankalar.CurrentRow == null) return;
+            VeriServisleri.banka_id = EnumCeviri.TryToInt(Hucre(dgvBankalar.CurrentRow, "id"));
+            VeriServisleri.banka_adi = Hucre(dgvBankalar.CurrentRow, "banka_adi");
+        }
+
         private void BankaIslemAc(string nereden, string girisCikis)
         {
             if (dgvBankalar.Rows.Count == 0)
@@ -187,6 +198,7 @@ namespace Csharp_Elnovan_Muhasebe
                 MessageBox.Show("Banka ekleyiniz!", "Banka Yok", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            SeciliBankayiAta();
             VeriServisleri.cari_islden_BankaIslemeMi = "hayır";
             VeriServisleri.bankadanGeliyorMu = nereden;
             VeriServisleri.bankaGirisCikisMi = girisCikis;
@@ -353,6 +365,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
+                SeciliBankayiAta();
                 dgvBankaIslemGuncelle();
             }
             catch (Exception ex)

@@ -260,6 +260,18 @@ namespace Csharp_Elnovan_Muhasebe
             dgvKasaIslArama();
         }
 
+        /// <summary>
+        /// Box pickers in other windows (KasaSecfrm) overwrite the shared kasalar_id and
+        /// kasalar_adi, so the entry buttons and the entry list set them again from the box
+        /// selected here.
+        /// </summary>
+        private void SeciliKasayiAta()
+        {
+            if (dgvKasalar.CurrentRow == null) return;
+            VeriServisleri.kasalar_id = EnumCeviri.ToInt(dgvKasalar.CurrentRow.Cells["id"].Value);
+            VeriServisleri.kasalar_adi = dgvKasalar.CurrentRow.Cells["kasaAdi"].Value.ToString();
+        }
+
         private void dtpIlkTarih_ValueChanged(object sender, EventArgs e)
         {
             try
@@ -383,6 +395,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void btnGirisYap_Click(object sender, EventArgs e)
         {
+            SeciliKasayiAta();
             if (Application.OpenForms["KasaHareketlerifrm"] == null)
             {
                 // KasaHareketlerifrm reads these three shared values when it opens, so they must
@@ -405,6 +418,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void btnCikisYap_Click(object sender, EventArgs e)
         {
+            SeciliKasayiAta();
             if (Application.OpenForms["KasaHareketlerifrm"] == null)
             {
                 VeriServisleri.KasadanMiAnaSayfadanMi = "Kasadan";
@@ -425,6 +439,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void btnDuzelt_Click(object sender, EventArgs e)
         {
+            SeciliKasayiAta();
             // Only entries with no installment, invoice or cheque link can be edited here. "-", ""
             // and "0" each count as no link.
             if ((VeriServisleri.kasalarIsl.taksit_id == "-" || VeriServisleri.kasalarIsl.taksit_id == "" || VeriServisleri.kasalarIsl.taksit_id == "0") && (VeriServisleri.kasalarIsl.taksit_isl_id == "-" || VeriServisleri.kasalarIsl.taksit_isl_id == "" || VeriServisleri.kasalarIsl.taksit_isl_id == "0") && (VeriServisleri.kasalarIsl.fatura_id == "" || VeriServisleri.kasalarIsl.fatura_id == "-" || VeriServisleri.kasalarIsl.fatura_id == "0") && (VeriServisleri.kasalarIsl.cek_id == "" || VeriServisleri.kasalarIsl.cek_id == "-" || VeriServisleri.kasalarIsl.cek_id == "0"))
@@ -567,6 +582,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void btnBankayaVirman_Click(object sender, EventArgs e)
         {
+            SeciliKasayiAta();
             if (Application.OpenForms["KasaHareketlerifrm"] == null)
             {
                 // A bank transfer is recorded as an exit from this box, so kasaGirisCikisMi is set
@@ -643,6 +659,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void btnKasadanKasayaVirman_Click(object sender, EventArgs e)
         {
+            SeciliKasayiAta();
             if (Application.OpenForms["KasadanKasayaVirmanfrm"] == null)
             {
                KasadanKasayaVirmanfrm frm = new KasadanKasayaVirmanfrm();
@@ -758,6 +775,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             if (e.KeyCode == Keys.Enter)
             {
+                SeciliKasayiAta();
                 dgvKasaIslArama();
             }
         }
@@ -835,6 +853,7 @@ namespace Csharp_Elnovan_Muhasebe
         /// </summary>
         private void dgvKasaIsl_TarihKutulariValueChanged(object sender, EventArgs e)
         {
+            SeciliKasayiAta();
             if(!aciliyor)
             if (dgvKasaIsl.GetTarihHucreDeger("tarih", true).Value.ToShortDateString() != DateTime.Now.ToShortDateString() || dgvKasaIsl.GetTarihHucreDeger("tarih", false).Value.ToShortDateString() != DateTime.Now.ToShortDateString())
                 dgvKasaIslArama();

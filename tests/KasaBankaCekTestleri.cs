@@ -401,6 +401,10 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         {
             long kasa = Kasa("Virman Kasası " + ek);
             long banka = Banka("Virman Bankası " + ek);
+            long acik = Banka("Açık Banka " + ek);
+            Tikla(ana, "btnBanka");
+            var bf = (Bankafrm)Application.OpenForms["Bankafrm"];
+            Satir(bf.dgvBankalar, "id", acik);
             Kasalarfrm frm = KasalarAc(kasa);
             Pencere<KasaHareketlerifrm>(() => frm.btnBankayaVirman.PerformClick(), f =>
             {
@@ -418,6 +422,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal("ÇIKIŞ(-)", ki["tip"]);
             Assert.Equal(bi["id"].ToString(), ki["banka_isl_id"].ToString());
             Assert.Null(Application.OpenForms["KasaHareketlerifrm"]);
+            // The Banka window, still on its own bank, lists and posts to that bank, not the one picked for the transfer.
+            bf.dtpIlkTarih.Value = DateTime.Today.AddDays(-7);
+            Assert.Equal(0, bf.dgvBankaIsl.Rows.Count);
+            Pencere<BankaIslemfrm>(() => bf.btnParaYatir.PerformClick(), f => { Alan<TextBox>(f, "txtTutar").Text = "10"; Alan<Button>(f, "btnKaydet").PerformClick(); });
+            Assert.Equal(acik, Convert.ToInt64(Deger("select banka_id from banka_isl where id = (select max(id) from banka_isl)")));
         }
 
         [Fact]
@@ -649,6 +658,10 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             long banka = Banka("Kaynak Banka " + ek);
             long hedef = Banka("Hedef Banka " + ek);
             long kasa = Kasa("Banka Virman Kasası " + ek);
+            long acikKasa = Kasa("Açık Kasa " + ek);
+            Tikla(ana, "btnKasalar");
+            var kf = (Kasalarfrm)Application.OpenForms["Kasalarfrm"];
+            Satir(kf.dgvKasalar, "id", acikKasa);
             Bankafrm frm = BankaAc(banka);
             Pencere<BankaIslemfrm>(() => Tikla(frm, "btnKasayaVirman"), f =>
             {
@@ -664,6 +677,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal(250.0, Convert.ToDouble(ki["tutar"]));
             Assert.Equal("ÇIKIŞ", Deger("select tip from banka_isl where id = @p0", ki["banka_isl_id"]));
             Assert.Contains("Banka Virman Kasası " + ek, ki["aciklama"].ToString());
+            // The Kasalar window, still on its own box, takes an entry into that box, not the one picked for the transfer.
+            Pencere<KasaHareketlerifrm>(() => kf.btnGirisYap.PerformClick(), f => { Alan<TextBox>(f, "txtTutar").Text = "10"; Alan<Button>(f, "btnKasaHareketKaydet").PerformClick(); });
+            Assert.Equal(acikKasa, Convert.ToInt64(Deger("select kasalar_id from kasalar_isl where id = (select max(id) from kasalar_isl)")));
 
             Pencere<BankadanBankayaVirmanfrm>(() => Tikla(frm, "btnBankadanBankayaVirman"), f =>
             {

@@ -356,6 +356,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             RaporServisleri.DizaynMi = "Hayir";
             RaporServisleri.SecilenMi = "Seçilen";
+            SeciliBankayiAta();
             VeriServisleri.RaporSubeHangiTablo = "banka_isl";
             RaporTarihSec.SubeSartlariHazirla(null);
             RaporServisleri.BankaRapor(dtpIlkTarih, dtpSonTarih);

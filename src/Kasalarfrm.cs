@@ -324,6 +324,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void btnDuzenle_Click(object sender, EventArgs e)
         {
+            SeciliKasayiAta();
             if (dgvKasalar.Rows.Count > 0)
             {
                 if (Application.OpenForms["KasaEklefrm"] == null)
@@ -346,6 +347,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void btnKasaSil_Click(object sender, EventArgs e)
         {
+            SeciliKasayiAta();
             // Deletion needs at least two boxes listed and no entries in the box, whatever dates
             // and text filters are active.
             if (dgvKasalar.Rows.Count > 1)

@@ -88,12 +88,16 @@ namespace Csharp_Elnovan_Muhasebe
         public void cbGrupCbBirimGuncelle()
         {
             // GROUP BY lists each group name once, even if it is stored several times for the
-            // branch.
+            // branch. The chosen group and unit stay chosen across a reload; one no longer listed
+            // (deleted) leaves its box empty.
+            object grup = cbGrup.SelectedValue, birim = cbBirim.SelectedValue;
             cbGrup.DataSource = VeriServisleri.goster("select grup from stok_grup where subeAdi like '" + SqlDeger(VeriServisleri.kullanici_subeAdi) + "' group by grup", false).Tables[0];
             cbGrup.DisplayMember = "grup"; cbGrup.ValueMember = "grup";
 
             cbBirim.DataSource = VeriServisleri.goster("select birim from stok_birim where subeAdi like '" + SqlDeger(VeriServisleri.kullanici_subeAdi) + "' group by birim", false).Tables[0];
             cbBirim.DisplayMember = "birim"; cbBirim.ValueMember = "birim";
+            if (grup != null) cbGrup.SelectedValue = grup;
+            if (birim != null) cbBirim.SelectedValue = birim;
         }
 
         private void btnBarkodOlustur_Click(object sender, EventArgs e)

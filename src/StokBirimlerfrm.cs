@@ -20,6 +20,8 @@ namespace Csharp_Elnovan_Muhasebe
                 ((StokKartlarifrm)Application.OpenForms["StokKartlarifrm"]).cbGrupCbBirimGuncelle();
             if (Application.OpenForms["StokEklefrm"] != null)
                 ((StokEklefrm)Application.OpenForms["StokEklefrm"]).cbGrupCbBirimGuncelle();
+            if (Application.OpenForms["HizliSatisStokEklefrm"] != null)
+                ((HizliSatisStokEklefrm)Application.OpenForms["HizliSatisStokEklefrm"]).cbGrupCbBirimGuncelle();
         }
     }
 }

@@ -398,7 +398,7 @@ namespace Csharp_Elnovan_Muhasebe
         }
         public void cbGrupCbBirimGuncelle()
         {
-            // Kartta seçili grup ve birim yenilenen listelerde korunur.
+            // Kartta seçili grup ve birim yenilenen listelerde korunur; listede artık olmayan (silinen) boş kalır.
             string grup = cbGrup.Text, birim = cbBirim.Text;
             cbGrup.DataSource = VeriServisleri.goster("select grup from stok_grup where subeAdi like '"+VeriServisleri.kullanici_subeAdi+"' group by grup", false).Tables[0];
             cbGrup.DisplayMember = "grup";
@@ -408,8 +408,8 @@ namespace Csharp_Elnovan_Muhasebe
 
             cbBirim.DataSource = VeriServisleri.goster("select birim from stok_birim where subeAdi like '" + VeriServisleri.kullanici_subeAdi + "' group by birim", false).Tables[0];
             cbBirim.DisplayMember = "birim";
-            if (grup != "") cbGrup.Text = grup;
-            if (birim != "") cbBirim.Text = birim;
+            if (grup != "") cbGrup.Text = cbGrup.FindStringExact(grup) >= 0 ? grup : "";
+            if (birim != "") cbBirim.Text = cbBirim.FindStringExact(birim) >= 0 ? birim : "";
         }
         void depoGetirStok()
         {

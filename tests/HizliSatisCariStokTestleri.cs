@@ -176,6 +176,38 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         }
 
         [Fact]
+        public void ArtiIleEklenenBirimVeGrupListelenirSilinenBirimTutulmaz()
+        {
+            TestOrtami.Sql("insert into stok_grup (grup, subeAdi) values (@p0, 'Merkez')", "H10 Grup " + ek);
+            TestOrtami.Sql("insert into stok_birim (birim, subeAdi) values (@p0, 'Merkez')", "H10 Birim " + ek);
+            var ekle = new HizliSatisStokEklefrm { row = new DataGridViewRow() };
+            ekle.Show();
+            ComboBox cbGrup = Alan<ComboBox>(ekle, "cbGrup"), cbBirim = Alan<ComboBox>(ekle, "cbBirim");
+            cbGrup.SelectedValue = "H10 Grup " + ek;
+            cbBirim.SelectedValue = "H10 Birim " + ek;
+            Tikla(ekle, "btnBirimEkle");
+            var birim = (StokBirimlerfrm)Application.OpenForms["StokBirimlerfrm"];
+            birim.Kutular["birim"].Text = "H10 Yeni " + ek;
+            birim.btnEkle.PerformClick();
+            Tikla(ekle, "btnGrupEkle");
+            Tikla(Application.OpenForms["StokGruplarfrm"], "btnYeniGrup");
+            Form grup = Application.OpenForms["StokGrupEklemefrm"];
+            Alan<TextBox>(grup, "txtGrup").Text = "H10 Yeni Grup " + ek;
+            Tikla(grup, "btnTamam");
+            // the choice stays; the deleted unit is not kept
+            Assert.Equal("H10 Grup " + ek + "|H10 Birim " + ek, cbGrup.Text + "|" + cbBirim.Text);
+            birim.dgvKayitlar.CurrentCell = birim.dgvKayitlar.Rows.Cast<DataGridViewRow>().First(r => r.Cells["birim"].Value.ToString() == "H10 Birim " + ek).Cells["birim"];
+            Cari.Onayla(() => birim.btnSil.PerformClick());
+            Assert.Equal("", cbBirim.Text);
+            cbGrup.SelectedValue = "H10 Yeni Grup " + ek;
+            cbBirim.SelectedValue = "H10 Yeni " + ek;
+            Alan<TextBox>(ekle, "txtBarkod").Text = "H10B" + ek;
+            Alan<TextBox>(ekle, "txtStokAdi").Text = "H10 Birimli " + ek;
+            Tikla(ekle, "btnKaydet");
+            Assert.Equal("H10 Yeni Grup " + ek + "|H10 Yeni " + ek, Tablo("select concat(grup, '|', birim) from stok where BARKOD = @p0", "H10B" + ek).Rows[0][0].ToString());
+        }
+
+        [Fact]
         public void StokKartindaBosAlanReddedilir()
         {
             TestOrtami.Sql("insert into stok_grup (grup, subeAdi) values (@p0, 'Merkez')", "H10 Grup " + ek);

@@ -411,6 +411,10 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.NotNull(Deger("select id from stok_birim where birim = @p0 and subeAdi = 'Merkez'", "H8B" + ek));
             Assert.Contains(frm.cbBirim.Items.Cast<DataRowView>(), r => r["birim"].ToString() == "H8B" + ek);
             Assert.Equal("H8A" + ek, frm.cbBirim.Text);
+            // the card's unit deleted there is neither kept nor saved
+            birim.dgvKayitlar.CurrentCell = birim.dgvKayitlar.Rows.Cast<DataGridViewRow>().First(r => r.Cells["birim"].Value.ToString() == "H8A" + ek).Cells["birim"];
+            Onayla(() => birim.btnSil.PerformClick());
+            Assert.Equal("", frm.cbBirim.Text);
         }
 
         [Fact]

@@ -78,6 +78,9 @@ namespace Csharp_Elnovan_Muhasebe
             for (int i = 0; i < 8; i++)
                 dgvUrunler.Columns.Add(sutunlar[0, i], sutunlar[1, i]);
             dgvUrunler.Columns["STOK_ID"].Visible = false;
+            // Tutarlar satış formundaki gibi iki haneli gösterilir; hücrelerde hesaplanan değer kalır.
+            foreach (string sutun in new[] { "BRFIYAT", "TOPFIYAT", "kdv_tutar", "gtopfiyat" })
+                dgvUrunler.Columns[sutun].DefaultCellStyle.Format = "N";
             Controls.Add(dgvUrunler);
 
             string[,] toplamlar = { { "Toplam", "Kdv", "Genel Toplam" }, { "12", "200", "390" } };

@@ -101,6 +101,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                 o.txtMiktar.Text = "2";
                 o.btnUrunEkle.PerformClick();
             }
+            // 2 x 10 with VAT in: the net 8,333... is shown with two decimals
+            Assert.Equal("8,33|16,67|3,33|20,00", string.Join("|", new[] { "BRFIYAT", "TOPFIYAT", "kdv_tutar", "gtopfiyat" }.Select(c => o.dgvUrunler.Rows[0].Cells[c].FormattedValue)));
             o.cbDurum.SelectedItem = "Durum " + ek;
             o.btnKaydet.PerformClick();
 

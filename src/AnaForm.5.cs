@@ -620,9 +620,10 @@ namespace Csharp_Elnovan_Muhasebe
                 DateTimePicker sonTarih = new DateTimePicker();
                 sonTarih.Value = Convert.ToDateTime("2999-01-01");
                 VeriServisleri.aramaBilgisi = "";
-                // The branch table and the balance, zero-balance and active-accounts filters are
-                // cleared, so the report is not narrowed by earlier choices.
+                // The branch table and condition and the balance, zero-balance and active-accounts
+                // filters are cleared, so the report is not narrowed by earlier choices.
                 VeriServisleri.RaporSubeHangiTablo = "";
+                VeriServisleri.RaporSubeSartlari = "";
                 VeriServisleri.bakiyeDurumuBorcAlacak = "";
                 RaporServisleri.sıfırBakiyeGoster = "";
                 RaporServisleri.islemYapanCarileriGoster = false;

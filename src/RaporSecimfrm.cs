@@ -149,6 +149,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
+                VeriServisleri.RaporSubeHangiTablo = "cari_isl";
                 RaporTarihSec.SubeSartlariHazirla(lstSubeler);
                 if (rbBorclu.Checked) VeriServisleri.bakiyeDurumuBorcAlacak = "borc";
                 else if (rbAlacakli.Checked) VeriServisleri.bakiyeDurumuBorcAlacak = "alacak";

@@ -209,16 +209,27 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.True(RaporTestYardim.Cikti("DepoStok_Hareketleri").Contains("Rapor: DepoStok_Hareketleri"), string.Join(" | ", TestOrtami.Mesajlar));
         }
 
+        // Both menu paths of the balance report, each after another report (invoice, stock) left
+        // its branch condition for its own table.
         [Fact]
         public void CariBakiyeRaporuSecimPenceresindenCalisir()
         {
             Cari("Bakiye Cari " + ek, 275);
-            RaporTestYardim.CiktiSil("cariRaporu");
-            Menu("CariRapor", "cari_isl");
-            var frm = new RaporSecimfrm();
-            frm.Show();
-            frm.btnRaporla.PerformClick();
-            Assert.True(RaporTestYardim.Cikti("cariRaporu").Contains("Bakiye Cari " + ek), string.Join(" | ", TestOrtami.Mesajlar));
+            AnaForm ana = new KullaniciGirisifrm().AnaFormuAc();
+            TestOrtami.Cagir(ana, "cariBakiyeRaporuToolStripMenuItem1_Click", ana, EventArgs.Empty);
+            foreach (string menu in new[] { "karZararAnaliziToolStripMenuItem_Click", "stokHareketlerRaporuToolStripMenuItem_Click" })
+            {
+                TestOrtami.Cagir(ana, menu, ana, EventArgs.Empty);
+                ((RaporTarihSec)Application.OpenForms["RaporTarihSec"]).btnRaporla.PerformClick();
+                Application.OpenForms["RaporTarihSec"].Close();
+                RaporTestYardim.CiktiSil("cariRaporu");
+                if (menu.StartsWith("kar")) ((RaporSecimfrm)Application.OpenForms["RaporSecimfrm"]).btnRaporla.PerformClick();
+                else TestOrtami.Cagir(ana, "cariBakiyeRaporuToolStripMenuItem_Click", ana, EventArgs.Empty);
+                string satir = RaporTestYardim.Cikti("cariRaporu").Split('\n').FirstOrDefault(x => x.Contains("Bakiye Cari " + ek));
+                Assert.True(satir != null, menu + ": " + string.Join(" | ", TestOrtami.Mesajlar));
+                Assert.EndsWith("\t275,0000", satir.TrimEnd('\r'));
+            }
+            HizliSatisTestleri.Alan<object>(ana, "OturumuKapat", true);
         }
 
         [Fact]

@@ -1155,7 +1155,6 @@ namespace Csharp_Elnovan_Muhasebe
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Linen;
             this.ClientSize = new System.Drawing.Size(987, 461);
-            this.Controls.Add(this.panel1);
             this.Controls.Add(this.pnlPbIslemIlerleme);
             this.Controls.Add(this.btnEkAyarlar);
             this.Controls.Add(this.tabControl1);

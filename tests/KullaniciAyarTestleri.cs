@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
@@ -147,6 +148,22 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Onayla(() => Kontrol<Button>(frm, "btnKullaniciSil").PerformClick());
             Assert.Null(Deger("select id from users where kullanici = @p0", ad));
             Assert.Null(Deger("select id from users_yetki where kullanici_id = @p0", id));
+        }
+
+        // Every permission tab's header lies uncovered, so a click on it reaches the tab strip.
+        [Fact]
+        public void YetkiSekmelerininHepsiTiklanabilir()
+        {
+            var frm = ListeyiAc();
+            Sec(frm, "admin");
+            Kontrol<Button>(frm, "btnKullaniciDuzenle").PerformClick();
+            var kai = IslemFormu();
+            var tc = Kontrol<TabControl>(kai, "tabControl1");
+            for (int i = 0; i < tc.TabCount; i++)
+            {
+                Rectangle r = tc.GetTabRect(i);
+                Assert.Same(tc, kai.GetChildAtPoint(new Point(tc.Left + r.X + r.Width / 2, tc.Top + r.Y + r.Height / 2)));
+            }
         }
 
         [Fact]

@@ -16,12 +16,7 @@ namespace Csharp_Elnovan_Muhasebe
         /// <summary>Açık stok formlarının birim listesi yeni birimlerle yenilenir.</summary>
         protected override void Kaydedildi()
         {
-            if (Application.OpenForms["StokKartlarifrm"] != null)
-                ((StokKartlarifrm)Application.OpenForms["StokKartlarifrm"]).cbGrupCbBirimGuncelle();
-            if (Application.OpenForms["StokEklefrm"] != null)
-                ((StokEklefrm)Application.OpenForms["StokEklefrm"]).cbGrupCbBirimGuncelle();
-            if (Application.OpenForms["HizliSatisStokEklefrm"] != null)
-                ((HizliSatisStokEklefrm)Application.OpenForms["HizliSatisStokEklefrm"]).cbGrupCbBirimGuncelle();
+            StokGrupEklemefrm.StokFormlariniYenile();
         }
     }
 }

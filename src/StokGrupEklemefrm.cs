@@ -37,6 +37,12 @@ namespace Csharp_Elnovan_Muhasebe
                         new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@subeAdi", VeriServisleri.kullanici_subeAdi ?? "") });
                 }
             }
+            StokFormlariniYenile();
+        }
+
+        /// <summary>Reloads the group and unit combos of the open stock forms. Shared with StokBirimlerfrm.</summary>
+        public static void StokFormlariniYenile()
+        {
             if (Application.OpenForms["StokKartlarifrm"] != null)
                 ((StokKartlarifrm)Application.OpenForms["StokKartlarifrm"]).cbGrupCbBirimGuncelle();
             if (Application.OpenForms["StokEklefrm"] != null)

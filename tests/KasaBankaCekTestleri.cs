@@ -267,6 +267,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             for (int i = 0; i < 3; i++)
                 Pencere<KasaEklefrm>(() => frm.btnEkle.PerformClick(), f =>
                 {
+                    // The program goes idle while a dialog is open, as it does before a user can answer it;
+                    // the test's timer can answer it first.
+                    Application.RaiseIdle(EventArgs.Empty);
                     f.btnKaydet.PerformClick();
                     diyaloglar.Add(new WeakReference(f, true));
                     f.Close();

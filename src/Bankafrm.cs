@@ -230,6 +230,8 @@ namespace Csharp_Elnovan_Muhasebe
                 MessageBox.Show("Fatura işlemi fatura bölümünden düzenlenmelidir.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            // Başka pencerelerin kayıtları ortak banka_isl_id'yi değiştirir; düzeltilecek hareket bu pencerenin seçili satırından yeniden okunur.
+            dgvBankaIsl_RowEnter(dgvBankaIsl, new DataGridViewCellEventArgs(0, dgvBankaIsl.CurrentRow.Index));
             BankaIslemAc("evet", "Düzelt");
         }
 

@@ -408,8 +408,8 @@ namespace Csharp_Elnovan_Muhasebe
 
             cbBirim.DataSource = VeriServisleri.goster("select birim from stok_birim where subeAdi like '" + VeriServisleri.kullanici_subeAdi + "' group by birim", false).Tables[0];
             cbBirim.DisplayMember = "birim";
-            if (grup != "") cbGrup.Text = cbGrup.FindStringExact(grup) >= 0 ? grup : "";
-            if (birim != "") cbBirim.Text = cbBirim.FindStringExact(birim) >= 0 ? birim : "";
+            if (grup != "") cbGrup.SelectedIndex = cbGrup.FindStringExact(grup);
+            if (birim != "") cbBirim.SelectedIndex = cbBirim.FindStringExact(birim);
         }
         void depoGetirStok()
         {

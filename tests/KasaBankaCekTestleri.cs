@@ -408,6 +408,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Tikla(ana, "btnBanka");
             var bf = (Bankafrm)Application.OpenForms["Bankafrm"];
             Satir(bf.dgvBankalar, "id", acik);
+            Pencere<BankaIslemfrm>(() => bf.btnParaYatir.PerformClick(), f => { Alan<TextBox>(f, "txtTutar").Text = "20"; Alan<Button>(f, "btnKaydet").PerformClick(); });
+            object giris = Deger("select max(id) from banka_isl");
+            Satir(bf.dgvBankaIsl, "id", giris);
             Kasalarfrm frm = KasalarAc(kasa);
             Pencere<KasaHareketlerifrm>(() => frm.btnBankayaVirman.PerformClick(), f =>
             {
@@ -425,9 +428,12 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal("ÇIKIŞ(-)", ki["tip"]);
             Assert.Equal(bi["id"].ToString(), ki["banka_isl_id"].ToString());
             Assert.Null(Application.OpenForms["KasaHareketlerifrm"]);
-            // The Banka window, still on its own bank, lists and posts to that bank, not the one picked for the transfer.
+            // The Banka window, still on its own bank and entry, edits, lists and posts to that bank, not the one picked for the transfer.
+            Pencere<BankaIslemfrm>(() => bf.btnDuzenle.PerformClick(), f => { Alan<TextBox>(f, "txtTutar").Text = "25"; Alan<Button>(f, "btnKaydet").PerformClick(); });
+            Assert.Equal(25.0, Convert.ToDouble(Deger("select tutar from banka_isl where id = @p0", giris)));
+            Assert.Equal(300.0, Convert.ToDouble(Deger("select tutar from banka_isl where id = @p0", bi["id"])));
             bf.dtpIlkTarih.Value = DateTime.Today.AddDays(-7);
-            Assert.Equal(0, bf.dgvBankaIsl.Rows.Count);
+            Assert.Equal(1, bf.dgvBankaIsl.Rows.Count);
             Pencere<BankaIslemfrm>(() => bf.btnParaYatir.PerformClick(), f => { Alan<TextBox>(f, "txtTutar").Text = "10"; Alan<Button>(f, "btnKaydet").PerformClick(); });
             Assert.Equal(acik, Convert.ToInt64(Deger("select banka_id from banka_isl where id = (select max(id) from banka_isl)")));
         }

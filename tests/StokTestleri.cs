@@ -415,6 +415,9 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             birim.dgvKayitlar.CurrentCell = birim.dgvKayitlar.Rows.Cast<DataGridViewRow>().First(r => r.Cells["birim"].Value.ToString() == "H8A" + ek).Cells["birim"];
             Onayla(() => birim.btnSil.PerformClick());
             Assert.Equal("", frm.cbBirim.Text);
+            // then the list's first unit, picked as the mouse picks it, shows in the box
+            frm.cbBirim.SelectedIndex = 0;
+            Assert.Equal(((DataRowView)frm.cbBirim.Items[0])["birim"].ToString(), frm.cbBirim.Text);
         }
 
         [Fact]

@@ -48,6 +48,7 @@ namespace Csharp_Elnovan_Muhasebe
                 Faturafrm frm = (Faturafrm)Application.OpenForms["Faturafrm"];
                 //Yetki Kontrolü ******************************************************
                 frm.btnYeniSatisFaturasi.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["fatura_btnYeniSatisFaturasi"]);
+                frm.btnFaturaDuzelt.Enabled = EnumCeviri.ToBoolean(VeriServisleri.kullaniciIzni.Tables[0].Rows[0]["fatura_btnFaturaDuzelt"]);
                 // Every permission is read from the first row of the first table of kullaniciIzni.
                 // An empty table, or a missing column, throws and the remaining buttons keep
                 // whatever state they already had.
@@ -74,6 +75,10 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void yeniSatışFaturasıToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (!VeriServisleri.yetkiKontrol("satis"))
+            {
+                return;
+            }
             // The three shared values are set in both branches because SatisYapfrm reads them from
             // VeriServisleri instead of taking them as arguments. Re-showing an already open
             // window still resets it to a plain sales invoice that is not converted from a waybill

@@ -306,7 +306,7 @@ namespace Csharp_Elnovan_Muhasebe
                 myFileSize = (uint)dr.GetInt32(dr.GetOrdinal("FileSize"));
                 MyDataArray = new Byte[myFileSize];
                 dr.GetBytes(dr.GetOrdinal("Filee"), 0, MyDataArray, 0, (Int32)myFileSize);
-                fs = new FileStream("C:\\newfile.png", FileMode.OpenOrCreate, FileAccess.Write);
+                fs = new FileStream("C:\\newfile.png", FileMode.Create, FileAccess.Write);
                 fs.Write(MyDataArray, 0, (Int32)myFileSize);
                 fs.Close();
                 MessageBox.Show("File successfully written to disk!", "Success!", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -495,6 +495,7 @@ namespace Csharp_Elnovan_Muhasebe
                         else
                         {
                             VerifoneOtomatikBaglanti frmm = (VerifoneOtomatikBaglanti)Application.OpenForms["VerifoneOtomatikBaglanti"];
+                            frmm.Hide();
                             if (frmm.ShowDialog() == DialogResult.Cancel)
                             {
                                 if (frmm.tumIslemlerBasarili == true)
@@ -700,8 +701,8 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The flag is cleared here, on the worker thread, and not when RunWorkAsync starts the
-            // worker. The terminal call blocks this thread until it returns, and its answer lands
+            // The flag is cleared in RunWorkAsync before the worker starts, and again here on the
+            // worker thread. The terminal call blocks this thread until it returns, and its answer lands
             // in rspMem through the ref.
             islemTamamlandiMi = false;
             EI.SendCmd2ECR(Parametre.TranParams.ReqTag, Parametre.TranParams.reqMem, ref Parametre.TranParams.rspMem);
@@ -728,6 +729,7 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 return;
             }
+            islemTamamlandiMi = false;
             this.backgroundWorker1.RunWorkerAsync();
         }
     }

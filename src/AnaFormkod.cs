@@ -71,11 +71,11 @@ namespace Csharp_Elnovan_Muhasebe
                 string t = DateTime.Now.ToShortDateString();
                 CommMedia comMd = new CommMedia();
                 comMd.strSerialPort = CihazBilgiler.ComPort;
-                // The result of COMM_Open is not checked. The method returns false only when an
+                // The method returns false when COMM_Open returns an error code or an
                 // exception is thrown.
                 int ret = EI.COMM_Open(COMMTYPE.SERIALPORT, comMd);
                 Application.DoEvents();
-                return true;
+                return ret == 0;
             }
             catch (Exception)
             {
@@ -101,7 +101,7 @@ namespace Csharp_Elnovan_Muhasebe
                 EI.COMM_Close();
                 ret = EI.COMM_Open(COMMTYPE.UDPSOCKET, comMd);
 
-                return true;
+                return ret == 0;
             }
             catch (Exception)
             {

@@ -110,7 +110,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             t.Start();
             TestOrtami.Cagir(ana, "btnHizliSatisYap_Click", ana, EventArgs.Empty);
             t.Dispose();
-            Assert.Contains("Eşleşme: başarısız. Cihaz bulunamadı.", mesaj);
+            Assert.Contains("Uygulama açılamadı.", mesaj);
             Assert.Null(Application.OpenForms["HizliSatisYapfrm"]);
         }
     }

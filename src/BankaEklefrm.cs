@@ -184,7 +184,15 @@ namespace Csharp_Elnovan_Muhasebe
                 // KeyDown runs before the paste happens, so the user's clipboard is rewritten
                 // first to drop any "TR" in any letter case. This keeps the existing prefix from
                 // being doubled. Pasted text bypasses the digit-only KeyPress filter.
-                Clipboard.SetText(Clipboard.GetText().Replace("TR", "").Replace("tr", "").Replace("Tr", "").Replace("tR", ""));
+                string temiz = Clipboard.GetText().Replace("TR", "").Replace("tr", "").Replace("Tr", "").Replace("tR", "");
+                if (temiz != "")
+                {
+                    Clipboard.SetText(temiz);
+                }
+                else
+                {
+                    e.SuppressKeyPress = true;
+                }
             }
         }
         #endregion

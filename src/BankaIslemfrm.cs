@@ -231,6 +231,7 @@ namespace Csharp_Elnovan_Muhasebe
                         + banka_id + "','" + cbTip.Text + "','" + dtutar.ToString() + "','" + txtAciklama.Text.Replace("'", "''") + "','" + VeriServisleri.banka_cari_id.ToString() + "','" + txtUnvan.Text + "','" + tarih + "','" + SqlMetni(txtEvrakNo.Text) + "','" + cbOdemeSekli.Text + "','" + VeriServisleri.kullanici_kullanici + "','" + VeriServisleri.kullanici_subeAdi + "'," + moka_id.ToString() + ")";
 
                         VeriServisleri.calistir(strsql, "", false,true);
+                        VeriServisleri.trTR();
 
                         VeriServisleri.banka_isl_id = Convert.ToInt32(VeriServisleri.sonKayitId);
 
@@ -283,7 +284,7 @@ namespace Csharp_Elnovan_Muhasebe
                             SatirKoduKesinlikleGelemez = true;
                             //Banka
                             string strsql = "insert into banka_isl(banka_id,tip,tutar,aciklama,cari_id,unvan,tarih,evrak_no,odeme_sekli,kullaniciAdi,subeAdi) values ("
-                            + VeriServisleri.banka_id.ToString()+ ",'" + cbTip.Text + "','" + dtutar.ToString() + "','" + txtAciklama.Text.Replace("'", "''") + "'," + VeriServisleri.secilencari.ToString() + ",'" + txtUnvan.Text + "','" + tarih + "','" + SqlMetni(txtEvrakNo.Text) + "','" + cbOdemeSekli.Text + "','" + VeriServisleri.kullanici_kullanici +"','" + VeriServisleri.kullanici_subeAdi + "')";
+                            + VeriServisleri.banka_id.ToString()+ ",'" + cbTip.Text + "','" + dtutar.ToString() + "','" + txtAciklama.Text.Replace("'", "''") + "'," + VeriServisleri.secilencari.ToString() + ",'" + SqlMetni(txtUnvan.Text) + "','" + tarih + "','" + SqlMetni(txtEvrakNo.Text) + "','" + cbOdemeSekli.Text + "','" + VeriServisleri.kullanici_kullanici +"','" + VeriServisleri.kullanici_subeAdi + "')";
 
                             VeriServisleri.calistir(strsql, "", false, true);
 
@@ -315,7 +316,7 @@ namespace Csharp_Elnovan_Muhasebe
 #region CariyeIsleme
                         if (VeriServisleri.secilencari > 0)
                         {
-                            if (VeriServisleri.bankaGirisCikisMi == "Giriş")
+                            if ((VeriServisleri.bankaGirisCikisMi == "Giriş" || VeriServisleri.bankaGirisCikisMi == "Çıkış") && cbTip.Text == "GİRİŞ")
                             {
 VeriServisleri.enGB();
                                 string strsql2 = "insert into cari_isl (cari_id,tarih,vade,odeme_sekli,aciklama,alacak,banka_isl_id,banka,evrak_no,kullaniciAdi,subeAdi) values ("
@@ -324,7 +325,7 @@ VeriServisleri.enGB();
                                 VeriServisleri.calistir(strsql2, "", false, true);
                                 VeriServisleri.trTR();
                             }
-                            if (VeriServisleri.bankaGirisCikisMi == "Çıkış")
+                            if ((VeriServisleri.bankaGirisCikisMi == "Giriş" || VeriServisleri.bankaGirisCikisMi == "Çıkış") && cbTip.Text == "ÇIKIŞ")
                             {
                                 VeriServisleri.enGB();
                                 string strsql2 = "insert into cari_isl (cari_id,tarih,vade,odeme_sekli,aciklama,borc,banka_isl_id,banka,evrak_no,kullaniciAdi,subeAdi) values ("

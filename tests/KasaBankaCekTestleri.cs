@@ -620,6 +620,14 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal("Bakiye : 500,00", Alan<Label>(frm, "lblBakiye").Text);
             Assert.False(frm.dgvBankalar.Columns["id"].Visible);
             Assert.Equal("0,00", frm.dgvBankalar.Rows.Cast<DataGridViewRow>().First(r => r.Cells["id"].Value.ToString() == bos.ToString()).Cells["bakiye"].FormattedValue);
+            // Opened as a deposit and switched to ÇIKIŞ: the account row follows the bank row's direction.
+            Pencere<BankaIslemfrm>(() => frm.btnParaYatir.PerformClick(), f =>
+            {
+                VeriServisleri.secilencari = (int)cari;
+                Alan<ComboBox>(f, "cbTip").SelectedIndex = 1;
+                Islem(f, "100", "ters " + ek);
+            });
+            Assert.Equal(100.0, Convert.ToDouble(Deger("select borc from cari_isl where banka_isl_id = (select id from banka_isl where aciklama = @p0)", "ters " + ek)));
 
             frm.btnBakiyeRaporu.PerformClick();
             Assert.Contains("İşlem Bankası " + ek, RaporCiktisi("BankaBakiyeRapor"));

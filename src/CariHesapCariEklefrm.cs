@@ -613,14 +613,19 @@ namespace Csharp_Elnovan_Muhasebe
             {
 
                 string hedef = VeriServisleri.cari_resimYolu.Replace("=", "\\");
-                // The database entry is reset to "-" only when the file was found and deleted. A
-                // missing file leaves the row as it is.
+                // The database entry is reset to "-" only when the file was found. The file is
+                // deleted only when no other account uses it. A missing file leaves the row as it is.
                 if (File.Exists(hedef))
                 {
                     picbCariResim.ImageLocation = Application.StartupPath + "\\Resim\\resimyok.jpg";
                     picbCariResim.SizeMode = PictureBoxSizeMode.StretchImage;
 
-                    File.Delete(hedef);
+                    DataTable digerleri = VeriServisleri.ParametreliGoster("select id from cari_kart where resimYolu = @resimYolu and id <> @id",
+                        new List<VeriServisleri.SQLParametre> { VeriServisleri.Parametre("@resimYolu", VeriServisleri.cari_resimYolu), VeriServisleri.Parametre("@id", VeriServisleri.secilencari) });
+                    if (digerleri.Rows.Count < 1)
+                    {
+                        File.Delete(hedef);
+                    }
 
 
                     string sorgu = "update cari_kart set resimYolu ='-' where id = " + VeriServisleri.secilencari;
@@ -794,9 +799,28 @@ namespace Csharp_Elnovan_Muhasebe
                 }
                 catch (Exception ez)
                 {
-
-                    btnPKYenile.Image = Properties.Resources.unlem;
-                    tooltiple(btnPKYenile, ez.Message, "Hata Oluştu", ToolTipIcon.Error);
+                    try
+                    {
+                        if (InvokeRequired)
+                        {
+                            Invoke(new delegateFonk(() =>
+                            {
+                                btnPKYenile.Image = Properties.Resources.unlem;
+                                tooltiple(btnPKYenile, ez.Message, "Hata Oluştu", ToolTipIcon.Error);
+                            }));
+                        }
+                        else
+                        {
+                            btnPKYenile.Image = Properties.Resources.unlem;
+                            tooltiple(btnPKYenile, ez.Message, "Hata Oluştu", ToolTipIcon.Error);
+                        }
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 }
             }
         }

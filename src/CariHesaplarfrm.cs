@@ -248,7 +248,8 @@ namespace Csharp_Elnovan_Muhasebe
                         }
                         else
                         {
-                            kutular.Remove(txt);
+                            kutular.Remove(item);
+                            i--;
                         }
                     }
 
@@ -283,7 +284,8 @@ namespace Csharp_Elnovan_Muhasebe
                         }
                         else
                         {
-                            kutular.Remove(txt);
+                            kutular.Remove(item);
+                            i--;
                         }
                     }
 
@@ -1944,26 +1946,29 @@ namespace Csharp_Elnovan_Muhasebe
                     if (ac.FileName.Length > 1)
                     {
                         pfAdresi = ac.FileName;
+                        string dosyaAdi = ac.SafeFileName;
+                        if (File.Exists(Application.StartupPath + "\\Resim\\" + dosyaAdi))
+                            dosyaAdi = Path.GetFileNameWithoutExtension(dosyaAdi) + "_" + DateTime.Now.Ticks + Path.GetExtension(dosyaAdi);
 
                         //Resim ekleniyor.
-                        if (File.Exists(Application.StartupPath + "\\Resim\\" + ac.SafeFileName) == false)
+                        if (File.Exists(Application.StartupPath + "\\Resim\\" + dosyaAdi) == false)
                         {
-                            File.Copy(pfAdresi, Application.StartupPath + "\\Resim\\" + ac.SafeFileName);
-                            File.SetLastWriteTime(Application.StartupPath + "\\Resim\\" + ac.SafeFileName, DateTime.Now);
+                            File.Copy(pfAdresi, Application.StartupPath + "\\Resim\\" + dosyaAdi);
+                            File.SetLastWriteTime(Application.StartupPath + "\\Resim\\" + dosyaAdi, DateTime.Now);
                         }
 
-                        dgvCariIslem.Rows[aktifSatir].Cells["cariIslemResimYolu"].Value = ac.SafeFileName;
-                        string sql = "update cari_isl set cariIslemResimYolu ='" + ac.SafeFileName.Replace("'", "''") + "' where id = " + VeriServisleri.cari_isl_id + "";
+                        dgvCariIslem.Rows[aktifSatir].Cells["cariIslemResimYolu"].Value = dosyaAdi;
+                        string sql = "update cari_isl set cariIslemResimYolu ='" + dosyaAdi.Replace("'", "''") + "' where id = " + VeriServisleri.cari_isl_id + "";
                         if (mahsupSatirKodu)
                         {
                             if (VeriServisleri.cari_isl_satirKodu != null)
                                 if (VeriServisleri.cari_isl_satirKodu.Contains(" "))
                                     if (VeriServisleri.cari_isl_satirKodu != null && VeriServisleri.cari_isl_satirKodu != "")
                                     {
-                                        sql = "update cari_isl set cariIslemResimYolu ='" + ac.SafeFileName.Replace("'", "''") + "' where satirKodu = '" + VeriServisleri.cari_isl_satirKodu + "'";
+                                        sql = "update cari_isl set cariIslemResimYolu ='" + dosyaAdi.Replace("'", "''") + "' where satirKodu = '" + VeriServisleri.cari_isl_satirKodu + "'";
                                     }
                         }
-                        pfAdresi = ac.SafeFileName;
+                        pfAdresi = dosyaAdi;
                         sql = sql.Replace("\\", "=");
                         VeriServisleri.calistir(sql, "", false, true);
 

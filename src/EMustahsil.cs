@@ -40,14 +40,14 @@ namespace Csharp_Elnovan_Muhasebe
             }
             else
             {
-                // On failure, DocumentId and ReceiptNumber are assigned to the opposite fields
-                // from the success branch above. The code also reads Value[0], so an empty or null
-                // Value throws here.
+                // On failure, DocumentId and ReceiptNumber are assigned to the same fields as in
+                // the success branch above. They are read from the first element of Value when
+                // there is one, and left null otherwise.
                 Sonuc sonuc = new Sonuc
                 {
                     basariliMi = response.IsSucceded,
-                    efaturaNo = response.Value[0].DocumentId,
-                    efaturaId = response.Value[0].ReceiptNumber,
+                    efaturaNo = response.Value?.FirstOrDefault()?.ReceiptNumber,
+                    efaturaId = response.Value?.FirstOrDefault()?.DocumentId,
                     mesaj = response.Message
                 };
                 return sonuc;
@@ -570,8 +570,8 @@ namespace Csharp_Elnovan_Muhasebe
             // are numbered from 1 in the ID field.
             EmustahsilUyumsoft.CreditNoteLineType[] CreditNoteLines = new CreditNoteLineType[faturaCs.faturaIslems.Count];
             int index = 0;
-            // This is the sum of the four receipt-level deduction amounts. Every line's TaxTotal
-            // below repeats this same total, not the sum of that line's own four subtotals.
+            // This is the sum of the four receipt-level deduction amounts. Each line's TaxTotal
+            // below holds the sum of that line's own four subtotals instead.
             decimal stopaj = Convert.ToDecimal(faturaCs.stopajTutar1) + Convert.ToDecimal(faturaCs.stopajTutar2) + Convert.ToDecimal(faturaCs.stopajTutar3) + Convert.ToDecimal(faturaCs.stopajTutar4);
             foreach (FaturaIslemCs item in faturaCs.faturaIslems)
             {
@@ -626,12 +626,12 @@ namespace Csharp_Elnovan_Muhasebe
                     {
                         new TaxTotalType
                         {
-                            // The amount here is the receipt-wide deduction total computed before
-                            // the loop, so with several lines each line carries the full total.
+                            // The amount here is the sum of this line's own four deduction
+                            // subtotals.
                             TaxAmount=new TaxAmountType
                             {
                                 currencyID = "TRY",
-                                Value = stopaj
+                                Value = stopaj1 + stopaj2 + stopaj3 + stopaj4
                             },
                             TaxSubtotal = new TaxSubtotalType[]
                             {

@@ -437,7 +437,7 @@ namespace Csharp_Elnovan_Muhasebe
 
                             /*Fatura bilgilerinin tekrar gelmesi için dataset oluşturuyoruz.*/
                             String sorgu = "select * from FATURA "
-                                    + "where ID = " + VeriServisleri.fatura_id.ToString() + " and subeAdi like '" + subeAdi + "'";
+                                    + "where ID = " + irsaliyeId.Split(',')[0] + " and subeAdi like '" + subeAdi + "'";
 
                             DSFatura = VeriServisleri.goster(sorgu, false);
 
@@ -451,7 +451,7 @@ namespace Csharp_Elnovan_Muhasebe
 
                             // Sales notes become a sales invoice; any other type, including a
                             // purchase note, becomes a purchase invoice.
-                            VeriServisleri.faturaTuru = VeriServisleri.faturaTuru == "SATIŞ İRSALİYESİ" ? "SATIŞ FATURASI" : "ALIŞ FATURASI";
+                            VeriServisleri.faturaTuru = (Arr == null ? VeriServisleri.faturaTuru : dgvFaturalar.Rows[System.Convert.ToInt32(Arr[0].ToString())].Cells["FATURA_TURU"].Value.ToString()) == "SATIŞ İRSALİYESİ" ? "SATIŞ FATURASI" : "ALIŞ FATURASI";
 
                             if (Application.OpenForms["SatisYapfrm"] == null)
                             {

@@ -608,6 +608,25 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal("1", Deger("select IrsaliyeFaturalandi from FATURA where ID = @p0", irs).ToString());
             Assert.Equal(0, Tablo("select id from stok_isl where fat_id = @p0", irs).Rows.Count);
             Assert.Equal(once, StokBakiye());   // the note's stock movement moves to the invoice
+
+            // Batch billing: the ticked note, not the highlighted invoice row, gives the new invoice its type.
+            Properties.Settings.Default.TopluIrsaliye = true;
+            ff.Close();
+            Cagir(ana, "btnFaturalar_Click");
+            ff = (Faturafrm)Application.OpenForms["Faturafrm"];
+            Alan<Button>(ff, "btnYeniIrsaliye").PerformClick();
+            sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
+            CariSec(sy);
+            Satir(sy, "2");
+            int irs2 = Kaydet(sy);
+            Ara(ff, unvan);
+            Liste(ff).CurrentCell = Liste(ff).Rows.Cast<DataGridViewRow>().First(r => r.Cells["ID"].Value.ToString() == fat.ToString()).Cells["UNVAN"];
+            Application.DoEvents();
+            Liste(ff).Rows.Cast<DataGridViewRow>().First(r => r.Cells["ID"].Value.ToString() == irs2.ToString()).Cells["Sec"].Value = true;
+            Onayla(() => Alan<Button>(ff, "btnIrsaliyeFaturalandir").PerformClick());
+            sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
+            Assert.Equal("SATIŞ FATURASI", sy.fatura_turu);
+            Assert.Equal("2", sy.dgvSatisUrun.Rows[0].Cells["MIKTAR"].Value.ToString());
         }
 
         [Fact]

@@ -379,11 +379,14 @@ namespace Csharp_Elnovan_Muhasebe
                         else
                         {
                             // Next(999) returns 0 to 998, so a lot not found in stoklot gets an id
-                            // from -1 to -999. With the seed fixed at 5, the value does not vary
-                            // from call to call.
+                            // from -1 to -999. With the seed fixed at 5, the draws repeat from
+                            // call to call, and an id already in stokLotListesi is drawn again.
                             Random rastgele = new Random(5);
-                            maxId = rastgele.Next(999) + 1;
-                            maxId = maxId * -1;
+                            do
+                            {
+                                maxId = rastgele.Next(999) + 1;
+                                maxId = maxId * -1;
+                            } while (yeniformadi.stokLotListesi.Any(x => x.id == maxId));
                             resultDataGridView.Rows[n].Cells["lot_id"].Value = maxId;
                         }
                         // stok_id comes from urunId, which stays "0" when no stock product matched

@@ -208,13 +208,11 @@ namespace Csharp_Elnovan_Muhasebe
                         }
                         else
                         {
-                            // The fixed seed 5 makes every lot that is not found in stoklot get
-                            // the same placeholder id on every run, in the range -1 to -999. Two
-                            // unknown lots in one note therefore share one negative id.
-                            Random rnd = new Random(5);
-                            // Next(999) returns 0 to 998, so the id falls between -1 and -999. A
-                            // negative value keeps the placeholder apart from stored lot ids.
-                            id = (rnd.Next(999) + 1) * (-1);
+                            // Every lot that is not found in stoklot gets a placeholder id one
+                            // below the lowest id already in the list, so unknown lots in one
+                            // note never share an id.
+                            // A negative value keeps the placeholder apart from stored lot ids.
+                            id = Math.Min(0, yeniformadi.stokLotListesi.Select(x => (int)x.id).DefaultIfEmpty(0).Min()) - 1;
                             dgvAlinanFatIsl.Rows[i].Cells["lot_id"].Value = id;
                         }
                         yeniformadi.stokLotListesi.Add(new stoklot()

@@ -124,9 +124,15 @@ namespace Csharp_Elnovan_Muhasebe
                     // current time.
                     DateTime irsaliyeTarihi = DateTime.Now;
 
-                    // Only the first order reference is used. This line is outside the inner try
-                    // blocks, so an exception here reaches the caller through the rethrow below.
-                    g.txtSiparisNo.Text = EnumCeviri.NullsamTuret(EnumCeviri.NullsamTuret<OrderReferenceType>(EnumCeviri.NullsamTuret(despatch).OrderReference)[0].ID).Value;
+                    // Only the first order reference is used. If the note carries no order
+                    // reference, the field keeps its current text.
+                    try
+                    {
+                        g.txtSiparisNo.Text = EnumCeviri.NullsamTuret(EnumCeviri.NullsamTuret<OrderReferenceType>(EnumCeviri.NullsamTuret(despatch).OrderReference)[0].ID).Value;
+                    }
+                    catch (Exception ex)
+                    {
+                    }
                     try
                     {
                         // Formatting as yyyy-MM-dd and parsing back drops the time of day.

@@ -69,6 +69,7 @@ namespace Csharp_Elnovan_Muhasebe
                     else
                     {
                         VeriServisleri.cariKaydetDuzenleMi = "";
+                        Application.OpenForms["CariHesapCariEklefrm"].Hide();
                         if (Application.OpenForms["CariHesapCariEklefrm"].ShowDialog() == DialogResult.OK)
                         {
                             VeriServisleri.satisSecilenCariId = ((CariHesapCariEklefrm)Application.OpenForms["CariHesapCariEklefrm"]).eklenenId;
@@ -156,6 +157,7 @@ namespace Csharp_Elnovan_Muhasebe
                     else
                     {
                         VeriServisleri.cariKaydetDuzenleMi = "";
+                        Application.OpenForms["CariHesapCariEklefrm"].Hide();
                         if (Application.OpenForms["CariHesapCariEklefrm"].ShowDialog() == DialogResult.OK)
                         {
                             VeriServisleri.satisSecilenCariId = ((CariHesapCariEklefrm)Application.OpenForms["CariHesapCariEklefrm"]).eklenenId;
@@ -323,17 +325,19 @@ namespace Csharp_Elnovan_Muhasebe
                     {
                         filename = open_file.FileName;
                         var ResimKlasorPath = Application.StartupPath + "\\Resim\\" + open_file.SafeFileName;
+                        if (File.Exists(ResimKlasorPath))
+                            ResimKlasorPath = Application.StartupPath + "\\Resim\\" + Path.GetFileNameWithoutExtension(open_file.SafeFileName) + "_" + DateTime.Now.Ticks + Path.GetExtension(open_file.SafeFileName);
                         if (!File.Exists(ResimKlasorPath))
                         {
-                            File.Copy(filename, Application.StartupPath + "\\Resim\\" + open_file.SafeFileName);
-                            File.SetLastWriteTime(Application.StartupPath + "\\Resim\\" + open_file.SafeFileName, DateTime.Now);
+                            File.Copy(filename, ResimKlasorPath);
+                            File.SetLastWriteTime(ResimKlasorPath, DateTime.Now);
                         }
 
-                        dgvFaturalar.Rows[selectedrowindex].Cells["faturaResimYolu"].Value = Application.StartupPath + "\\Resim\\" + open_file.SafeFileName;
-                        string sql = "update FATURA set faturaResimYolu ='" + (Application.StartupPath + "\\Resim\\" + open_file.SafeFileName).Replace("'", "''") + "' where ID = " + VeriServisleri.fatura_id;
+                        dgvFaturalar.Rows[selectedrowindex].Cells["faturaResimYolu"].Value = ResimKlasorPath;
+                        string sql = "update FATURA set faturaResimYolu ='" + ResimKlasorPath.Replace("'", "''") + "' where ID = " + VeriServisleri.fatura_id;
                         sql = sql.Replace("\\", "=");
                         VeriServisleri.calistir(sql, "", false, true);
-                        VeriServisleri.fatura_ResimYolu = Application.StartupPath + "\\Resim\\" + open_file.SafeFileName;
+                        VeriServisleri.fatura_ResimYolu = ResimKlasorPath;
                     }
                 }
                 catch (Exception ex)

@@ -197,7 +197,7 @@ namespace Csharp_Elnovan_Muhasebe
                         araTarih = "and (FAT_TARIH  between '" + VeriServisleri.tarihFormatla(dtBir, "bas", false) + "' and '" + VeriServisleri.tarihFormatla(dtIki, "bit", false) + "') ";
                     }
                 }
-                else
+                else if (araTarih == "")
                 {
                     araTarih = "and (FAT_TARIH  between '" + VeriServisleri.tarihFormatla(DateTime.Now, "bas", false) + "' and '" + VeriServisleri.tarihFormatla(DateTime.Now, "bit", false) + "') ";
                 }

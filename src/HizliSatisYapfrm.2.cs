@@ -105,6 +105,7 @@ namespace Csharp_Elnovan_Muhasebe
             }
             else
                 barkod = barkodTemiz;
+            int eklenenSatir = -1;
             try
             {
 
@@ -116,8 +117,8 @@ namespace Csharp_Elnovan_Muhasebe
                 ds = VeriServisleri.goster(sorgu, false);
                 double fiyat = 0;
                 // If the query returns no row, Rows[0] throws and control goes to the catch below,
-                // which is how an unknown barcode is reported. Any other failure in this block,
-                // such as a bad number in a price column, also shows up as "not found".
+                // which is how an unknown barcode is reported. Any other failure before a new row
+                // is added, such as a bad number in a price column, also shows up as "not found".
                 fiyat = Convert.ToDouble(ds.Tables[0].Rows[0]["s_fiyat"].ToString());
 
                 double aFiyat = Convert.ToDouble(ds.Tables[0].Rows[0]["a_fiyat"].ToString());
@@ -174,6 +175,7 @@ namespace Csharp_Elnovan_Muhasebe
                     // returns.
                     i = 1 + dgvSatisUrun.Rows.Count;
                     i = dgvSatisUrun.Rows.Add();
+                    eklenenSatir = i;
                     double ototv = 0;
                     double okdv = 0;
                     double odurumokdv = 0;
@@ -309,6 +311,7 @@ namespace Csharp_Elnovan_Muhasebe
                     dgvSatisUrun.Rows[i].Cells["stokOzelKod3"].Value = stokOzelKod3;
                     dgvSatisUrun.Rows[i].Cells["stokOzelKod4"].Value = stokOzelKod4;
                     dgvSatisUrun.Rows[i].Cells["lot_id"].Value = 0;
+                    eklenenSatir = -1;
 
                 }
                 txtBilgiGirisleri();
@@ -334,8 +337,14 @@ namespace Csharp_Elnovan_Muhasebe
                     txtMiktar.Text = dgvSatisUrun.CurrentRow.Cells["MIKTAR"].Value.ToString();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                if (eklenenSatir >= 0)
+                {
+                    dgvSatisUrun.Rows.RemoveAt(eklenenSatir);
+                    MessageBox.Show(ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 // When the quick-add setting is off, the user only hears a beep and sees a
                 // warning. When it is on, the user is offered the stock entry form, which is

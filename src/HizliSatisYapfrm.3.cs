@@ -448,13 +448,14 @@ namespace Csharp_Elnovan_Muhasebe
                 sorgu = "insert into cari_isl(cari_id,tarih,vade,odeme_sekli,aciklama,borc,alacak,tip,fat_id,evrak_no,kullaniciAdi,subeAdi) values (" + cariId.ToString() + ",'" + Tarih + "','" + VadeTarihi + "','" + SqlMetin(OdemeSekli) + "','Hızlı Satış - "+ SqlMetin(faturaurunadmiktaraciklamacariisl) + "','" + GenelToplam.ToString() + "','" + Tutar.ToString() + "','4'," + faturaId.ToString() + ",'" + SqlMetin(faturaNo) + "','"+SqlMetin(VeriServisleri.kullanici_kullanici)+ "','" + SqlMetin(VeriServisleri.kullanici_subeAdi)+ "')";
             }
 
-            VeriServisleri.calistir(sorgu);
+            if (sorgu != "")
+                VeriServisleri.calistir(sorgu);
 
             VeriServisleri.trTR();
 
             // The cash and bank methods link their rows back through this id, so it must be read
             // right after this insert.
-            cariIslID = VeriServisleri.sonKayitId;
+            cariIslID = sorgu != "" ? VeriServisleri.sonKayitId : 0;
         }
 
         /// <summary>

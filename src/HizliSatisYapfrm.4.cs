@@ -843,6 +843,8 @@ namespace Csharp_Elnovan_Muhasebe
             #endregion
         }
 
+        private bool miktarYukleniyor;
+
         private void dgvSatisUrun_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             #region Rowenter Miktar kısmı
@@ -853,10 +855,18 @@ namespace Csharp_Elnovan_Muhasebe
                 {
                     if (dgvSatisUrun.Rows[e.RowIndex].Cells["MIKTAR"].Value != null)
                     {
-                        // Assigning txtMiktar fires TextChanged, which writes the same quantity
-                        // back to the grid row.
+                        // TextChanged is skipped while the quantity is loaded, so no grid row is
+                        // written or deleted here.
                         rowIndex = e.RowIndex;
-                        txtMiktar.Text = dgvSatisUrun.Rows[e.RowIndex].Cells["MIKTAR"].Value.ToString();
+                        miktarYukleniyor = true;
+                        try
+                        {
+                            txtMiktar.Text = dgvSatisUrun.Rows[e.RowIndex].Cells["MIKTAR"].Value.ToString();
+                        }
+                        finally
+                        {
+                            miktarYukleniyor = false;
+                        }
                     }
                 }
             }
@@ -924,7 +934,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                if (string.IsNullOrEmpty(txtMiktar.Text)) return;
+                if (string.IsNullOrEmpty(txtMiktar.Text) || miktarYukleniyor) return;
 
                 if (dgvSatisUrun.Rows.Count > 0)
                 {

@@ -155,6 +155,14 @@ namespace Csharp_Elnovan_Muhasebe
             this.Close();
         }
 
+        private static string SqlMetni(string metin)
+        {
+            string sonuc = metin.Replace("'", "''");
+            if (VeriServisleri.veritabaniTuru != VeritabaniTuru.Access)
+                sonuc = sonuc.Replace("\\", "\\\\");
+            return sonuc;
+        }
+
         private void btnKasaHareketKaydet_Click(object sender, EventArgs e)
         {
             try
@@ -195,8 +203,8 @@ namespace Csharp_Elnovan_Muhasebe
                         sqlKasaIslem = "insert into kasalar_isl (kasalar_id,tip,tarih,tutar,aciklama,evrak_no,"
                         + "kullaniciAdi,subeAdi) values (" + cmbKasalar.SelectedValue + ",'"
                         + cbTip.Text + "','" + tarih + "','"
-                        + _tutar.ToString() + "','" + txtAciklama.Text.Replace("'", "''")
-                        + "','" + txtEvrakNo.Text.Replace("'", "''") + "','"
+                        + _tutar.ToString() + "','" + SqlMetni(txtAciklama.Text)
+                        + "','" + SqlMetni(txtEvrakNo.Text) + "','"
                         + VeriServisleri.kullanici_kullanici
                         + "','" + VeriServisleri.kullanici_subeAdi + "')";
                         VeriServisleri.calistir(sqlKasaIslem, "", false, true);

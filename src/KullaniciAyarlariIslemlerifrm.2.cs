@@ -192,6 +192,7 @@ namespace Csharp_Elnovan_Muhasebe
                         VeriServisleri.ProgramGenelAyarlarListeKullanciDuzenle.Where(x => x.AyarAdi == "SatisYapUrunEklefrmSonSatisFiyat").FirstOrDefault().AyarDeger = chkSatisSonFiyatGoster.Checked.ToString();
                         VeriServisleri.ProgramGenelAyarlarListeKullanciDuzenle.Where(x => x.AyarAdi == "SatisYapfrmStopajMustahsilGenelToplamDus").FirstOrDefault().AyarDeger = chkSatisMustahsilStopajGenelToplamDus.Checked.ToString();
                         VeriServisleri.ProgramGenelAyarlarListeKullanciDuzenle.Where(x => x.AyarAdi == "HizliSatisYapfrmKurProgramCek").FirstOrDefault().AyarDeger = chkHizliSatisProgramKurCek.Checked.ToString();
+                        VeriServisleri.ProgramGenelAyarlarListeKullanciDuzenle.Where(x => x.AyarAdi == "AlisFiyatiGorme").FirstOrDefault().AyarDeger = ucAyar141.AyarDeger.ToString();
                         jsonVeri = "";
                         jsonVeri = JsonConvert.SerializeObject(VeriServisleri.ProgramGenelAyarlarListeKullanciDuzenle, Newtonsoft.Json.Formatting.Indented);
                         kullaniciKaydet = insertGetir();

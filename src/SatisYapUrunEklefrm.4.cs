@@ -162,8 +162,9 @@ namespace Csharp_Elnovan_Muhasebe
         {
             if (this.txtBirimFiyati.Text != "")
             {
-                double birimFiyati = Convert.ToDouble(this.txtBirimFiyati.Text);
-                this.txtBirimFiyati.Text = birimFiyati.ToString("N");
+                double birimFiyati;
+                if (double.TryParse(this.txtBirimFiyati.Text, out birimFiyati))
+                    this.txtBirimFiyati.Text = birimFiyati.ToString("N");
             }
             else
             {

@@ -44,11 +44,13 @@ namespace Csharp_Elnovan_Muhasebe
                 if (Convert.ToString(itm.Kodu) == value.ToString())
                 {
                     adKodu[0] = itm.Adi;
+                    adKodu[1] = itm.Kodu;
                     return adKodu;
                 }
             }
 
             adKodu[0] = ((ComboboxItem)radComboBox.Items[0]).Adi;
+            adKodu[1] = ((ComboboxItem)radComboBox.Items[0]).Kodu;
             return adKodu;
         }
     }

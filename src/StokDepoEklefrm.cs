@@ -10,6 +10,8 @@ namespace Csharp_Elnovan_Muhasebe
         /// </summary>
         public static LogNesnesi logNesnesi = new LogNesnesi { ClassAdi = "StokDepoEklefrm.cs" };
 
+        private string duzenlenenDepoId;
+
         public StokDepoEklefrm()
         {
             InitializeComponent();
@@ -53,21 +55,22 @@ namespace Csharp_Elnovan_Muhasebe
                         sql = "update stok_depo set depo = '" + txtDepo.Text.Replace("'", "''") + "', kullaniciAdi = '"
                             + SqlMetni(VeriServisleri.kullanici_kullanici) + "',subeAdi = '"
                             + SqlMetni(VeriServisleri.kullanici_subeAdi) + "' where id = "
-                            + VeriServisleri.stok_Depo_id.ToString();
+                            + duzenlenenDepoId;
                         VeriServisleri.calistir(sql, "", false, true);
 
                         Bildirimfrm.Goster("Depo ekleme işlemi başarılı", Bildirimfrm.BildirimTip.Basari, 5000);
                     }
 
-                    // The row is already written by this point. The reload needs
-                    // StokDepoTanimlafrm open with a grid named dgvStokDepo, or the catch block
-                    // reports the error.
+                    // The row is already written by this point. The reload is skipped when
+                    // StokDepoTanimlafrm or its grid dgvStokDepo is not open.
                     System.Data.DataSet dt = new System.Data.DataSet();
                     dt = VeriServisleri.goster("select * from stok_depo where subeAdi like '" + SqlMetni(VeriServisleri.kullanici_subeAdi) + "'", false);
 
                     DataGridView dgvStokDepo = new DataGridView();
-                    dgvStokDepo = Application.OpenForms["StokDepoTanimlafrm"].Controls["dgvStokDepo"] as DataGridView;
-                    dgvStokDepo.DataSource = dt.Tables["tablo"];
+                    Form listeForm = Application.OpenForms["StokDepoTanimlafrm"];
+                    dgvStokDepo = listeForm == null ? null : listeForm.Controls["dgvStokDepo"] as DataGridView;
+                    if (dgvStokDepo != null)
+                        dgvStokDepo.DataSource = dt.Tables["tablo"];
 
                     Close();
                 }
@@ -92,6 +95,7 @@ namespace Csharp_Elnovan_Muhasebe
         }
         private void StokDepoEklefrm_Load(object sender, EventArgs e)
         {
+            duzenlenenDepoId = VeriServisleri.stok_Depo_id.ToString();
             // Only "evet" prefills the name, while the save branch tests for "hayır".
             if (VeriServisleri.depoDuzenlemi == "evet")
             {

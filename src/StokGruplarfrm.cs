@@ -78,6 +78,10 @@ namespace Csharp_Elnovan_Muhasebe
                     // Re-runs the Load query so the grid shows the list without the deleted group.
                     scd = VeriServisleri.goster("select * from stok_grup where subeAdi like '" + SqlMetni(VeriServisleri.kullanici_subeAdi) + "'", false);
                     dgvStokGrup.DataSource = scd.Tables["tablo"];
+                    dgvStokGrup.Columns["id"].Visible = false;
+                    dgvStokGrup.Columns["kullaniciAdi"].Visible = false;
+                    dgvStokGrup.Columns["subeAdi"].Visible = false;
+                    dgvStokGrup.Columns["grup"].Width = 262;
 
                     // Stok kartları formu açıksa güncelle
                     if (Application.OpenForms["StokKartlarifrm"] != null)

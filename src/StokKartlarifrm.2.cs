@@ -113,6 +113,7 @@ gorunurSutunlar = new string[] { "BARKOD", "stokRafi", "kod", "grup", "ad", "s_f
                 }
                 else
                 {
+                    dgvStoklar.Columns["subeAdi"].Visible = true;
                     dgvStoklar.Columns["subeAdi"].HeaderText = "Şube";
                     dgvStoklar.Columns["subeAdi"].DisplayIndex = 0;
                     dgvStoklar.Columns["BARKOD"].Width = 65;

@@ -47,14 +47,14 @@ namespace Csharp_Elnovan_Muhasebe
                         if (sql.ToLower().Contains("order"))
                             sql = sql.Insert(sql.ToLower().LastIndexOf("order by") + 9, "id desc,");
                         else
-                            sql += "order by id desc";
+                            sql += " order by id desc";
                     }
                     else
                     {
                         if (sql.ToLower().Contains("order"))
                             sql = sql.Insert(sql.ToLower().LastIndexOf("order by") + 9, "id asc,");
                         else
-                            sql +="order by id asc";
+                            sql += " order by id asc";
                     }
                         
                     return sql + " limit " + SayfalamaAyarlari.boyut;
@@ -79,14 +79,14 @@ namespace Csharp_Elnovan_Muhasebe
                         if (sql.ToLower().Contains("order"))
                             sql = sql.Insert(sql.ToLower().LastIndexOf("order by") + 9, "id desc,");
                         else
-                            sql += "order by id desc";
+                            sql += " order by id desc";
                     }
                     else
                     {
                         if (sql.ToLower().Contains("order"))
                             sql = sql.Insert(sql.ToLower().LastIndexOf("order by") + 9, "id asc,");
                         else
-                            sql += "order by id asc";
+                            sql += " order by id asc";
                     }
                     return sql.Insert(sql.ToLower().IndexOf("select") + 7, "top " + SayfalamaAyarlari.boyut + " ");
                 }

@@ -287,8 +287,8 @@ namespace Csharp_Elnovan_Muhasebe
         }
         /// <summary>
         /// Returns 0 when there is no connection, no newer version, or any error, 1 when a newer
-        /// version exists for this program type, and 2 when, in addition, any row of this program
-        /// type has versiyonZorunlu=1.
+        /// version exists for this program type, and 2 when, in addition, any of those newer rows
+        /// has versiyonZorunlu=1.
         /// </summary>
         public static int ProgramGuncellemeVarmi()
         {
@@ -324,7 +324,7 @@ namespace Csharp_Elnovan_Muhasebe
 
                         DataTable dtGuncVersion = data.Select("versiyonSira>" + versionSira + " and programTur = '" + ProgramTuru.ToString() + "'").CopyToDataTable();
                         cevap = 1;
-                        if (data.Select("versiyonZorunlu=1 and programTur = '" + ProgramTuru.ToString() + "'").Count() > 0)
+                        if (dtGuncVersion.Select("versiyonZorunlu=1 and programTur = '" + ProgramTuru.ToString() + "'").Count() > 0)
                         {
                             dtGuncVersion = dtGuncVersion.Select("versiyonZorunlu=1 and programTur = '" + ProgramTuru.ToString() + "'").CopyToDataTable();
                             cevap = 2;

@@ -80,7 +80,7 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 this.Aciklama = Aciklama;
                 this.VersiyonYol = this.VersiyonYol;
-                this.No = this.No;
+                this.No = LotId;
             }
 
             public string Aciklama { get; set; }
@@ -118,7 +118,7 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 Form prompt = new Form()
                 {
-                    Width = 350,
+                    Width = 500,
                     Height = 150,
                     FormBorderStyle = FormBorderStyle.FixedDialog,
                     Text = caption,

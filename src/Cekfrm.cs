@@ -778,22 +778,23 @@ namespace Csharp_Elnovan_Muhasebe
                         path = ofd1.FileName;
 
                         var providedSaveLocation = Application.StartupPath + "\\Resim\\" + ofd1.SafeFileName;
+                        if (System.IO.File.Exists(providedSaveLocation))
+                            providedSaveLocation = Application.StartupPath + "\\Resim\\" + System.IO.Path.GetFileNameWithoutExtension(ofd1.SafeFileName) + "_" + DateTime.Now.Ticks + System.IO.Path.GetExtension(ofd1.SafeFileName);
 
                         if (!System.IO.File.Exists(providedSaveLocation))
                         {
-                            System.IO.File.Copy(path,
-                                Application.StartupPath + "\\Resim\\" + ofd1.SafeFileName);
-                            System.IO.File.SetLastWriteTime(Application.StartupPath + "\\Resim\\" + ofd1.SafeFileName, DateTime.Now);
+                            System.IO.File.Copy(path, providedSaveLocation);
+                            System.IO.File.SetLastWriteTime(providedSaveLocation, DateTime.Now);
                         }
 
-                        dgvCekler.Rows[index].Cells["cekResimYolu"].Value = Application.StartupPath + "\\Resim\\" + ofd1.SafeFileName;
+                        dgvCekler.Rows[index].Cells["cekResimYolu"].Value = providedSaveLocation;
 
-                        var sqlstr = "update cek set cekResimYolu ='" + Application.StartupPath + "\\Resim\\" + ofd1.SafeFileName + "' where id = " + VeriServisleri.cek_id;
+                        var sqlstr = "update cek set cekResimYolu ='" + providedSaveLocation + "' where id = " + VeriServisleri.cek_id;
                         sqlstr = sqlstr.Replace("\\", "=");
 
                         VeriServisleri.calistir(sqlstr);
 
-                        VeriServisleri.cek_ResimYolu = Application.StartupPath + "\\Resim\\" + ofd1.SafeFileName;
+                        VeriServisleri.cek_ResimYolu = providedSaveLocation;
                     }
                 }
                 catch (Exception hata)

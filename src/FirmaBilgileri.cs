@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Csharp_Elnovan_Muhasebe.FirmaFormlari
 {
     /// <summary>
-    /// Şirket bilgileri (firma tablosunun ilk satırı). VeriServisleri.FirmaBilgileri ve e-fatura türleriyle karışmaması için ayrı ad alanındadır; AnaForm.3.cs takma adla kullanır.
+    /// Şirket bilgileri (firma tablosunun ilk satırı). VeriServisleri.FirmaBilgileri ve e-fatura türleriyle karışmaması için ayrı ad alanındadır; AnaForm.ModulMenuleri.cs takma adla kullanır.
     /// </summary>
     public class FirmaBilgileri : TabloFormu
     {

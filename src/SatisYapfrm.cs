@@ -564,7 +564,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                // Ana ekrandaki düğmeler formu oluşturduktan sonra türü yazar (AnaForm.4.cs:430, AnaForm.5.cs:173);
+                // Ana ekrandaki düğmeler formu oluşturduktan sonra türü yazar (AnaForm.AnaButonlar.cs btnSatisYap_Click, AnaForm.RaporMenuleri.cs iadeGirToolStripMenuItem_Click);
                 // tür bu yüzden gösterilirken yeniden okunur.
                 if (!string.IsNullOrEmpty(VeriServisleri.faturaTuru) && fatura_turu != VeriServisleri.faturaTuru)
                 {

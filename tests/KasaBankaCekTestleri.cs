@@ -255,7 +255,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         [Fact]
         public void KapatilanDiyalogSonlandirilirkenProgramDurmaz()
         {
-            // Issue 24: a message box shown from a dialog stays owned by it, and neither is disposed. The
+            // A message box shown from a dialog stays owned by it, and neither is disposed. The
             // dialog's finalizer (Form.Dispose(false)) detached it and laid the dialog out on the finalizer
             // thread, which under Mono ended the program once the dialog's fonts were finalized (the test
             // host swallows that). A finalized dialog, seen through a resurrection-tracking reference,

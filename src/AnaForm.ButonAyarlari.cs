@@ -712,7 +712,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             // The stored credentials are converted from the EFaturaApiWS type to the
             // ElnovanDovizWS type. Every call returns a new client.
-            var authentication = EnumCeviri.NesneDonustur<ElnovanDovizWS.Authentication, EFaturaApiWS.Authentication>(VeriServisleri.AuthenticationDondur(VeriServisleri.IxviviasyonTur.ElnovanDoviz));
+            var authentication = EnumCeviri.NesneDonustur<ElnovanDovizWS.Authentication, EFaturaApiWS.Authentication>(VeriServisleri.AuthenticationDondur(VeriServisleri.EntegrasyonTur.ElnovanDoviz));
 
             var client = new ElnovanDovizWS.ElnovanDovizApi();
             client.AuthenticationValue = authentication;

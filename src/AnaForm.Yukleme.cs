@@ -604,7 +604,7 @@ namespace Csharp_Elnovan_Muhasebe
                 }
                 if (Settings.Default.DovizAktif || Convert.ToBoolean(VeriServisleri.ProgramGenelAyarlarListe.Where(x => x.AyarAdi == "HizliSatisYapfrmKurProgramCek").FirstOrDefault()?.AyarDeger))
                 {
-                    DataTable dtApi = VeriServisleri.goster("select * from api_kullanici where ixviviasyontur = '" + VeriServisleri.IxviviasyonTur.ElnovanDoviz.ToString() + "'", false).Tables[0];
+                    DataTable dtApi = VeriServisleri.goster("select * from api_kullanici where ixviviasyontur = '" + VeriServisleri.EntegrasyonTur.ElnovanDoviz.ToString() + "'", false).Tables[0];
                     // Makes sure the currency API user row exists before rates are fetched,
                     // inserting it once when absent.
                     if (dtApi.Rows.Count < 1)

@@ -219,7 +219,7 @@ namespace Csharp_Elnovan_Muhasebe
                         }
                         // E-invoicing needs three things: the setting turned on, an EFatura
                         // integration entry, and the sale's checkbox ticked.
-                        if (Properties.Settings.Default.eFaturaAktif == true && VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.IxviviasyonTur.EFatura))
+                        if (Properties.Settings.Default.eFaturaAktif == true && VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.EntegrasyonTur.EFatura))
                         {
 
                             if (((SatisYapfrm)Application.OpenForms["SatisYapfrm"]).chbEFaturaOlarakIsle.Checked == true)

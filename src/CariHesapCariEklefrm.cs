@@ -515,7 +515,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             if (Settings.Default.eFaturaAktif)
             {
-                if (VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.IxviviasyonTur.EFatura))
+                if (VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.EntegrasyonTur.EFatura))
                 {
                     // The lookup runs on a new thread so that leaving the field does not wait on
                     // the web service. It runs only when e-invoicing is on and an e-invoice
@@ -734,12 +734,12 @@ namespace Csharp_Elnovan_Muhasebe
                     {
                         auth = VeriServisleri.AutHeaderDondur();
                     }
-                    Authentication authenstication = VeriServisleri.AuthenticationDondur(VeriServisleri.IxviviasyonTur.EFatura);
+                    Authentication authenstication = VeriServisleri.AuthenticationDondur(VeriServisleri.EntegrasyonTur.EFatura);
 
                     var client = new ElnovanEfaturaApi();
                     client.AutHeaderValue = auth;
                     client.AuthenticationValue = authenstication;
-                    client.KullaniciBilgileriValue = VeriServisleri.kullaniciBilgileriDondur(VeriServisleri.IxviviasyonTur.EFatura);
+                    client.KullaniciBilgileriValue = VeriServisleri.kullaniciBilgileriDondur(VeriServisleri.EntegrasyonTur.EFatura);
 
                     var sonuc = client.eFaturaEtiketSorgula(txtVergiNo.Text, "PK");
                     if (!sonuc.basariliMi)

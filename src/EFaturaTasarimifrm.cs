@@ -66,13 +66,13 @@ namespace Csharp_Elnovan_Muhasebe
         }
 
         /// <summary>Seçilen türün ayar satırı ve sütunu.</summary>
-        private VeriServisleri.IxviviasyonTur Tur()
+        private VeriServisleri.EntegrasyonTur Tur()
         {
             switch (cbIceAktarDosyaTuru.SelectedIndex)
             {
-                case 2: return VeriServisleri.IxviviasyonTur.EIrsaliye;
-                case 3: return VeriServisleri.IxviviasyonTur.EMustahsil;
-                default: return VeriServisleri.IxviviasyonTur.EFatura;
+                case 2: return VeriServisleri.EntegrasyonTur.EIrsaliye;
+                case 3: return VeriServisleri.EntegrasyonTur.EMustahsil;
+                default: return VeriServisleri.EntegrasyonTur.EFatura;
             }
         }
 

@@ -133,9 +133,9 @@ namespace Csharp_Elnovan_Muhasebe
         {
             // The ContainsKey check guards the indexer on the next line, which throws for a
             // missing key. When the setting is missing, null is returned and no field is filled.
-            if (VeriServisleri.EFaturaAyariDic.NullsamTuret().ContainsKey(VeriServisleri.IxviviasyonTur.EFatura))
+            if (VeriServisleri.EFaturaAyariDic.NullsamTuret().ContainsKey(VeriServisleri.EntegrasyonTur.EFatura))
             {
-                var filo = VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EFatura];
+                var filo = VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EFatura];
 
                 txtEfaturaKullanıcı.Text = filo.kullanici;
                 txtEfaturaSifre.Text = filo.sifre;
@@ -206,11 +206,11 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 // The indexer throws KeyNotFoundException when no EFatura setting is loaded.
                 // Unlike eFaturaAyarBilgileriAl, there is no ContainsKey guard here.
-                xsltDocument = VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EFatura].xsltEfatura;
+                xsltDocument = VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EFatura].xsltEfatura;
             }
             else
             {
-                xsltDocument = VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EFatura].xsltEarsiv;
+                xsltDocument = VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EFatura].xsltEarsiv;
             }
              
             // Value holds the raw UTF-8 bytes. The XML serializer writes a byte[] as base64 text,
@@ -347,12 +347,12 @@ namespace Csharp_Elnovan_Muhasebe
         {
             AutHeader autHeaderValue = VeriServisleri.AutHeaderDondur();
 
-            Authentication authenticationValue = VeriServisleri.AuthenticationDondur(VeriServisleri.IxviviasyonTur.EFatura);
+            Authentication authenticationValue = VeriServisleri.AuthenticationDondur(VeriServisleri.EntegrasyonTur.EFatura);
             ElnovanEfaturaApi elnovan = new ElnovanEfaturaApi
             {
                 AutHeaderValue = autHeaderValue,
                 AuthenticationValue = authenticationValue,
-                KullaniciBilgileriValue = VeriServisleri.kullaniciBilgileriDondur(VeriServisleri.IxviviasyonTur.EFatura)
+                KullaniciBilgileriValue = VeriServisleri.kullaniciBilgileriDondur(VeriServisleri.EntegrasyonTur.EFatura)
             };
             return elnovan;
         }

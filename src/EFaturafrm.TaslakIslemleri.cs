@@ -459,8 +459,8 @@ namespace Csharp_Elnovan_Muhasebe
 
                     //Xslt templateini almak için
                     var template = eFaturaTaslakSenaryo == SenaryoEnum.EARSIVFATURA
-                        ? VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EFatura].xsltEarsiv
-                        : VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EFatura].xsltEfatura;
+                        ? VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EFatura].xsltEarsiv
+                        : VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EFatura].xsltEfatura;
 
 
                     VeriServisleri.EFaturaTaslakGoruntule(data, template, true);

@@ -109,7 +109,7 @@ namespace Csharp_Elnovan_Muhasebe
             dt = VeriServisleri.goster("select * from efaturaayari where subeAdi = '" + VeriServisleri.kullanici_subeAdi + "'", false).Tables[0];
 
             int columnIndex = dt.Columns.IndexOf("ixviviasyonTur");
-            List<DataRow> dtl = dt.Rows.Cast<DataRow>().Where(x => x.ItemArray[columnIndex].ToString() == VeriServisleri.IxviviasyonTur.EFatura.ToString()).ToList();
+            List<DataRow> dtl = dt.Rows.Cast<DataRow>().Where(x => x.ItemArray[columnIndex].ToString() == VeriServisleri.EntegrasyonTur.EFatura.ToString()).ToList();
 
             efaturaayari ef = new efaturaayari
             {
@@ -121,7 +121,7 @@ namespace Csharp_Elnovan_Muhasebe
                 GelenStokKaydet = cbGelenEfaturaStokIsle.Checked,
                 SeciliGBEtiketi = cbGBEtiketleri.Text,
                 subeAdi = VeriServisleri.kullanici_subeAdi,
-                ixviviasyonTur = VeriServisleri.IxviviasyonTur.EFatura.ToString()
+                ixviviasyonTur = VeriServisleri.EntegrasyonTur.EFatura.ToString()
             };
 
             if (dtl.Count > 0)

@@ -493,7 +493,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                if (VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EFatura].SeciliGBEtiketi.Length == 0)
+                if (VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EFatura].SeciliGBEtiketi.Length == 0)
                 {
                     gbAdresiSunucudanYenile(vergino);
                 }
@@ -521,7 +521,7 @@ namespace Csharp_Elnovan_Muhasebe
                 {
                     autHeader = VeriServisleri.AutHeaderDondur();
                 }
-                Authentication auth = VeriServisleri.AuthenticationDondur(VeriServisleri.IxviviasyonTur.EFatura);
+                Authentication auth = VeriServisleri.AuthenticationDondur(VeriServisleri.EntegrasyonTur.EFatura);
                 // When no credentials are stored, the values typed on the settings tab are used.
                 // This means unsaved settings can be tried here.
                 if (String.IsNullOrEmpty(auth.Kullanici))
@@ -534,7 +534,7 @@ namespace Csharp_Elnovan_Muhasebe
                 ElnovanEfaturaApi ws = new ElnovanEfaturaApi();
                 ws.AutHeaderValue = autHeader;
                 ws.AuthenticationValue = auth;
-                ws.KullaniciBilgileriValue = VeriServisleri.kullaniciBilgileriDondur(VeriServisleri.IxviviasyonTur.EFatura);
+                ws.KullaniciBilgileriValue = VeriServisleri.kullaniciBilgileriDondur(VeriServisleri.EntegrasyonTur.EFatura);
                 // The same fallback as above, applied to the user and service URL fields.
                 if (String.IsNullOrEmpty(ws.KullaniciBilgileriValue.kullanici))
                 {
@@ -570,8 +570,8 @@ namespace Csharp_Elnovan_Muhasebe
 
                 // Selection is restored only if the saved label is still among the returned ones.
                 // Otherwise nothing stays selected.
-                if (cbGBEtiketleri.Items.Contains(VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EFatura].SeciliGBEtiketi))
-                    cbGBEtiketleri.SelectedItem = VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EFatura].SeciliGBEtiketi;
+                if (cbGBEtiketleri.Items.Contains(VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EFatura].SeciliGBEtiketi))
+                    cbGBEtiketleri.SelectedItem = VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EFatura].SeciliGBEtiketi;
             }
             catch (Exception e)
             {

@@ -25,7 +25,7 @@ namespace Csharp_Elnovan_Muhasebe
             dtIxviviatorlar = VeriServisleri.goster("select * from efaturaayari where subeAdi = '" + SqlMetin(VeriServisleri.kullanici_subeAdi) + "'", false).Tables[0];
             etIndex = dtIxviviatorlar.Columns.IndexOf("ixviviasyonTur");
             // The query returns every integration type for the branch, so the rows are narrowed
-            // here. The literal must match IxviviasyonTur.EIrsaliye.ToString(), which is the value
+            // here. The literal must match EntegrasyonTur.EIrsaliye.ToString(), which is the value
             // written on save.
             List<DataRow> liste = dtIxviviatorlar.Rows.Cast<DataRow>().Where(x => x.ItemArray[etIndex].ToString() == "EIrsaliye").ToList();
             efaturaayari ayar = new efaturaayari
@@ -38,7 +38,7 @@ namespace Csharp_Elnovan_Muhasebe
                 GelenStokKaydet = cbGelenEfaturaStokIsle.Checked,
                 SeciliGBEtiketi = cbGBEtiketleri.Text,
                 subeAdi = VeriServisleri.kullanici_subeAdi,
-                ixviviasyonTur = VeriServisleri.IxviviasyonTur.EIrsaliye.ToString(),
+                ixviviasyonTur = VeriServisleri.EntegrasyonTur.EIrsaliye.ToString(),
             };
             if (liste.Count > 0)
             {
@@ -266,7 +266,7 @@ namespace Csharp_Elnovan_Muhasebe
         {
             try
             {
-                if (VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EIrsaliye].SeciliGBEtiketi.Length == 0)
+                if (VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EIrsaliye].SeciliGBEtiketi.Length == 0)
                 {
                     gbAdresiSunucudanYenile(vergino);
                 }
@@ -288,11 +288,11 @@ namespace Csharp_Elnovan_Muhasebe
                 }
                 // The helpers return EFaturaApiWS types, but the EIrsaliye proxy takes its own
                 // types, so each value is converted first.
-                Authentication authentication = EnumCeviri.NesneDonustur<Authentication, EFaturaApiWS.Authentication>(VeriServisleri.AuthenticationDondur(VeriServisleri.IxviviasyonTur.EIrsaliye));
+                Authentication authentication = EnumCeviri.NesneDonustur<Authentication, EFaturaApiWS.Authentication>(VeriServisleri.AuthenticationDondur(VeriServisleri.EntegrasyonTur.EIrsaliye));
                 ElnovanEirsaliyeApi elnovanEirsaliyeApi = new ElnovanEirsaliyeApi();
                 elnovanEirsaliyeApi.AutHeaderValue = autHeader;
                 elnovanEirsaliyeApi.AuthenticationValue = authentication;
-                elnovanEirsaliyeApi.KullaniciBilgileriValue = EnumCeviri.NesneDonustur<KullaniciBilgileri, EFaturaApiWS.KullaniciBilgileri>(VeriServisleri.kullaniciBilgileriDondur(VeriServisleri.IxviviasyonTur.EIrsaliye));
+                elnovanEirsaliyeApi.KullaniciBilgileriValue = EnumCeviri.NesneDonustur<KullaniciBilgileri, EFaturaApiWS.KullaniciBilgileri>(VeriServisleri.kullaniciBilgileriDondur(VeriServisleri.EntegrasyonTur.EIrsaliye));
                 Console.WriteLine("GB etiketi kontrol ediliyor...");
                 Sonuc result = elnovanEirsaliyeApi.eIrsaliyeEtiketSorgula(vergino, "GB");
                 Console.WriteLine(result.basariliMi.ToString() + " " + result.mesaj);
@@ -313,8 +313,8 @@ namespace Csharp_Elnovan_Muhasebe
                     cbGBEtiketleri.Items.AddRange((string[])result.veri);
                 }
                 // The stored label is reselected only if the server returned it.
-                if (cbGBEtiketleri.Items.Contains(VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EIrsaliye].SeciliGBEtiketi))
-                    cbGBEtiketleri.SelectedItem = VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EIrsaliye].SeciliGBEtiketi;
+                if (cbGBEtiketleri.Items.Contains(VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EIrsaliye].SeciliGBEtiketi))
+                    cbGBEtiketleri.SelectedItem = VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EIrsaliye].SeciliGBEtiketi;
             }
             catch (Exception ex)
             {

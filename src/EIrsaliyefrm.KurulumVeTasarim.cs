@@ -85,8 +85,8 @@ namespace Csharp_Elnovan_Muhasebe
             return new ElnovanEirsaliyeApi
             {
                 AutHeaderValue = autHeader,
-                AuthenticationValue = EnumCeviri.NesneDonustur<Authentication, EFaturaApiWS.Authentication>(VeriServisleri.AuthenticationDondur(VeriServisleri.IxviviasyonTur.EIrsaliye)),
-                KullaniciBilgileriValue = EnumCeviri.NesneDonustur<KullaniciBilgileri, EFaturaApiWS.KullaniciBilgileri>(VeriServisleri.kullaniciBilgileriDondur(VeriServisleri.IxviviasyonTur.EIrsaliye))
+                AuthenticationValue = EnumCeviri.NesneDonustur<Authentication, EFaturaApiWS.Authentication>(VeriServisleri.AuthenticationDondur(VeriServisleri.EntegrasyonTur.EIrsaliye)),
+                KullaniciBilgileriValue = EnumCeviri.NesneDonustur<KullaniciBilgileri, EFaturaApiWS.KullaniciBilgileri>(VeriServisleri.kullaniciBilgileriDondur(VeriServisleri.EntegrasyonTur.EIrsaliye))
             };
         }
 
@@ -120,9 +120,9 @@ namespace Csharp_Elnovan_Muhasebe
         /// <summary>Fills the settings tabs from the stored e-waybill, API and mail settings.</summary>
         private void ayarBilgileriAl()
         {
-            if (VeriServisleri.EFaturaAyariDic != null && VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.IxviviasyonTur.EIrsaliye))
+            if (VeriServisleri.EFaturaAyariDic != null && VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.EntegrasyonTur.EIrsaliye))
             {
-                var ayar = VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EIrsaliye];
+                var ayar = VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EIrsaliye];
                 txtEfaturaKullanıcı.Text = ayar.kullanici;
                 txtEfaturaSifre.Text = ayar.sifre;
                 txtIrsaliyeServisUrl.Text = ayar.servisUrl;

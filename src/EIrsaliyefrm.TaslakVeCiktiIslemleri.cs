@@ -316,7 +316,7 @@ namespace Csharp_Elnovan_Muhasebe
                     // dispatch-note integration settings.
                     string eFaturaString = TaslakXmlDataGetir(eFaturaID, eFaturaTaslakSenaryo, false, true);
 
-                    string XSLT = VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EIrsaliye].xsltEfatura;
+                    string XSLT = VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EIrsaliye].xsltEfatura;
                     VeriServisleri.EFaturaTaslakGoruntule(eFaturaString, XSLT, true);
                     taslakObjeKitleCoz(false);
                 }

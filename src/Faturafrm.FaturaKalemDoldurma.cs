@@ -256,7 +256,7 @@ namespace Csharp_Elnovan_Muhasebe
                     }
                     // Stock matching and row colouring run only when GelenStokKaydet is on for
                     // EFatura. Otherwise urunId stays "0" and the row keeps its default colour.
-                    if (VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EFatura].GelenStokKaydet == true)
+                    if (VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EFatura].GelenStokKaydet == true)
                     {
                         var stokId = 0;
                         var sorgu = "";

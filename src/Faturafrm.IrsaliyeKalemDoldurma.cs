@@ -101,7 +101,7 @@ namespace Csharp_Elnovan_Muhasebe
                         if (tbl.Rows.Count > 0) depoID = Convert.ToInt32(tbl.Rows[0]["id"].ToString());
                     }
 
-                    bool KaydetVt = VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EIrsaliye].GelenStokKaydet;
+                    bool KaydetVt = VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EIrsaliye].GelenStokKaydet;
                     if (KaydetVt)
                     {
                         int stok_id = 0;

@@ -733,7 +733,7 @@ namespace Csharp_Elnovan_Muhasebe
 
                 // The status column and the e-Müstahsil buttons appear only when e-invoicing is
                 // active and an EMustahsil integration setting exists.
-                if (Properties.Settings.Default.eFaturaAktif && VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.IxviviasyonTur.EMustahsil))
+                if (Properties.Settings.Default.eFaturaAktif && VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.EntegrasyonTur.EMustahsil))
                 {
                     dgvFaturalar.Columns["eFaturaDurum"].Visible = true;
                     dgvFaturalar.Columns["eFaturaDurum"].HeaderText = "DURUM";
@@ -1152,11 +1152,11 @@ namespace Csharp_Elnovan_Muhasebe
             // to the EMustahsil proxy types. Authentication comes from the EFatura integration
             // settings, while user information comes from the EMustahsil settings.
             EMustahsilApiWS.AutHeader autHeader = EnumCeviri.NesneDonustur<EMustahsilApiWS.AutHeader, EFaturaApiWS.AutHeader>(VeriServisleri.AutHeaderDondur());
-            EMustahsilApiWS.Authentication authentication = EnumCeviri.NesneDonustur<EMustahsilApiWS.Authentication, EFaturaApiWS.Authentication>(VeriServisleri.AuthenticationDondur(VeriServisleri.IxviviasyonTur.EFatura));
+            EMustahsilApiWS.Authentication authentication = EnumCeviri.NesneDonustur<EMustahsilApiWS.Authentication, EFaturaApiWS.Authentication>(VeriServisleri.AuthenticationDondur(VeriServisleri.EntegrasyonTur.EFatura));
             ElnovanEmustahsilApi emustahsilApi = new ElnovanEmustahsilApi();
             emustahsilApi.AutHeaderValue = autHeader;
             emustahsilApi.AuthenticationValue = authentication;
-            emustahsilApi.KullaniciBilgileriValue = EnumCeviri.NesneDonustur<EMustahsilApiWS.KullaniciBilgileri, EFaturaApiWS.KullaniciBilgileri>(VeriServisleri.kullaniciBilgileriDondur(VeriServisleri.IxviviasyonTur.EMustahsil));
+            emustahsilApi.KullaniciBilgileriValue = EnumCeviri.NesneDonustur<EMustahsilApiWS.KullaniciBilgileri, EFaturaApiWS.KullaniciBilgileri>(VeriServisleri.kullaniciBilgileriDondur(VeriServisleri.EntegrasyonTur.EMustahsil));
 
             return emustahsilApi;
         }

@@ -60,7 +60,7 @@ namespace Csharp_Elnovan_Muhasebe
                 // The e-invoice checks run only when e-invoicing is on, the invoice type is a
                 // sales invoice, and an EFatura integration setting exists.
                 if (Properties.Settings.Default.eFaturaAktif &&
-                    VeriServisleri.faturaTuru == "SATIŞ FATURASI" && VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.IxviviasyonTur.EFatura))
+                    VeriServisleri.faturaTuru == "SATIŞ FATURASI" && VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.EntegrasyonTur.EFatura))
                 {
                     // A VAT rate of "0" needs an exemption reason, and index 0 counts as none
                     // chosen. IHRACKAYITLI invoices, and lines not marked as e-invoice, are

@@ -773,7 +773,7 @@ namespace Csharp_Elnovan_Muhasebe
         /// </summary>
         public void MukellefKontrolu()
         {
-            if (!Properties.Settings.Default.eFaturaAktif || !VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.IxviviasyonTur.EFatura))
+            if (!Properties.Settings.Default.eFaturaAktif || !VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.EntegrasyonTur.EFatura))
                 return;
             if (fatura_turu == "ALIŞ FATURASI" || fatura_turu == "ALIŞ İRSALİYESİ")
                 return;
@@ -885,8 +885,8 @@ namespace Csharp_Elnovan_Muhasebe
                     }
                 }
                 // Müstahsil makbuzu e-MM ayarı varsa taslak olur; diğerleri kendi ayarı ve "E-Fatura olarak işle" ile.
-                if (Properties.Settings.Default.eFaturaAktif && (fatura_turu == "MÜSTAHSİL" ? VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.IxviviasyonTur.EMustahsil)
-                    : VeriServisleri.EFaturaAyariDic.ContainsKey(IrsaliyeMi ? VeriServisleri.IxviviasyonTur.EIrsaliye : VeriServisleri.IxviviasyonTur.EFatura) && chbEFaturaOlarakIsle.Checked))
+                if (Properties.Settings.Default.eFaturaAktif && (fatura_turu == "MÜSTAHSİL" ? VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.EntegrasyonTur.EMustahsil)
+                    : VeriServisleri.EFaturaAyariDic.ContainsKey(IrsaliyeMi ? VeriServisleri.EntegrasyonTur.EIrsaliye : VeriServisleri.EntegrasyonTur.EFatura) && chbEFaturaOlarakIsle.Checked))
                     EfaturaIsle();
                 DialogResult = DialogResult.OK;
                 FormuKapat();

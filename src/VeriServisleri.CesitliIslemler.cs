@@ -212,7 +212,7 @@ namespace Csharp_Elnovan_Muhasebe
                             autHeaderValue = AutHeaderDondur();
                         }
 
-                        ElnovanDovizWS.Authentication authentication = EnumCeviri.NesneDonustur<ElnovanDovizWS.Authentication, EFaturaApiWS.Authentication>(VeriServisleri.AuthenticationDondur(IxviviasyonTur.ElnovanDoviz));
+                        ElnovanDovizWS.Authentication authentication = EnumCeviri.NesneDonustur<ElnovanDovizWS.Authentication, EFaturaApiWS.Authentication>(VeriServisleri.AuthenticationDondur(EntegrasyonTur.ElnovanDoviz));
                         if (string.IsNullOrEmpty(authentication.Kullanici))
                         {
                             authentication.Kullanici = "<DOVIZ_API_KULLANICI>";

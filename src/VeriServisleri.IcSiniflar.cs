@@ -64,7 +64,7 @@ namespace Csharp_Elnovan_Muhasebe
         /// <summary>
         /// Integration kinds. Stored text values elsewhere may depend on these member names.
         /// </summary>
-        public enum IxviviasyonTur
+        public enum EntegrasyonTur
         {
             EFatura, EIrsaliye, EMustahsil, ElnovanMail, ElnovanDoviz
         }

@@ -63,7 +63,7 @@ namespace Csharp_Elnovan_Muhasebe
                                     GelenStokKaydet = EnumCeviri.ToBoolean(dr["GelenStokKaydet"]),
                                     SeciliGBEtiketi = dr["SeciliGBEtiketi"].ToString(),
                                     subeAdi = kullanici_subeAdi,
-                                    ixviviasyonTur = VeriServisleri.IxviviasyonTur.EFatura.ToString()
+                                    ixviviasyonTur = VeriServisleri.EntegrasyonTur.EFatura.ToString()
                                 };
 
                                 calistir("insert into eFaturaAyari(kullanici,sifre,ServisUrl,xsltEfatura,xsltEarsiv,EFaturaSeriBaslik,EArsivSeriBaslik,GelenStokKaydet,SeciliGBEtiketi,subeAdi,ixviviasyonTur) values(?kullanici?,?sifre?,?Servisurl?,?xsltEfatura?,?xsltEarsiv?,?EFaturaSeriBaslik?,?EArsivSeriBaslik?,?GelenStokKaydet?,?SeciliGBEtiketi?,?subeAdi?,?ixviviasyonTur?)", eFatura);
@@ -84,7 +84,7 @@ namespace Csharp_Elnovan_Muhasebe
                                     GelenStokKaydet = EnumCeviri.ToBoolean(dr["GelenStokKaydet"]),
                                     SeciliGBEtiketi = dr["SeciliGBEtiketi"].ToString(),
                                     subeAdi = kullanici_subeAdi,
-                                    ixviviasyonTur = VeriServisleri.IxviviasyonTur.EIrsaliye.ToString()
+                                    ixviviasyonTur = VeriServisleri.EntegrasyonTur.EIrsaliye.ToString()
                                 };
 
                                 calistir("insert into eFaturaAyari(kullanici,sifre,ServisUrl,xsltEfatura,EFaturaSeriBaslik,GelenStokKaydet,SeciliGBEtiketi,subeAdi,ixviviasyonTur) values(?kullanici?,?sifre?,?Servisurl?,?xsltEfatura?,?EFaturaSeriBaslik?,?GelenStokKaydet?,?SeciliGBEtiketi?,?subeAdi?,?ixviviasyonTur?)", eIrsaliye);
@@ -105,7 +105,7 @@ namespace Csharp_Elnovan_Muhasebe
                                     GelenStokKaydet = EnumCeviri.ToBoolean(dr["GelenStokKaydet"]),
                                     SeciliGBEtiketi = dr["SeciliGBEtiketi"].ToString(),
                                     subeAdi = kullanici_subeAdi,
-                                    ixviviasyonTur = VeriServisleri.IxviviasyonTur.EMustahsil.ToString()
+                                    ixviviasyonTur = VeriServisleri.EntegrasyonTur.EMustahsil.ToString()
                                 };
 
                                 calistir("insert into eFaturaAyari(kullanici,sifre,ServisUrl,xsltEfatura,EFaturaSeriBaslik,GelenStokKaydet,SeciliGBEtiketi,subeAdi,ixviviasyonTur) values(?kullanici?,?sifre?,?Servisurl?,?xsltEfatura?,?EFaturaSeriBaslik?,?GelenStokKaydet?,?SeciliGBEtiketi?,?subeAdi?,?ixviviasyonTur?)", eMustahsil);
@@ -129,21 +129,21 @@ namespace Csharp_Elnovan_Muhasebe
                                        EFaturaSeriBaslik = x["EFaturaSeriBaslik"].ToString(),
                                        EArsivSeriBaslik = x["EArsivSeriBaslik"].ToString(),
                                        SeciliGBEtiketi = x["SeciliGBEtiketi"].ToString(),
-                                       ixviviasyonTur = EnumCeviri.ToEnum<IxviviasyonTur>(x["ixviviasyonTur"].ToString()),
+                                       ixviviasyonTur = EnumCeviri.ToEnum<EntegrasyonTur>(x["ixviviasyonTur"].ToString()),
                                    }).ToDictionary(x => x.ixviviasyonTur);
 
                 //Replace Xslt Files
                 if (veritabaniTuru == VeritabaniTuru.Access)
                 {
-                    EFaturaAyariDic[IxviviasyonTur.EFatura].xsltEfatura = File.ReadAllText("Efatura.xslt", System.Text.Encoding.UTF8);
-                    EFaturaAyariDic[IxviviasyonTur.EFatura].xsltEarsiv = File.ReadAllText("Earsiv.xslt", System.Text.Encoding.UTF8);
+                    EFaturaAyariDic[EntegrasyonTur.EFatura].xsltEfatura = File.ReadAllText("Efatura.xslt", System.Text.Encoding.UTF8);
+                    EFaturaAyariDic[EntegrasyonTur.EFatura].xsltEarsiv = File.ReadAllText("Earsiv.xslt", System.Text.Encoding.UTF8);
 
-                    try { EFaturaAyariDic[IxviviasyonTur.EIrsaliye].xsltEfatura = File.ReadAllText("Eirsaliye.xslt", System.Text.Encoding.UTF8); } catch { }
-                    try { EFaturaAyariDic[IxviviasyonTur.EMustahsil].xsltEarsiv = File.ReadAllText("Emustahsil.xslt", System.Text.Encoding.UTF8); } catch { }
+                    try { EFaturaAyariDic[EntegrasyonTur.EIrsaliye].xsltEfatura = File.ReadAllText("Eirsaliye.xslt", System.Text.Encoding.UTF8); } catch { }
+                    try { EFaturaAyariDic[EntegrasyonTur.EMustahsil].xsltEarsiv = File.ReadAllText("Emustahsil.xslt", System.Text.Encoding.UTF8); } catch { }
                 }
 
 
-                if (EnumCeviri.Contains(EFaturaAyariDic.Keys, ContainsVeVeya.Veya, IxviviasyonTur.EFatura, IxviviasyonTur.EIrsaliye, IxviviasyonTur.EMustahsil))
+                if (EnumCeviri.Contains(EFaturaAyariDic.Keys, ContainsVeVeya.Veya, EntegrasyonTur.EFatura, EntegrasyonTur.EIrsaliye, EntegrasyonTur.EMustahsil))
                 {
                     Properties.Settings.Default.eFaturaAktif = true;
                     Properties.Settings.Default.Save();

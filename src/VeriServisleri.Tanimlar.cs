@@ -377,7 +377,7 @@ namespace Csharp_Elnovan_Muhasebe
             public static bool MailSunucuDegeri { get; set; }
         }
         /// <summary>
-        /// Instance properties, unlike MailAyari. One object is held per IxviviasyonTur in
+        /// Instance properties, unlike MailAyari. One object is held per EntegrasyonTur in
         /// EFaturaAyariDic.
         /// </summary>
         public class EfaturaAyari
@@ -391,7 +391,7 @@ namespace Csharp_Elnovan_Muhasebe
             public string EFaturaSeriBaslik { get; set; }
             public string EArsivSeriBaslik { get; set; }
             public string SeciliGBEtiketi { get; set; }
-            public IxviviasyonTur ixviviasyonTur { get; set; }
+            public EntegrasyonTur ixviviasyonTur { get; set; }
 
         }
         public partial class FirmaBilgileri
@@ -457,7 +457,7 @@ namespace Csharp_Elnovan_Muhasebe
         /// Keyed by integration type, so each type holds at most one settings object. Adding the
         /// same key again with Add throws ArgumentException.
         /// </summary>
-        public static Dictionary<IxviviasyonTur, EfaturaAyari> EFaturaAyariDic { get; set; } = new Dictionary<IxviviasyonTur, EfaturaAyari>();
+        public static Dictionary<EntegrasyonTur, EfaturaAyari> EFaturaAyariDic { get; set; } = new Dictionary<EntegrasyonTur, EfaturaAyari>();
 
         public static List<ApiBilgileri1> ApiBilgileriList = new List<ApiBilgileri1>();
 

@@ -614,7 +614,7 @@ namespace Csharp_Elnovan_Muhasebe
         /// Service login (api_kullanici, loaded by apiBilgileriAl) for the integration kind. Has
         /// empty fields when none is stored; callers then fill in their own.
         /// </summary>
-        public static EFaturaApiWS.Authentication AuthenticationDondur(IxviviasyonTur tur)
+        public static EFaturaApiWS.Authentication AuthenticationDondur(EntegrasyonTur tur)
         {
             EFaturaApiWS.Authentication authentication = new EFaturaApiWS.Authentication();
             ApiBilgileri1 bilgi = ApiBilgileriList.FirstOrDefault(x => x.ixviviasyontur == tur.ToString());
@@ -631,7 +631,7 @@ namespace Csharp_Elnovan_Muhasebe
         /// Integrator account (eFaturaAyari, loaded by eFaturaAyarBilgileriAl) for the integration
         /// kind. Has empty fields when none is stored.
         /// </summary>
-        public static EFaturaApiWS.KullaniciBilgileri kullaniciBilgileriDondur(IxviviasyonTur tur)
+        public static EFaturaApiWS.KullaniciBilgileri kullaniciBilgileriDondur(EntegrasyonTur tur)
         {
             EFaturaApiWS.KullaniciBilgileri bilgiler = new EFaturaApiWS.KullaniciBilgileri();
             if (EFaturaAyariDic != null && EFaturaAyariDic.ContainsKey(tur))

@@ -165,7 +165,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             TestOrtami.Giris();
             EBelgeTest.Sql("delete from efaturaayari where ixviviasyonTur = 'EFatura'");
             VeriServisleri.eFaturaAyarBilgileriAl();
-            VeriServisleri.EFaturaAyariDic.Remove(VeriServisleri.IxviviasyonTur.EFatura); // as at a start with nothing stored
+            VeriServisleri.EFaturaAyariDic.Remove(VeriServisleri.EntegrasyonTur.EFatura); // as at a start with nothing stored
             Ac();
             Assert.False(EBelgeTest.Alan<bool>(frm, "eFaturaAktif"));
             Assert.Null(Taslaklar.DataSource);
@@ -198,7 +198,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             EBelgeTest.Alan<TextBox>(frm, "txtApiSifre").Text = "apisifre";
             EBelgeTest.Tikla(frm, "btnApiKullaniciAyarlariKaydet");
             Assert.Equal("apikul", EBelgeTest.Oku("select kullanici from api_kullanici where ixviviasyontur = 'EFatura'").Rows[0][0].ToString());
-            Assert.Equal("apikul", VeriServisleri.AuthenticationDondur(VeriServisleri.IxviviasyonTur.EFatura).Kullanici);
+            Assert.Equal("apikul", VeriServisleri.AuthenticationDondur(VeriServisleri.EntegrasyonTur.EFatura).Kullanici);
 
             var kodlar = EBelgeTest.Alan<DataGridView>(frm, "dgvOzelKodlar");
             int i = kodlar.Rows.Add();
@@ -341,7 +341,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             EBelgeTest.Tikla(frm, "btnTaslakYazdir");
             Assert.Contains(ettn, File.ReadAllText(TestOrtami.SonAcilan()));
             // view: the draft's XML through the stored design (XSLT) into an HTML page
-            VeriServisleri.EFaturaAyariDic[VeriServisleri.IxviviasyonTur.EFatura].xsltEfatura =
+            VeriServisleri.EFaturaAyariDic[VeriServisleri.EntegrasyonTur.EFatura].xsltEfatura =
                 "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:template match=\"/\"><html><body><xsl:value-of select=\"//AccountingCustomerParty//Name\"/></body></html></xsl:template></xsl:stylesheet>";
             DateTime once = DateTime.Now.AddSeconds(-1);
             EBelgeTest.Tikla(frm, "btnTaslakYazdir");

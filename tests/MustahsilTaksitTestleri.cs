@@ -196,7 +196,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             ayar.txtSifre.Text = "s";
             ayar.btnKaydet.PerformClick();
             Assert.Equal("mm" + ek, Y.Deger("select kullanici from eFaturaAyari where subeAdi = 'Merkez' and ixviviasyonTur = 'EMustahsil'"));
-            Assert.True(VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.IxviviasyonTur.EMustahsil));
+            Assert.True(VeriServisleri.EFaturaAyariDic.ContainsKey(VeriServisleri.EntegrasyonTur.EMustahsil));
         }
 
         [Fact]

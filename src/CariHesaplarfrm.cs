@@ -1946,9 +1946,7 @@ namespace Csharp_Elnovan_Muhasebe
                     if (ac.FileName.Length > 1)
                     {
                         pfAdresi = ac.FileName;
-                        string dosyaAdi = ac.SafeFileName;
-                        if (File.Exists(Application.StartupPath + "\\Resim\\" + dosyaAdi))
-                            dosyaAdi = Path.GetFileNameWithoutExtension(dosyaAdi) + "_" + DateTime.Now.Ticks + Path.GetExtension(dosyaAdi);
+                        string dosyaAdi = VeriServisleri.ResimKlasorundeYeniAd(ac.SafeFileName);
 
                         //Resim ekleniyor.
                         if (File.Exists(Application.StartupPath + "\\Resim\\" + dosyaAdi) == false)

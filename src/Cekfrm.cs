@@ -777,9 +777,7 @@ namespace Csharp_Elnovan_Muhasebe
                     {
                         path = ofd1.FileName;
 
-                        var providedSaveLocation = Application.StartupPath + "\\Resim\\" + ofd1.SafeFileName;
-                        if (System.IO.File.Exists(providedSaveLocation))
-                            providedSaveLocation = Application.StartupPath + "\\Resim\\" + System.IO.Path.GetFileNameWithoutExtension(ofd1.SafeFileName) + "_" + DateTime.Now.Ticks + System.IO.Path.GetExtension(ofd1.SafeFileName);
+                        var providedSaveLocation = Application.StartupPath + "\\Resim\\" + VeriServisleri.ResimKlasorundeYeniAd(ofd1.SafeFileName);
 
                         if (!System.IO.File.Exists(providedSaveLocation))
                         {

@@ -324,9 +324,7 @@ namespace Csharp_Elnovan_Muhasebe
                     if (open_file.FileName.Length > 1)
                     {
                         filename = open_file.FileName;
-                        var ResimKlasorPath = Application.StartupPath + "\\Resim\\" + open_file.SafeFileName;
-                        if (File.Exists(ResimKlasorPath))
-                            ResimKlasorPath = Application.StartupPath + "\\Resim\\" + Path.GetFileNameWithoutExtension(open_file.SafeFileName) + "_" + DateTime.Now.Ticks + Path.GetExtension(open_file.SafeFileName);
+                        var ResimKlasorPath = Application.StartupPath + "\\Resim\\" + VeriServisleri.ResimKlasorundeYeniAd(open_file.SafeFileName);
                         if (!File.Exists(ResimKlasorPath))
                         {
                             File.Copy(filename, ResimKlasorPath);

@@ -796,6 +796,17 @@ namespace Csharp_Elnovan_Muhasebe
         }
 
         /// <summary>
+        /// The name under which an uploaded document is copied into the program's Resim folder: its
+        /// own name, or, when a file of that name is already there, the name with the time's ticks
+        /// added, so the older file is not taken for the new one.
+        /// </summary>
+        public static string ResimKlasorundeYeniAd(string dosyaAdi)
+        {
+            if (!File.Exists(Application.StartupPath + "\\Resim\\" + dosyaAdi)) return dosyaAdi;
+            return Path.GetFileNameWithoutExtension(dosyaAdi) + "_" + DateTime.Now.Ticks + Path.GetExtension(dosyaAdi);
+        }
+
+        /// <summary>
         /// Writes a table as a tab-separated .xls file (code page 1254) into the folder. Only the
         /// columns named in kolonlar are written, under their given headings; a non-empty baslik
         /// is written as the first line.

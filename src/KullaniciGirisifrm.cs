@@ -188,7 +188,7 @@ namespace Csharp_Elnovan_Muhasebe
             csb.Database = VeritabaniAdi(donem);
             csb.UserID = Settings.Default.VKullanici;
             csb.Password = Settings.Default.VSifre;
-            csb.SslMode = MySqlSslMode.None;
+            csb.SslMode = MySqlSslMode.Preferred;
             csb.CharacterSet = "latin5";
             csb.AllowUserVariables = true;
             csb.ConvertZeroDateTime = true;

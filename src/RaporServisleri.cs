@@ -128,7 +128,7 @@ namespace Csharp_Elnovan_Muhasebe
 
                             WebClient myWebClient = new WebClient();
                             raporismi = raporismi.Replace(".frx", "");
-                            myWebClient.DownloadFile("http://www.rapordeposu.example/versiyon/muhasebe_cokluvt_guncel/" + Properties.Settings.Default.Versiyon + "/Rapor/" + raporismi + ".msi", Application.StartupPath + @"\Rapor\" + raporismi + ".frx");
+                            myWebClient.DownloadFile("https://www.rapordeposu.example/versiyon/muhasebe_cokluvt_guncel/" + Properties.Settings.Default.Versiyon + "/Rapor/" + raporismi + ".msi", Application.StartupPath + @"\Rapor\" + raporismi + ".frx");
                             MessageBox.Show(raporismi + " tasarımınız yedeklenerek orjinal tasarımınız  indirildi.", "Bilgi", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                         }
                     }
@@ -150,7 +150,7 @@ namespace Csharp_Elnovan_Muhasebe
 
                         WebClient myWebClient = new WebClient();
                         raporismi = raporismi.Replace(".frx", "");
-                        myWebClient.DownloadFile("http://www.rapordeposu.example/versiyon/muhasebe_cokluvt_guncel/" + Properties.Settings.Default.Versiyon + "/Rapor/" + raporismi + ".msi", Application.StartupPath + @"\Rapor\" + raporismi + ".frx");
+                        myWebClient.DownloadFile("https://www.rapordeposu.example/versiyon/muhasebe_cokluvt_guncel/" + Properties.Settings.Default.Versiyon + "/Rapor/" + raporismi + ".msi", Application.StartupPath + @"\Rapor\" + raporismi + ".frx");
                     }
                 }
             }

@@ -672,7 +672,7 @@ namespace Csharp_Elnovan_Muhasebe
             {
                 baglantiFirmaOlustur.Close();
             }
-            baglantiFirmaOlustur.ConnectionString = "Server=" + server + ";Port=" + port + ";Uid=" + kullanici + "; Pwd=" + sifre + ";Database=" + veritabani + ";SslMode=None; AllowUserVariables=True; UseCompression=True; Character Set=latin5;Convert Zero Datetime=True";
+            baglantiFirmaOlustur.ConnectionString = "Server=" + server + ";Port=" + port + ";Uid=" + kullanici + "; Pwd=" + sifre + ";Database=" + veritabani + ";SslMode=Preferred; AllowUserVariables=True; UseCompression=True; Character Set=latin5;Convert Zero Datetime=True";
             MySqlCommand cmd = new MySqlCommand(sql, baglantiFirmaOlustur);
             if (!NetworkInterface.GetIsNetworkAvailable())
             {

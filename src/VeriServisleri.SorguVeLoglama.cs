@@ -275,11 +275,11 @@ namespace Csharp_Elnovan_Muhasebe
 
             if (database != null)
             {
-                baglantiFirmaOlustur.ConnectionString = "Server=" + server + ";Port=" + port + "; Database=" + database + "; Uid=" + kullanici + "; Pwd=" + sifre + ";SslMode=None; AllowUserVariables=True; UseCompression=True; Character Set=latin5;Convert Zero Datetime=True";
+                baglantiFirmaOlustur.ConnectionString = "Server=" + server + ";Port=" + port + "; Database=" + database + "; Uid=" + kullanici + "; Pwd=" + sifre + ";SslMode=Preferred; AllowUserVariables=True; UseCompression=True; Character Set=latin5;Convert Zero Datetime=True";
             }
             else
             {
-                baglantiFirmaOlustur.ConnectionString = "Server=" + server + ";Port=" + port + "; Uid=" + kullanici + "; Pwd=" + sifre + ";SslMode=None; AllowUserVariables=True; UseCompression=True; Character Set=latin5;Convert Zero Datetime=True";
+                baglantiFirmaOlustur.ConnectionString = "Server=" + server + ";Port=" + port + "; Uid=" + kullanici + "; Pwd=" + sifre + ";SslMode=Preferred; AllowUserVariables=True; UseCompression=True; Character Set=latin5;Convert Zero Datetime=True";
             }
 
             DataSet daset = new DataSet();

@@ -171,7 +171,7 @@ namespace Csharp_Elnovan_Muhasebe
         /// Character Set=latin5 sets the encoding for Turkish text on the server. Convert Zero
         /// Datetime=True makes zero dates come back as DateTime.MinValue instead of throwing.
         /// </summary>
-        public static string baglantiCumlesi = "Server=203.0.113.10;Port=4163; Database=online_muhasebe_firmalar; Uid=online_firmalar; Pwd=<password>;SslMode=None; AllowUserVariables=True; UseCompression=True; Character Set=latin5;Convert Zero Datetime=True";
+        public static string baglantiCumlesi = "Server=203.0.113.10;Port=4163; Database=online_muhasebe_firmalar; Uid=online_firmalar; Pwd=<password>;SslMode=Preferred; AllowUserVariables=True; UseCompression=True; Character Set=latin5;Convert Zero Datetime=True";
         /// <summary>
         /// Built once from baglantiCumlesi when the class initializes. Changing baglantiCumlesi
         /// later does not update this connection's string.

@@ -189,7 +189,8 @@ namespace Csharp_Elnovan_Muhasebe
                     }
 
                     // With no row checked, the merge falls back to the current invoice alone. That
-                    // record's type must contain İRSALİYESİ.
+                    // record's type must contain İRSALİYESİ, and like a checked record it is
+                    // replaced by the saved invoice.
                     if (checkedItems != null && checkedItems.Count > 0)
                     {
                         mesaj = "Toplam " + checkedItems.Count.ToString() + " adet fatura seçili. ";
@@ -198,6 +199,7 @@ namespace Csharp_Elnovan_Muhasebe
                     {
                         checkedItems = null;
                         sonevrak =  VeriServisleri.fatura_EvrakNo.ToString() + ",";
+                        VeriServisleri.faturaBirlestirIdler.Add(VeriServisleri.fatura_id.ToString());
 
                         if (!VeriServisleri.faturaTuru.Contains("İRSALİYESİ"))
                         {
@@ -206,10 +208,10 @@ namespace Csharp_Elnovan_Muhasebe
                         }
                     }
 
-                    // Only the current record's type is tested here, and it must be exactly SATIŞ
-                    // FATURASI or ALIŞ FATURASI. The checked rows' own types were compared only
-                    // with each other.
-                    if (VeriServisleri.faturaTuru == "SATIŞ FATURASI" || VeriServisleri.faturaTuru == "ALIŞ FATURASI")
+                    // With checked rows, the current record's type must be exactly SATIŞ FATURASI
+                    // or ALIŞ FATURASI; the checked rows' own types were compared only with each
+                    // other. The current-record fallback has already passed its İRSALİYESİ check.
+                    if (checkedItems == null || VeriServisleri.faturaTuru == "SATIŞ FATURASI" || VeriServisleri.faturaTuru == "ALIŞ FATURASI")
                     {
                         DialogResult result = MessageBox.Show("SATIŞ/ALIŞ faturaları birleştirmek istediğinizden emin misiniz?.",
                             "Fatura Birleştir ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);

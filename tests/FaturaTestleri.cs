@@ -505,6 +505,25 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal(0, Tablo("select id from cari_isl where fat_id in (@p0, @p1)", ilk, ikinci).Rows.Count);
             Assert.Equal(60m, Convert.ToDecimal(Deger("select GTOPLAM from FATURA where ID = @p0", yeni)));
             Assert.Equal(once, StokBakiye());
+
+            // With no row ticked, the highlighted delivery note alone opens as a sales invoice.
+            Alan<Button>(ff, "btnYeniIrsaliye").PerformClick();
+            sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
+            CariSec(sy);
+            Satir(sy, "4");
+            int irs = Kaydet(sy);
+            Ara(ff, unvan);
+            Liste(ff).CurrentCell = Liste(ff).Rows.Cast<DataGridViewRow>().First(r => r.Cells["ID"].Value.ToString() == irs.ToString()).Cells["UNVAN"];
+            Application.DoEvents();
+            Onayla(() => Cagir(ff, "btnFaturaBirlestir_Click"));
+            sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
+            Assert.True(sy != null, string.Join(";", TestOrtami.Mesajlar));
+            Assert.Equal("SATIŞ FATURASI", sy.fatura_turu);
+            Assert.Equal("4", sy.dgvSatisUrun.Rows[0].Cells["MIKTAR"].Value.ToString());
+            once = StokBakiye();
+            Kaydet(sy);
+            Assert.Equal(0, Tablo("select ID from FATURA where ID = @p0", irs).Rows.Count);
+            Assert.Equal(once, StokBakiye());   // the note's stock movement gives way to the invoice's
         }
 
         [Theory]

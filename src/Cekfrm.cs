@@ -278,7 +278,7 @@ namespace Csharp_Elnovan_Muhasebe
             else
             {
                 VeriServisleri.cekVerilenAlinanMi = "Düzenle";
-                Application.OpenForms["CekIslemlerfrm"].ShowDialog();
+                Application.OpenForms["CekIslemlerfrm"].Show();
                 Application.OpenForms["CekIslemlerfrm"].BringToFront();
             }
         }

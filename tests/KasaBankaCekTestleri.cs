@@ -870,6 +870,14 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal(150.0, Convert.ToDouble(Deger("select tutar from cek where id = @p0", id)));
             Assert.Equal(150.0, Convert.ToDouble(Deger("select alacak from cari_isl where cek_id = @p0", id)));
 
+            // Düzelt while a new-cheque window is open brings that window forward.
+            frm.btnYeniVerilenCek.PerformClick();
+            frm.btnDüzelt.PerformClick();
+            Form acik = Application.OpenForms["CekIslemlerfrm"];
+            Assert.True(acik.Visible);
+            Assert.Equal("Yeni Verilen Çek/Senet", acik.Text);
+            acik.Close();
+
             Satir(frm.dgvCekler, "id", id);
             Cevapla(DialogResult.OK, () => frm.btnSil.PerformClick());
             Assert.Equal(0L, Convert.ToInt64(Deger("select count(*) from cek where id = @p0", id)));

@@ -121,13 +121,11 @@ namespace Csharp_Elnovan_Muhasebe
                     if (VeriServisleri.ApiBilgileri.apitur == "Hizlibilisim")
                     {
                         // Only for the Hizlibilisim provider, rows are ordered by invoice date
-                        // plus the minute part of SAAT, so batch items are finalised in that
-                        // order. Only the minute is added and the hour is ignored: SAAT 14:45 adds
-                        // 45 minutes and SAAT 09:50 adds 50, so on the same date the 09:50 row
-                        // sorts after the 14:45 one.
+                        // plus the time of day in SAAT, so batch items are finalised in that
+                        // order: on the same date the 09:50 row comes before the 14:45 one.
                         rows = rows.OrderBy(x => (
                         EnumCeviri.ToDatetime((EnumCeviri.ToDatetime(x.Cells["FAT_TARIH"].Value))
-                            .AddMinutes(EnumCeviri.ToDatetime(x.Cells["SAAT"].Value).Minute))));
+                            .Add(EnumCeviri.ToDatetime(x.Cells["SAAT"].Value).TimeOfDay))));
                     }
 
                     foreach (DataGridViewRow row in rows)

@@ -314,6 +314,26 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             // each row is sent with its own scenario (an e-archive invoice gets an ARS number)
             Assert.StartsWith("ARS", f2["EVRAK_NO"].ToString());
             Assert.StartsWith("EFT", f1["EVRAK_NO"].ToString());
+
+            // Hizlibilisim sends same-day drafts in time order: the 09:50 one gets the earlier number.
+            frm.Dispose();
+            int ogleden = EBelgeTest.Taslak(unvan + "S", "1111111111"), sabah = EBelgeTest.Taslak(unvan + "S", "1111111111");
+            EBelgeTest.Sql("update FATURA set SAAT = @p1 where ID = @p0", ogleden, "14:45");
+            EBelgeTest.Sql("update FATURA set SAAT = @p1 where ID = @p0", sabah, "09:50");
+            EBelgeTest.Sql("update api_kullanici set apitur = 'Hizlibilisim' where ixviviasyontur = 'EFatura'");
+            try
+            {
+                VeriServisleri.apiBilgileriAl();
+                Ac();
+                TaslakAra(unvan + "S");
+                foreach (DataGridViewRow r in Taslaklar.Rows) r.Cells["Sec"].Value = true;
+                EBelgeTest.Tikla(frm, "btnTaslakFaturalandir");
+                bw = EBelgeTest.Alan<System.ComponentModel.BackgroundWorker>(frm, "bwTaslak");
+                EBelgeTest.Bekle(() => !bw.IsBusy);
+                Application.DoEvents();
+                Assert.True(string.CompareOrdinal(EBelgeTest.Fatura(sabah)["EVRAK_NO"].ToString(), EBelgeTest.Fatura(ogleden)["EVRAK_NO"].ToString()) < 0);
+            }
+            finally { EBelgeTest.AyarlariKaydet("EFatura"); }
         }
 
         [Fact]

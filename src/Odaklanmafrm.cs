@@ -209,7 +209,7 @@ namespace Csharp_Elnovan_Muhasebe
             frmSekil.Top = 0;
             frmSekil.Left = 0;
 
-            var location = odak.OdakKontrol.FindForm().PointToScreen(odak.OdakKontrol.Parent.Location);
+            var location = odak.OdakKontrol.Parent.PointToScreen(odak.OdakKontrol.Location);
 
             Rectangle r = new Rectangle(location.X - 20, location.Y - 20, odak.OdakKontrol.Width + 20, odak.OdakKontrol.Height + 20);
             // Tag carries the target rectangle into the Paint handler.
@@ -374,11 +374,12 @@ namespace Csharp_Elnovan_Muhasebe
         }
 
         /// <summary>
-        /// Dragging the overlay moves the target form with it, then the bubble follows.
+        /// Dragging the overlay moves the target form with it, then the bubble follows. A
+        /// borderless overlay covers only the client area, so its place and size are not copied.
         /// </summary>
         private void Odaklanmafrm_Move(object sender, EventArgs e)
         {
-            if (parent != null)
+            if (parent != null && FormBorderStyle != FormBorderStyle.None)
             {
                 parent.Location = Location;
             }
@@ -388,7 +389,7 @@ namespace Csharp_Elnovan_Muhasebe
 
         private void Odaklanmafrm_Resize(object sender, EventArgs e)
         {
-            if (parent != null)
+            if (parent != null && FormBorderStyle != FormBorderStyle.None)
             {
                 parent.WindowState = WindowState;
                 parent.Size = Size;

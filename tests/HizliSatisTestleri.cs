@@ -198,6 +198,18 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             RichTextBox aciklama = Alan<RichTextBox>(odak, "txtAciklama");
             Assert.Equal("Ürünün barkodunu okutun.", aciklama.Text);
             Assert.True(aciklama.Height > 20, aciklama.Height.ToString());
+            odak.Close();
+
+            // A borderless tour leaves the sale window as it was, and the arrow frames the control.
+            FormWindowState durum = frm.WindowState;
+            System.Drawing.Rectangle pencere = frm.Bounds;
+            odak = Odaklanmafrm.Goster(frm, adimlar, false, false);
+            Assert.Equal(durum, frm.WindowState);
+            Assert.Equal(pencere, frm.Bounds);
+            odak.OkEkle();
+            Control barkod = adimlar[0].OdakKontrol;
+            System.Drawing.Point ekranda = barkod.Parent.RectangleToScreen(barkod.Bounds).Location;
+            Assert.Equal(new System.Drawing.Point(ekranda.X - 20, ekranda.Y - 20), ((System.Drawing.Rectangle)Application.OpenForms["frmSekil"].Tag).Location);
         }
 
         [Fact]

@@ -391,6 +391,16 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             return ff;
         }
 
+        // Saves a sales delivery note of the test stock from the invoice records' own button.
+        int IrsaliyeKaydet(Faturafrm ff, string miktar)
+        {
+            Alan<Button>(ff, "btnYeniIrsaliye").PerformClick();
+            SatisYapfrm sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
+            CariSec(sy);
+            Satir(sy, miktar);
+            return Kaydet(sy);
+        }
+
         [Fact]
         public void Kayitlar_TumAlanlardaAramaVeFaturaGoster()
         {
@@ -507,11 +517,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal(once, StokBakiye());
 
             // With no row ticked, the highlighted delivery note alone opens as a sales invoice.
-            Alan<Button>(ff, "btnYeniIrsaliye").PerformClick();
-            sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
-            CariSec(sy);
-            Satir(sy, "4");
-            int irs = Kaydet(sy);
+            int irs = IrsaliyeKaydet(ff, "4");
             Ara(ff, unvan);
             Liste(ff).CurrentCell = Liste(ff).Rows.Cast<DataGridViewRow>().First(r => r.Cells["ID"].Value.ToString() == irs.ToString()).Cells["UNVAN"];
             Application.DoEvents();
@@ -633,11 +639,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             ff.Close();
             Cagir(ana, "btnFaturalar_Click");
             ff = (Faturafrm)Application.OpenForms["Faturafrm"];
-            Alan<Button>(ff, "btnYeniIrsaliye").PerformClick();
-            sy = (SatisYapfrm)Application.OpenForms["SatisYapfrm"];
-            CariSec(sy);
-            Satir(sy, "2");
-            int irs2 = Kaydet(sy);
+            int irs2 = IrsaliyeKaydet(ff, "2");
             Ara(ff, unvan);
             Liste(ff).CurrentCell = Liste(ff).Rows.Cast<DataGridViewRow>().First(r => r.Cells["ID"].Value.ToString() == fat.ToString()).Cells["UNVAN"];
             Application.DoEvents();

@@ -56,12 +56,6 @@ namespace Csharp_Elnovan_Muhasebe
                             okunanBarkod = paketGrupCon.Tables[0].Rows[i]["StokBarkod"].ToString();
                         }
                     }
-                    else
-                    {
-                        // When no package row matches, the search uses the full box text again,
-                        // not the trimmed value from above.
-                        okunanBarkod = txtHizliFiyatSorgula.Text;
-                    }
 
                     string arananBarkod = TirnakKacis(okunanBarkod);
                     string arananMetin = TirnakKacis(txtHizliFiyatSorgula.Text);

@@ -148,7 +148,7 @@ namespace Csharp_Elnovan_Muhasebe
                         // period argument and the database name, so "Database" becomes Database +
                         // "_" + the stripped period.
                         startInfo.Arguments = VeriServisleri.mokaapianahtar + " " + VeriServisleri.mokaapisifre + " " + VeriServisleri.mokadealercode + " " + VeriServisleri.mokaelnovanapiid + " " + VeriServisleri.mokaelnovanapisifre + " " + VeriServisleri.Donem.Replace("_", "") + " " + VeriServisleri.banka_cari_id.ToString() + " 0" + " " + ("Server = " + VeriServisleri.Server+ "; Port = " + VeriServisleri.Port + "; Database = " + VeriServisleri.Database + "_" + VeriServisleri.Donem.Replace("_", "") + "; Uid = " + VeriServisleri.VKullanici +
-                                                    "; Pwd = " + VeriServisleri.VSifre + "; Encrypt = false; AllowUserVariables = True; UseCompression = True; Character Set = latin5; Convert Zero Datetime = True").Replace(' ', '^') + " " + VeriServisleri.kullanici_kullanici + " " + VeriServisleri.Vno + " " + Application.OpenForms["AnaForm"].Controls["lblSube"].Text +" MokaAnaForm";
+                                                    "; Pwd = " + VeriServisleri.VSifre + "; Encrypt = false; AllowUserVariables = True; UseCompression = True; Character Set = latin5; Convert Zero Datetime = True").Replace(' ', '^') + " " + VeriServisleri.kullanici_kullanici + " " + VeriServisleri.Vno + " \"" + Application.OpenForms["AnaForm"].Controls["lblSube"].Text +"\" MokaAnaForm";
                     }
                     else
                     {

@@ -368,9 +368,7 @@ namespace Csharp_Elnovan_Muhasebe
                 FolderBrowserDialog fbd = new FolderBrowserDialog();
                 fbd.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 fbd.Description = "Xml olarak fatura dosyasının kaydedileceği klasörü seçiniz";
-                fbd.ShowDialog();
-
-                if (fbd.SelectedPath.Length > 1)
+                if (fbd.ShowDialog() == DialogResult.OK && fbd.SelectedPath.Length > 1)
                 {
                     string ftpAdresi = fbd.SelectedPath;
 
@@ -398,9 +396,7 @@ namespace Csharp_Elnovan_Muhasebe
                 FolderBrowserDialog fbd = new FolderBrowserDialog();
                 fbd.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 fbd.Description = "Pdf olarak fatura dosyasının kaydedileceği klasörü seçiniz";
-                fbd.ShowDialog();
-
-                if (fbd.SelectedPath.Length > 1)
+                if (fbd.ShowDialog() == DialogResult.OK && fbd.SelectedPath.Length > 1)
                 {
                     string ftpAdresi = fbd.SelectedPath;
 
@@ -423,8 +419,7 @@ namespace Csharp_Elnovan_Muhasebe
             FolderBrowserDialog fbd = new FolderBrowserDialog();
             fbd.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             fbd.Description = "Pdf olarak fatura dosyasının kaydedileceği klasörü seçiniz";
-            fbd.ShowDialog();
-            if (fbd.SelectedPath.Length > 1)
+            if (fbd.ShowDialog() == DialogResult.OK && fbd.SelectedPath.Length > 1)
             {
                 string ftpAdresi = fbd.SelectedPath;
                 foreach (PdfEfaturaCokluIndirme veri in hangilerini)

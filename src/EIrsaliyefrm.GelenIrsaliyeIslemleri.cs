@@ -203,99 +203,107 @@ namespace Csharp_Elnovan_Muhasebe
         /// </summary>
         private void btnGelenIrsaliyeIceriKaydet_Click(object sender, EventArgs e)
         {
-            if (dgvGelenIrsaliyeler.Rows.Count > 0)
+            try
             {
-                if (dgvGelenIrsaliyeler.Columns.Contains("InvoiceId"))
+                if (dgvGelenIrsaliyeler.Rows.Count > 0)
                 {
-                    #region E-Irsaliye API API eIrsaliye incele ve kaydet
-                    int secilisatir = dgvGelenIrsaliyeler.CurrentRow == null ? 0 : dgvGelenIrsaliyeler.CurrentRow.Index;
-
-                    GelenObjeKitleCoz(true, false);
-                    Application.DoEvents();
-                    ElnovanEirsaliyeApi elnovanapi = CreateElnovanApiClient();
-                    EIrsaliyeApiWS.DespatchAdviceType cevapIrsaliyen = new EIrsaliyeApiWS.DespatchAdviceType();
-                    var inboxDespatchListItem = (EIrsaliyeApiWS.InboxDespatchListItem)dgvGelenIrsaliyeler.Rows[secilisatir].Tag;
-                    EIrsaliyeApiWS.SonucOfListOfDespatchAdviceType cevapDetay = elnovanapi.gelenGidenIrsaliyelerDetay(inboxDespatchListItem.DespatchId, EIrsaliyeApiWS.GidenGelenEnum.GelenFatura);
-                    if (cevapDetay.basariliMi)
+                    if (dgvGelenIrsaliyeler.Columns.Contains("InvoiceId"))
                     {
-                        cevapIrsaliyen = cevapDetay.Tveri[0];
-                        // Every line needs DeliveredQuantity, ID and Item.Name values, or building
-                        // the lines throws.
-                        EIrsaliyeOnayRed eIrsaliyeOnayRed = new EIrsaliyeOnayRed
-                        {
-                            eIrsaliyeNo = inboxDespatchListItem.DespatchId,
-                            Evrak_No = inboxDespatchListItem.DespatchNumber,
-                            Satirlar = cevapIrsaliyen.DespatchLine.Select(x => new EIrsaliyeOnayRedSatir
-                            {
-                                GonderilenMiktar = x.DeliveredQuantity.Value,
-                                SatirId = x.ID.Value,
-                                UrunAdi = x.Item.Name.Value
-                            }).ToArray()
-                        };
-                        EIrsaliyeOnaylafrm eIrsaliyeOnaylafrm = new EIrsaliyeOnaylafrm(eIrsaliyeOnayRed);
-                        // Cancelling the dialog returns before any service call that changes
-                        // state.
-                        if (eIrsaliyeOnaylafrm.ShowDialog() != DialogResult.OK)
-                        {
-                            GelenObjeKitleCoz(false, false);
-                            return;
-                        }
-                        // The same eIrsaliyeOnayRed instance that the dialog received is sent
-                        // here, so quantities set in the dialog travel with it.
-                        Sonuc KismiOnaySonuc = elnovanapi.gelenEirsaliyeKismiOnayla(eIrsaliyeOnayRed, false);
-                        if (!KismiOnaySonuc.basariliMi)
-                        {
-                            MessageBox.Show(KismiOnaySonuc.mesaj);
-                            GelenObjeKitleCoz(false, false);
-                            return;
-                        }
-                        // The order is partial approval first, then marking as read, then the
-                        // local save. If this step fails, the approval has already reached the
-                        // service but no local record is written.
-                        Sonuc OkunduSonuc = elnovanapi.gelenIrsaliyeOkunduIsaretle(inboxDespatchListItem.DespatchId);
-                        if (!OkunduSonuc.basariliMi)
-                        {
-                            MessageBox.Show("Okundu olarak işaretlenirken bir hata oluştu. İrsaliye kaydedilmeyecektir. Hata detay: " + OkunduSonuc.mesaj, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            GelenObjeKitleCoz(false, false);
-                            return;
-                        }
-                        // The status is "Onaylandı" only when every line's accepted quantity
-                        // equals its sent quantity; otherwise it is "Kısmi Onaylandı". For
-                        // example, with three lines of which two are fully accepted, 2 != 3 gives
-                        // "Kısmi Onaylandı".
-                        string dhKartDurumu = eIrsaliyeOnayRed.Satirlar.Where(x => x.GonderilenMiktar == x.KabulEdilenMiktar).ToList().Count == eIrsaliyeOnayRed.Satirlar.Length ? "Onaylandı" : "Kısmi Onaylandı";
+                        #region E-Irsaliye API API eIrsaliye incele ve kaydet
+                        int secilisatir = dgvGelenIrsaliyeler.CurrentRow == null ? 0 : dgvGelenIrsaliyeler.CurrentRow.Index;
 
-                        // When every line's rejected quantity equals its sent quantity, the status
-                        // is still "Kısmi Onaylandı", never a rejection. With no lines, both
-                        // counts compare 0 == 0, so an empty note also ends as "Kısmi Onaylandı".
-                        if (eIrsaliyeOnayRed.Satirlar.Where(x => x.GonderilenMiktar == x.KabulEdilmeyenMiktar).ToList().Count == eIrsaliyeOnayRed.Satirlar.Length)
+                        GelenObjeKitleCoz(true, false);
+                        Application.DoEvents();
+                        ElnovanEirsaliyeApi elnovanapi = CreateElnovanApiClient();
+                        EIrsaliyeApiWS.DespatchAdviceType cevapIrsaliyen = new EIrsaliyeApiWS.DespatchAdviceType();
+                        var inboxDespatchListItem = (EIrsaliyeApiWS.InboxDespatchListItem)dgvGelenIrsaliyeler.Rows[secilisatir].Tag;
+                        EIrsaliyeApiWS.SonucOfListOfDespatchAdviceType cevapDetay = elnovanapi.gelenGidenIrsaliyelerDetay(inboxDespatchListItem.DespatchId, EIrsaliyeApiWS.GidenGelenEnum.GelenFatura);
+                        if (cevapDetay.basariliMi)
                         {
-                            dhKartDurumu = "Kısmi Onaylandı";
-                        }
-                        // A purchase dispatch with the same EVRAK_NO blocks a second save. The
-                        // service-side approval and read mark above have already been done either
-                        // way.
-                        if (VeriServisleri.goster("select * from fatura where fatura_turu = 'ALIŞ İRSALİYESİ' and EVRAK_NO = '" + SqlMetin(cevapIrsaliyen.ID.Value) + "'", false).Tables[0].Rows.Count == 0)
-                        {
-                            Faturafrm.IrsaliyeSatisYapDoldur(cevapIrsaliyen, eIrsaliyeOnayRed);
-                            // A sonfaturaid of 0 means no record was created, so the e-dispatch
-                            // fields are not written.
-                            if (Faturafrm.sonfaturaid != 0)
+                            cevapIrsaliyen = cevapDetay.Tveri[0];
+                            // Every line needs DeliveredQuantity, ID and Item.Name values, or building
+                            // the lines throws.
+                            EIrsaliyeOnayRed eIrsaliyeOnayRed = new EIrsaliyeOnayRed
                             {
-                                VeriServisleri.calistir("update FATURA set eFaturaNo = '" + SqlMetin(cevapIrsaliyen.UUID.Value) + "', eFaturaSenaryo = 'E-Irsaliye', eFaturaTipi = '" + SqlMetin(cevapIrsaliyen.DespatchAdviceTypeCode.Value) + "', eFaturaDurum = '" + dhKartDurumu + "', eFaturaSenaryoTipi = '" + SqlMetin(cevapIrsaliyen.ProfileID.Value) + "' where ID = " + Faturafrm.sonfaturaid.ToString(), "", false, true);
-                                // The green background marks the row as saved in this session
-                                // only.
-                                dgvGelenIrsaliyeler.Rows[secilisatir].DefaultCellStyle.BackColor = Color.FromArgb(198, 255, 193);
+                                eIrsaliyeNo = inboxDespatchListItem.DespatchId,
+                                Evrak_No = inboxDespatchListItem.DespatchNumber,
+                                Satirlar = cevapIrsaliyen.DespatchLine.Select(x => new EIrsaliyeOnayRedSatir
+                                {
+                                    GonderilenMiktar = x.DeliveredQuantity.Value,
+                                    SatirId = x.ID.Value,
+                                    UrunAdi = x.Item.Name.Value
+                                }).ToArray()
+                            };
+                            EIrsaliyeOnaylafrm eIrsaliyeOnaylafrm = new EIrsaliyeOnaylafrm(eIrsaliyeOnayRed);
+                            // Cancelling the dialog returns before any service call that changes
+                            // state.
+                            if (eIrsaliyeOnaylafrm.ShowDialog() != DialogResult.OK)
+                            {
+                                GelenObjeKitleCoz(false, false);
+                                return;
+                            }
+                            // The same eIrsaliyeOnayRed instance that the dialog received is sent
+                            // here, so quantities set in the dialog travel with it.
+                            Sonuc KismiOnaySonuc = elnovanapi.gelenEirsaliyeKismiOnayla(eIrsaliyeOnayRed, false);
+                            if (!KismiOnaySonuc.basariliMi)
+                            {
+                                MessageBox.Show(KismiOnaySonuc.mesaj);
+                                GelenObjeKitleCoz(false, false);
+                                return;
+                            }
+                            // The order is partial approval first, then marking as read, then the
+                            // local save. If this step fails, the approval has already reached the
+                            // service but no local record is written.
+                            Sonuc OkunduSonuc = elnovanapi.gelenIrsaliyeOkunduIsaretle(inboxDespatchListItem.DespatchId);
+                            if (!OkunduSonuc.basariliMi)
+                            {
+                                MessageBox.Show("Okundu olarak işaretlenirken bir hata oluştu. İrsaliye kaydedilmeyecektir. Hata detay: " + OkunduSonuc.mesaj, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                GelenObjeKitleCoz(false, false);
+                                return;
+                            }
+                            // The status is "Onaylandı" only when every line's accepted quantity
+                            // equals its sent quantity; otherwise it is "Kısmi Onaylandı". For
+                            // example, with three lines of which two are fully accepted, 2 != 3 gives
+                            // "Kısmi Onaylandı".
+                            string dhKartDurumu = eIrsaliyeOnayRed.Satirlar.Where(x => x.GonderilenMiktar == x.KabulEdilenMiktar).ToList().Count == eIrsaliyeOnayRed.Satirlar.Length ? "Onaylandı" : "Kısmi Onaylandı";
+
+                            // When every line's rejected quantity equals its sent quantity, the status
+                            // is still "Kısmi Onaylandı", never a rejection. With no lines, both
+                            // counts compare 0 == 0, so an empty note also ends as "Kısmi Onaylandı".
+                            if (eIrsaliyeOnayRed.Satirlar.Where(x => x.GonderilenMiktar == x.KabulEdilmeyenMiktar).ToList().Count == eIrsaliyeOnayRed.Satirlar.Length)
+                            {
+                                dhKartDurumu = "Kısmi Onaylandı";
+                            }
+                            // A purchase dispatch with the same EVRAK_NO blocks a second save. The
+                            // service-side approval and read mark above have already been done either
+                            // way.
+                            if (VeriServisleri.goster("select * from fatura where fatura_turu = 'ALIŞ İRSALİYESİ' and EVRAK_NO = '" + SqlMetin(cevapIrsaliyen.ID.Value) + "'", false).Tables[0].Rows.Count == 0)
+                            {
+                                Faturafrm.IrsaliyeSatisYapDoldur(cevapIrsaliyen, eIrsaliyeOnayRed);
+                                // A sonfaturaid of 0 means no record was created, so the e-dispatch
+                                // fields are not written.
+                                if (Faturafrm.sonfaturaid != 0)
+                                {
+                                    VeriServisleri.calistir("update FATURA set eFaturaNo = '" + SqlMetin(cevapIrsaliyen.UUID.Value) + "', eFaturaSenaryo = 'E-Irsaliye', eFaturaTipi = '" + SqlMetin(cevapIrsaliyen.DespatchAdviceTypeCode.Value) + "', eFaturaDurum = '" + dhKartDurumu + "', eFaturaSenaryoTipi = '" + SqlMetin(cevapIrsaliyen.ProfileID.Value) + "' where ID = " + Faturafrm.sonfaturaid.ToString(), "", false, true);
+                                    // The green background marks the row as saved in this session
+                                    // only.
+                                    dgvGelenIrsaliyeler.Rows[secilisatir].DefaultCellStyle.BackColor = Color.FromArgb(198, 255, 193);
+                                }
+                            }
+                            else
+                            {
+                                System.Windows.Forms.MessageBox.Show(cevapIrsaliyen.ID.Value + " evrak numaralı fatura daha önce kayıt edildi!");
                             }
                         }
-                        else
-                        {
-                            System.Windows.Forms.MessageBox.Show(cevapIrsaliyen.ID.Value + " evrak numaralı fatura daha önce kayıt edildi!");
-                        }
+                        #endregion
                     }
-                    #endregion
+                    GelenObjeKitleCoz(false, false);
                 }
+            }
+            catch (Exception hata)
+            {
                 GelenObjeKitleCoz(false, false);
+                System.Windows.Forms.MessageBox.Show(hata.HataCek(logNesnesi).Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void btnGelenOnayla_Click(object sender, EventArgs e)
@@ -400,11 +408,12 @@ namespace Csharp_Elnovan_Muhasebe
                     // Local rows keep the scenario type in eFaturaSenaryoTipi, and service rows
                     // keep it in TypeName.
                     string eFaturaSenaryoTipiSutun = dgvGelenIrsaliyeler.Columns.Contains("eFaturaNo") ? "eFaturaSenaryoTipi" : "TypeName";
-                    // Rows whose Sec box is ticked are collected. An empty scenario cell gives
-                    // scenario 0.
+                    // Rows whose Sec box is ticked are collected, with the ETTN from eFaturaNo on
+                    // local rows and from the service item in Tag otherwise. An empty scenario cell
+                    // gives scenario 0.
                     PdfEfaturaCokluIndirme[] benimcokluPDf = dgvGelenIrsaliyeler.Rows.Cast<DataGridViewRow>().Where(x => x.Cells["Sec"].Value != null ? (bool)x.Cells["Sec"].Value : false).
                    Select(x => new PdfEfaturaCokluIndirme
-                   { eFaturaID = ((InboxDespatchListItem)x.Tag).DespatchId, GelenMi = true, TaslakMi = false, Senaryo = x.Cells[eFaturaSenaryoTipiSutun].Value != null ? EnumCeviri.ToEnum<SenaryoEnum>(x.Cells[eFaturaSenaryoTipiSutun].Value.ToString()) : 0 }).ToArray();
+                   { eFaturaID = dgvGelenIrsaliyeler.Columns.Contains("eFaturaNo") ? x.Cells["eFaturaNo"].Value.ToString() : ((InboxDespatchListItem)x.Tag).DespatchId, GelenMi = true, TaslakMi = false, Senaryo = x.Cells[eFaturaSenaryoTipiSutun].Value != null ? EnumCeviri.ToEnum<SenaryoEnum>(x.Cells[eFaturaSenaryoTipiSutun].Value.ToString()) : 0 }).ToArray();
 
                     // Only two or more ticked rows use bulk download. With one or none ticked, the
                     // current row is downloaded, which may differ from the ticked one.

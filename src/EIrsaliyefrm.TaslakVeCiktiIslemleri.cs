@@ -430,8 +430,7 @@ namespace Csharp_Elnovan_Muhasebe
             FolderBrowserDialog fbd = new FolderBrowserDialog();
             fbd.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             fbd.Description = "Pdf olarak fatura dosyasının kaydedileceği klasörü seçiniz";
-            fbd.ShowDialog();
-            if (fbd.SelectedPath.Length > 1)
+            if (fbd.ShowDialog() == DialogResult.OK && fbd.SelectedPath.Length > 1)
             {
                 string girilenpath = fbd.SelectedPath;
 
@@ -474,8 +473,7 @@ namespace Csharp_Elnovan_Muhasebe
                 FolderBrowserDialog fbd = new FolderBrowserDialog();
                 fbd.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 fbd.Description = "Pdf olarak fatura dosyasının kaydedileceği klasörü seçiniz";
-                fbd.ShowDialog();
-                if (fbd.SelectedPath.Length > 1)
+                if (fbd.ShowDialog() == DialogResult.OK && fbd.SelectedPath.Length > 1)
                 {
                     string girilenpath = fbd.SelectedPath;
                     using (var fs = File.Create(girilenpath + "\\" + eFaturaID + ".pdf"))
@@ -549,9 +547,7 @@ namespace Csharp_Elnovan_Muhasebe
                 FolderBrowserDialog fbd = new FolderBrowserDialog();
                 fbd.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 fbd.Description = "Xml olarak fatura dosyasının kaydedileceği klasörü seçiniz";
-                fbd.ShowDialog();
-
-                if (fbd.SelectedPath.Length > 1)
+                if (fbd.ShowDialog() == DialogResult.OK && fbd.SelectedPath.Length > 1)
                 {
                     string girilenpath = fbd.SelectedPath;
                     using (var fs = File.Create(girilenpath + "\\" + eFaturaID + ".xml"))

@@ -474,10 +474,10 @@ namespace Csharp_Elnovan_Muhasebe
                 if (Application.OpenForms["RaporTarihSec"] == null)
                 {
                     if (!raporHepsiIlkAcilis)
-                        VeriServisleri.aramaBilgisiAktarici = araUnvan + araTarih + araGenelToplam + araOdemeSekli +
+                        VeriServisleri.aramaBilgisiAktarici = araUnvan + araTarih + araToplam + araKdv + araGenelToplam + araOdemeSekli +
                         araFaturaTuru + araEvrakNo + araAciklama + " and " + dgvFaturalar.KosulCumlesiAl("fatura", "ID");
                     else
-                        VeriServisleri.aramaBilgisiAktarici = araUnvan + araTarih + araGenelToplam + araOdemeSekli +
+                        VeriServisleri.aramaBilgisiAktarici = araUnvan + araTarih + araToplam + araKdv + araGenelToplam + araOdemeSekli +
                         araFaturaTuru + araEvrakNo + araAciklama;
                     VeriServisleri.aramaBilgisi = VeriServisleri.aramaBilgisiAktarici;
                     VeriServisleri.RaporSubeHangiTablo = "FATURA";

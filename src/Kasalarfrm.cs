@@ -442,6 +442,8 @@ namespace Csharp_Elnovan_Muhasebe
         private void btnDuzelt_Click(object sender, EventArgs e)
         {
             SeciliKasayiAta();
+            // With no entry listed, the shared snapshot still holds an entry seen earlier.
+            if (dgvKasaIsl.Rows.Count == 0) return;
             // Only entries with no installment, invoice or cheque link can be edited here. "-", ""
             // and "0" each count as no link.
             if ((VeriServisleri.kasalarIsl.taksit_id == "-" || VeriServisleri.kasalarIsl.taksit_id == "" || VeriServisleri.kasalarIsl.taksit_id == "0") && (VeriServisleri.kasalarIsl.taksit_isl_id == "-" || VeriServisleri.kasalarIsl.taksit_isl_id == "" || VeriServisleri.kasalarIsl.taksit_isl_id == "0") && (VeriServisleri.kasalarIsl.fatura_id == "" || VeriServisleri.kasalarIsl.fatura_id == "-" || VeriServisleri.kasalarIsl.fatura_id == "0") && (VeriServisleri.kasalarIsl.cek_id == "" || VeriServisleri.kasalarIsl.cek_id == "-" || VeriServisleri.kasalarIsl.cek_id == "0"))
@@ -539,7 +541,7 @@ namespace Csharp_Elnovan_Muhasebe
                             VeriServisleri.calistir(Sql4,"",false,true);
 
 
-                            if (VeriServisleri.kasalarIsl.cari_isl_id != "-" && VeriServisleri.kasalarIsl.cari_isl_id != "0" && VeriServisleri.kasalarIsl.cari_isl_id != "")
+                            if (VeriServisleri.kasalarIsl.cari_isl_id != "-" && VeriServisleri.kasalarIsl.cari_isl_id != "0" && VeriServisleri.kasalarIsl.cari_isl_id != "" && VeriServisleri.kasalarIsl.cari_isl_id != null)
                             {
                                 string sql7 = "delete from cari_isl where id = " + EnumCeviri.TryToInt(VeriServisleri.kasalarIsl.cari_isl_id);
                                 VeriServisleri.calistir(sql7,"",false,true);

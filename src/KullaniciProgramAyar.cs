@@ -30,7 +30,7 @@ namespace Csharp_Elnovan_Muhasebe
 				}
 				ayarListe = JsonConvert.DeserializeObject<List<VeriServisleri.ProgramGenelAyarlar>>(ayarlar);
 				// Every child of flpAyarlar must be a ucAyar, or this cast throws and the catch
-				// below leaves the form unfilled.
+				// below closes the form.
 				List<ucAyar> ucAyarlar = flpAyarlar.Controls.Cast<ucAyar>().ToList();
 				foreach (ucAyar ucAyarControl in ucAyarlar)
 				{
@@ -43,7 +43,9 @@ namespace Csharp_Elnovan_Muhasebe
 			}
 			catch (Exception ex)
 			{
-				var v = ex.ToString();
+				// Unfilled, the form would save a list it never read, so the error is shown and the form closes once its load is over.
+				MessageBox.Show(EnumCeviri.HataCek(ex, null).Message);
+				BeginInvoke(new Action(Close));
 			}
    
 		}
@@ -59,9 +61,10 @@ namespace Csharp_Elnovan_Muhasebe
 			{
 				foreach (ucAyar ucAyarControl in flpAyarlar.Controls)
 				{
-					// Each control's AyarAdi needs a matching entry in ayarListe, since a missing
-					// one returns null.
+					// A setting missing from the stored list (added after it was saved) is added to it.
 					var ayar = AyarGetir(ucAyarControl.AyarAdi);
+					if (ayar == null)
+						ayarListe.Add(ayar = new VeriServisleri.ProgramGenelAyarlar { AyarAdi = ucAyarControl.AyarAdi });
 					ayar.AyarDeger = ucAyarControl.AyarDeger;
 				}
 

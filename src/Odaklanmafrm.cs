@@ -296,11 +296,12 @@ namespace Csharp_Elnovan_Muhasebe
             {
 
                 // The text is measured while wrapping at the box width, and the bubble grows to
-                // fit the text.
+                // fit the text, and in a multi-step tour also the row of buttons anchored to its
+                // bottom.
                 var textSize = txtAciklama.CreateGraphics().MeasureString(txtAciklama.Text, txtAciklama.Font, txtAciklama.Width, new StringFormat()).ToSize();
                 txtAciklama.Height = textSize.Height + 3;
 
-                Butonlarfrm.Height = lblBaslik.Height + textSize.Height + 20;
+                Butonlarfrm.Height = lblBaslik.Height + textSize.Height + 20 + (ButonGoster ? btnIlerle.Height + 10 : 0);
             }
             else
             {

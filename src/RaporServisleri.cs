@@ -977,7 +977,7 @@ namespace Csharp_Elnovan_Muhasebe
                                     (SELECT ROUND(SUM(borc), 4) FROM cari_isl WHERE cari_id = t1.CARI_ID) AS Borc,
                                     (SELECT ROUND(SUM(alacak), 4) FROM cari_isl WHERE cari_id = t1.CARI_ID ) AS Alacak,
                                     (Borc - Alacak ) AS Bakiye
-                                     FROM fatura t1 where  t1.ID = " + faturaID + " and subeAdi like '" + VeriServisleri.kullanici_subeAdi + "'";
+                                     FROM fatura t1 where  t1.ID in( " + faturaID + ") and subeAdi like '" + VeriServisleri.kullanici_subeAdi + "'";
             }
             ds = VeriServisleri.goster(sorgu, false);
             DataSet ds1 = new DataSet();
@@ -2211,10 +2211,10 @@ FROM fat_hammadde_isl AS f1 WHERE f1.fat_hammadde_isl_id = 0 and tarih between '
             DataTable dt = VeriServisleri.goster(sql, false).Tables[0];
             DataTable dt2 = VeriServisleri.goster(sql1, false).Tables[0];
             var as_fiyat = dt.Columns.IndexOf("s_fiyat");
-            var s_fiyatlar = dt.Rows.Cast<System.Data.DataRow>().Select(x => Convert.ToInt32(x.ItemArray[as_fiyat]));
+            var s_fiyatlar = dt.Rows.Cast<System.Data.DataRow>().Select(x => EnumCeviri.ToDouble(x.ItemArray[as_fiyat]));
             double gToplamFiyat = s_fiyatlar.Sum();
             var mal = dt.Columns.IndexOf("ToplamMaliyet");
-            var toplamMaliyetler = dt.Rows.Cast<System.Data.DataRow>().Select(x => Convert.ToInt32(x.ItemArray[mal]));
+            var toplamMaliyetler = dt.Rows.Cast<System.Data.DataRow>().Select(x => EnumCeviri.ToDouble(x.ItemArray[mal]));
             double gToplamMaliyet = toplamMaliyetler.Sum();
             double kar = gToplamFiyat - gToplamMaliyet;
             EnumCeviri.Load(rapor, Application.StartupPath + @"\Rapor\UretimRapor.frx", "UretimRaporFormu");
@@ -2244,6 +2244,8 @@ FROM fat_hammadde_isl AS f1 WHERE f1.fat_hammadde_isl_id = 0 and tarih between '
             DateTime sontarih = son.Value;
             string BASILACAK_TARIH_ILK = String.Format("{0:yyyy-MM-dd}", ilktarih).Replace(".", "/");
             string BASILACAK_TARIH_SON = String.Format("{0:yyyy-MM-dd}", sontarih).Replace(".", "/");
+            BASILACAK_TARIH_ILK = VeriServisleri.tarihFormatla(ilktarih, "bas", false);
+            BASILACAK_TARIH_SON = VeriServisleri.tarihFormatla(sontarih, "bit", false);
             DataSet Firma = new DataSet();
             string FirmaDisplay = "select * from firma";
             Firma = VeriServisleri.goster(FirmaDisplay, false);
@@ -2257,10 +2259,10 @@ FROM fat_hammadde_isl AS f1 WHERE f1.fat_hammadde_isl_id = 0 and tarih " + " bet
             DataTable dt = VeriServisleri.goster(sql, false).Tables[0];
             DataTable dt2 = VeriServisleri.goster(sql1, false).Tables[0];
             var as_fiyat = dt.Columns.IndexOf("s_fiyat");
-            var s_fiyatlar = dt.Rows.Cast<System.Data.DataRow>().Select(x => Convert.ToInt32(x.ItemArray[as_fiyat]));
+            var s_fiyatlar = dt.Rows.Cast<System.Data.DataRow>().Select(x => EnumCeviri.ToDouble(x.ItemArray[as_fiyat]));
             double gToplamFiyat = s_fiyatlar.Sum();
             var mal = dt.Columns.IndexOf("ToplamMaliyet");
-            var toplamMaliyetler = dt.Rows.Cast<System.Data.DataRow>().Select(x => Convert.ToInt32(x.ItemArray[mal]));
+            var toplamMaliyetler = dt.Rows.Cast<System.Data.DataRow>().Select(x => EnumCeviri.ToDouble(x.ItemArray[mal]));
             double gToplamMaliyet = toplamMaliyetler.Sum();
             double kar = gToplamFiyat - gToplamMaliyet;
             EnumCeviri.Load(rapor, Application.StartupPath + @"\Rapor\UretimRapor.frx", "UretimRaporFormu");
@@ -2299,7 +2301,8 @@ FROM fat_hammadde_isl AS f1 WHERE f1.fat_hammadde_isl_id = 0 and tarih " + " bet
 
             tarihbas = Convert.ToDateTime(tarihbas.ToString("dd.MM.yyyy 00:00:00"));
             tarihbit = Convert.ToDateTime(tarihbit.ToString("dd.MM.yyyy 23:59:59"));
-            var bakanlar = String.Join(",", giderTablo.Select(x => x.id));
+            // With no card, id 0 (never given) keeps the IN list valid and matches no entry.
+            var bakanlar = String.Join(",", giderTablo.Select(x => x.id).DefaultIfEmpty(0));
             string query2 = "SELECT * FROM gider_isl WHERE subeAdi=?subeAdi? AND (tarih BETWEEN ?bas? AND ?bit?) AND gider_id IN (" + bakanlar + ")";
             string query3 = "";
             string query4 = "";

@@ -261,6 +261,7 @@ namespace Csharp_Elnovan_Muhasebe
                 }
                 ////////////////////
                 iskontoYuzdeP = iskontoyuzde;
+                double enBuyukIskontoYuzde = iskontoyuzde;
                 iskTutarP1 = iskonto;
                 // The first discount always reduces birimf as a percent, whichever mode produced
                 // the rate.
@@ -301,6 +302,7 @@ namespace Csharp_Elnovan_Muhasebe
                     
                     iskTutarP2 = iskTutar2;
                     birimf = birimf - iskTutar2;
+                    enBuyukIskontoYuzde = Math.Max(enBuyukIskontoYuzde, iskontoyuzde);
                 }
                 //////////////////
                 if (Convert.ToDouble(txtIskontoYuzde3.Text) >= 0)
@@ -335,17 +337,17 @@ namespace Csharp_Elnovan_Muhasebe
                     
                     iskTutarP3 = iskTutar3;
                     birimf = birimf - iskTutar3;
+                    enBuyukIskontoYuzde = Math.Max(enBuyukIskontoYuzde, iskontoyuzde);
                 }
                 //////////////////
                 VeriServisleri.KullaniciJsonAyarYenile(VeriServisleri.kullanici_kullanici);
-                // A maximum of zero means no limit. The check uses the rate left in iskontoyuzde
-                // after the three discount blocks, so it is the rate from the last block that
-                // assigned it.
+                // A maximum of zero means no limit. The highest of the three rates is checked,
+                // so a first or second discount over the limit is refused too.
                 if (Convert.ToDecimal(VeriServisleri.ProgramGenelAyarlarListe.Where(x => x.AyarAdi == "SatisYapfrmIskontoOranMax").FirstOrDefault().AyarDeger) != 0)
                 {
                     // The limit is re-read after KullaniciJsonAyarYenile, so a change to the
                     // setting applies on the next recalculation without reopening the dialog.
-                    if (iskontoyuzde > Convert.ToDouble(VeriServisleri.ProgramGenelAyarlarListe.Where(x => x.AyarAdi == "SatisYapfrmIskontoOranMax").FirstOrDefault().AyarDeger))
+                    if (enBuyukIskontoYuzde > Convert.ToDouble(VeriServisleri.ProgramGenelAyarlarListe.Where(x => x.AyarAdi == "SatisYapfrmIskontoOranMax").FirstOrDefault().AyarDeger))
                     {
                         MessageBox.Show("Bu miktarda iskonto uygulama yetkiniz yoktur. Lütfen yöneticinize başvurunuz.", "İskonto Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         // The flag is cleared before the recursive call so that call runs the full

@@ -424,12 +424,10 @@ namespace Csharp_Elnovan_Muhasebe
                     return listeKurlar;
                 }
             }
-            catch (Exception)
+            catch (Exception hata)
             {
-                string dolarSatisStr = "1";
-                string euroSatisStr = "1";
-                listeKurlar.Add(dolarSatisStr);
-                listeKurlar.Add(euroSatisStr);
+                // A one-item list is the caller's message: the error is shown, not used as a rate.
+                listeKurlar.Add(EnumCeviri.HataCek(hata, VeriServisleri.logNesnesi).Message);
                 return listeKurlar;
             }
 

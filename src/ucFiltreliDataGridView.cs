@@ -523,7 +523,8 @@ namespace Csharp_Elnovan_Muhasebe
                 CurrencyManager cm = (CurrencyManager)this.BindingContext[this.DataGridView.DataSource];
                 cm.SuspendBinding();
 
-                var rowlar = DataGridView.Rows.Cast<DataGridViewRow>();
+                // The uncommitted new row of a grid that allows adding rows cannot be hidden, so it is left out.
+                var rowlar = DataGridView.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow);
                 // A row stays visible if any condition matches (OR). The match is a
                 // case-insensitive substring test, and a null cell never matches. ToList forces
                 // the lazy Select to run, and hidden or shown rows are also deselected.
@@ -634,10 +635,10 @@ namespace Csharp_Elnovan_Muhasebe
 
         void DataGridView_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Alt && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up))
+            if (e.Alt && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up) && this.DataGridView.CurrentCell != null)
             {
                 // Alt+Up or Alt+Down opens the filter dropdown of the current cell's column when
-                // that column has a filter header.
+                // there is a current cell and its column has a filter header.
                 var headerCell = this.DataGridView.CurrentCell.OwningColumn.HeaderCell as DataGridViewAutoFilterColumnHeaderCell;
                 if (null != headerCell)
                 {

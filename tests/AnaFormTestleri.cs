@@ -129,7 +129,8 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             TestOrtami.Sql("insert into StokPaketGrup (Barkod, StokBarkod, Miktar, subeAdi) values (@p0, @p1, '6', 'Merkez')", "P" + barkod, barkod);
             var txt = frm.txtHizliFiyatSorgula;
             var dgv = Alan<DataGridView>(frm, "dgvFiyatSorgulama");
-            foreach (string aranan in new[] { barkod, "P" + barkod, "Fiyat Ürünü " + ek })
+            // A scanner's leading line break is dropped also when no package barcode matches.
+            foreach (string aranan in new[] { barkod, "\r\n" + barkod, "P" + barkod, "Fiyat Ürünü " + ek })
             {
                 txt.Text = aranan;
                 TestOrtami.Cagir(frm, "txtHizliFiyatSorgula_KeyDown", txt, new KeyEventArgs(Keys.Return));

@@ -90,7 +90,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
                         var alan = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         TestOrtami.Mesajlar.Add(alan != null ? Convert.ToString(alan.GetValue(f)) : f.Text);
                         var butonlar = Butonlar(f).ToList();
-                        var ok = butonlar.FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes) ?? butonlar.FirstOrDefault();
+                        var ok = butonlar.FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes) ?? butonlar.FirstOrDefault(b => b.Text == "OK") ?? butonlar.FirstOrDefault();
                         if (ok != null) ok.PerformClick(); else f.Close();
                     }
                 };

@@ -88,6 +88,15 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.True(pdf.Count == 1, EBelgeTest.Mesajlar());
             Assert.StartsWith("%PDF", File.ReadAllText(pdf[0]));
             File.Delete(pdf[0]);
+            // Cancel in the folder prompt: nothing is written.
+            EBelgeTest.OnayiBirak();
+            var iptal = new Timer { Interval = 50 };
+            iptal.Tick += (s, e) => { foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.GetType().Namespace == "System.Windows.Forms").ToList()) d.Close(); };
+            iptal.Start();
+            EBelgeTest.Tikla(frm, "btnGidenPDFIndir");
+            iptal.Stop();
+            Assert.False(File.Exists(pdf[0]));
+            EBelgeTest.OnayVer();
 
             // resend: refused while awaiting the answer; once declined, sent again with a new ETTN
             string ettn = f["eFaturaNo"].ToString();
@@ -185,6 +194,36 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal(1, fat.Rows.Count);
             Assert.Equal(1, EBelgeTest.Oku("select * from FAT_ISL where FAT_ID = @p0", fat.Rows[0][0]).Rows.Count);
             Assert.Equal(1, EBelgeTest.Oku("select * from stok_isl s join stok k on k.id = s.stok_id where s.fat_id = @p0 and k.ad = @p1", fat.Rows[0][0], "Çimento " + id.Substring(0, 6)).Rows.Count);
+
+            // PDFs of two ticked rows of the saved list, whose rows hold no service item
+            EBelgeTest.Sql("insert into FATURA(FATURA_TURU, eFaturaNo, eFaturaDurum, eFaturaSenaryoTipi, FAT_TARIH, UNVAN, EVRAK_NO, subeAdi) values('ALIŞ İRSALİYESİ', @p0, 'Onaylandı', 'TEMELIRSALIYE', @p1, @p2, 'GIR-KOPYA', @p3)", id, DateTime.Today, unvan, VeriServisleri.kullanici_subeAdi);
+            EBelgeTest.Alan<CheckBox>(frm, "chbkPortalAra").Checked = false;
+            EBelgeTest.Alan<TextBox>(frm, "txtGelenETTN").Text = id;
+            EBelgeTest.Tikla(frm, "btnGelenAra");
+            Assert.Equal(2, gelen.Rows.Count);
+            foreach (DataGridViewRow r in gelen.Rows) r.Cells["Sec"].Value = true;
+            string masaustu = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            Directory.CreateDirectory(masaustu);
+            pdf = Path.Combine(masaustu, id + ".pdf");
+            File.Delete(pdf);
+            EBelgeTest.Tikla(frm, "btnGelenPDFIndir");
+            Assert.True(File.Exists(pdf), EBelgeTest.Mesajlar());
+            File.Delete(pdf);
+
+            // a received line without a product name: the error is shown and the screen unlocked again
+            string id2 = Guid.NewGuid().ToString().ToUpperInvariant();
+            belge.UUID = new UUIDType { Value = id2 };
+            belge.DespatchLine[0].Item = new ItemType();
+            File.WriteAllText(Path.Combine(EBelgeServisi.EBelgeDeposu.Klasor("EIrsaliye", "Gelen"), id2 + ".xml"), EBelgeServisi.EBelgeDeposu.Serilestir(belge));
+            EBelgeTest.Alan<TextBox>(frm, "txtGelenETTN").Text = "";
+            EBelgeTest.Alan<CheckBox>(frm, "chbkPortalAra").Checked = true;
+            EBelgeTest.Tikla(frm, "btnGelenAra");
+            satir = gelen.Rows.Cast<DataGridViewRow>().First(r => r.Tag is InboxDespatchListItem && ((InboxDespatchListItem)r.Tag).DespatchId == id2);
+            gelen.CurrentCell = satir.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            TestOrtami.Mesajlar.Clear();
+            EBelgeTest.Tikla(frm, "btnGelenIrsaliyeIceriKaydet");
+            Assert.NotEmpty(TestOrtami.Mesajlar);
+            Assert.True(EBelgeTest.Alan<TabControl>(frm, "tbcEfatura").Enabled);
         }
 
         [Fact]

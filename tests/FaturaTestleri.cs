@@ -714,6 +714,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             try
             {
                 TestOrtami.Sql("update users set programAyarListe = '[{\"AyarAdi\":\"SatisYapfrmIskontoOranMax\",\"AyarDeger\":\"20\"}]' where kullanici = @p0", VeriServisleri.kullanici_kullanici);
+                // The line dialog: 50% first discount, the second and third 0; refused, the line goes in undiscounted.
+                Satir(sy, "1", "50");
+                Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("iskonto uygulama yetkiniz yoktur"));
+                Assert.Equal("12,00", sy.txtGenelToplam.Text);
+                TestOrtami.Mesajlar.Clear();
                 VeriServisleri.SatisYapUrunHesapla(satir, true, 0);
                 Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("iskonto uygulama yetkiniz yoktur"));
                 Assert.Equal(0, satir.iskonto_oran);

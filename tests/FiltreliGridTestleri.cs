@@ -65,5 +65,20 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             DataGridViewAutoFilterColumnHeaderCell.RemoveFilter(grid);
             Assert.Equal(3, grid.Rows.Count);
         }
+
+        [Fact]
+        public void KosulFiltresiYeniSatirliVeHucresizGriddeCalisir()
+        {
+            // A grid that allows adding rows keeps its blank new row out of the filter.
+            uc.AllowUserToAddRows = true;
+            grid.CurrentCell = grid.Rows[2].Cells["ad"];
+            uc.Filtrele(new List<ucFiltreliDataGridView.Kosul> { new ucFiltreliDataGridView.Kosul { Sutun = "grup", Value = "sebze" } });
+            Assert.Equal(new object[] { "Pırasa" }, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && !r.IsNewRow).Select(r => r.Cells["ad"].Value).ToArray());
+            // Alt+Down with no current cell does nothing.
+            grid.CurrentCell = null;
+            var tus = new KeyEventArgs(Keys.Alt | Keys.Down);
+            TestOrtami.Cagir(uc, "DataGridView_KeyDown", grid, tus);
+            Assert.False(tus.Handled);
+        }
     }
 }

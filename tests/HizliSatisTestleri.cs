@@ -199,6 +199,11 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Equal("Ürünün barkodunu okutun.", aciklama.Text);
             Assert.True(aciklama.Height > 20, aciklama.Height.ToString());
             odak.Close();
+            // A bubble sized to its text keeps the step buttons below the text.
+            odak = Odaklanmafrm.Goster(frm, adimlar, true);
+            aciklama = Alan<RichTextBox>(odak, "txtAciklama");
+            Assert.True(aciklama.Bottom <= Alan<Button>(odak, "btnIlerle").Top, aciklama.Bottom + " > " + Alan<Button>(odak, "btnIlerle").Top);
+            odak.Close();
 
             // A borderless tour leaves the sale window as it was, and the arrow frames the control.
             FormWindowState durum = frm.WindowState;

@@ -383,6 +383,10 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Cevapla(DialogResult.OK, () => frm.btnSil.PerformClick());
             Assert.True(0L == Convert.ToInt64(Deger("select count(*) from kasalar_isl where id = @p0", isl)), string.Join(" | ", TestOrtami.Mesajlar));
             Assert.Equal(0L, Convert.ToInt64(Deger("select count(*) from cari_isl where id = @p0", ci)));
+            // The box's only entry is gone: Düzelt (F3) has nothing left to edit.
+            Assert.Equal(0, frm.dgvKasaIsl.Rows.Count);
+            frm.btnDuzelt.PerformClick();
+            Assert.Null(Application.OpenForms["KasaHareketlerifrm"]);
         }
 
         [Fact]

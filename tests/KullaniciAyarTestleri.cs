@@ -83,6 +83,34 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             TestOrtami.Cagir(frm, "dgvKullaniciler_RowEnter", dgv, new DataGridViewCellEventArgs(0, i));
         }
 
+        // The user's row chosen in the list, then "Düzenle": the add/edit form with that user.
+        static KullaniciAyarlariIslemlerifrm DuzenlemeyeAc(KullaniciAyarlarifrm frm, string kullanici)
+        {
+            Sec(frm, kullanici);
+            Kontrol<Button>(frm, "btnKullaniciDuzenle").PerformClick();
+            return IslemFormu();
+        }
+
+        // Opens the settings window with the user window's "Ek Ayarlar"; is_ runs once it has stayed open
+        // for three ticks with no message on it, then the window is closed.
+        static void EkAyarlar(KullaniciAyarlariIslemlerifrm kai, Action<Form> is_)
+        {
+            var t = new System.Windows.Forms.Timer { Interval = 100 };
+            int acik = 0;
+            t.Tick += (s, e) =>
+            {
+                var kpa = Application.OpenForms["KullaniciProgramAyar"];
+                if (kpa == null || !kpa.Visible || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")) { acik = 0; return; }
+                if (++acik < 3) return;
+                t.Stop();
+                is_(kpa);
+                kpa.Close();
+            };
+            t.Start();
+            Kontrol<Button>(kai, "btnEkAyarlar").PerformClick();
+            t.Stop();
+        }
+
         // Adds a user through the list's "Yeni" button with the cari section switched off and the stock
         // section switched on; a section's switch sets its buttons with it (HepsiniSec).
         KullaniciAyarlarifrm KullaniciEkle(string ad)
@@ -217,24 +245,14 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public void KullaniciProgramAyarlariSecilenKullaniciyaYazilir()
         {
             string ad = "h8p" + ek;
-            var frm = KullaniciEkle(ad);
-            Sec(frm, ad);
-            Kontrol<Button>(frm, "btnKullaniciDuzenle").PerformClick();
-            var kai = IslemFormu();
-            var t = new System.Windows.Forms.Timer { Interval = 100 };
+            var kai = DuzenlemeyeAc(KullaniciEkle(ad), ad);
             string baslik = null;
-            t.Tick += (s, e) =>
+            EkAyarlar(kai, kpa =>
             {
-                var kpa = Application.OpenForms["KullaniciProgramAyar"];
-                if (kpa == null || baslik != null) return;
                 baslik = Kontrol<Label>(kpa, "lblAyarBaslik").Text;
                 Ayar(kpa, "FaturafrmdgvFaturalarIlkAcilisLimit").AyarDeger = "250";
                 Onayla(() => Kontrol<Button>(kpa, "btnKaydet").PerformClick());
-                kpa.Close();
-            };
-            t.Start();
-            Kontrol<Button>(kai, "btnEkAyarlar").PerformClick();
-            t.Stop();
+            });
             Assert.StartsWith(ad, baslik);
             // The user window's KAYDET keeps that setting and saves a change made on its Fatura tab.
             Kontrol<CheckBox>(kai, "chkSatisMustahsilStopajGenelToplamDus").Checked = true;
@@ -244,6 +262,24 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             var ayarlar = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<VeriServisleri.ProgramGenelAyarlar>>(json);
             Assert.Equal("True", ayarlar.First(a => a.AyarAdi == "SatisYapfrmStopajMustahsilGenelToplamDus").AyarDeger);
             Assert.DoesNotContain("250", Convert.ToString(Deger("select programAyarListe from users where kullanici = 'admin'")));
+        }
+
+        [Fact]
+        public void KullaniciProgramAyarlariEksikVeyaBozukListedenAcilir()
+        {
+            string ad = "h8q" + ek;
+            var kai = DuzenlemeyeAc(KullaniciEkle(ad), ad);
+            // A list saved before a setting existed: saving adds the missing ones.
+            Sql("update users set programAyarListe = @p0 where kullanici = @p1", "[{\"AyarAdi\":\"Kusurat\",\"AyarDeger\":\"2\"}]", ad);
+            EkAyarlar(kai, kpa => Onayla(() => Kontrol<Button>(kpa, "btnKaydet").PerformClick()));
+            Assert.Contains("SatisYapfrmIskontoOranMax", Deger("select programAyarListe from users where kullanici = @p0", ad).ToString());
+            // A list that cannot be read: the error is shown and the window closes unfilled.
+            Sql("update users set programAyarListe = 'bozuk' where kullanici = @p0", ad);
+            TestOrtami.Mesajlar.Clear();
+            bool acikKaldi = false;
+            EkAyarlar(kai, kpa => acikKaldi = true);
+            Assert.False(acikKaldi);
+            Assert.Contains(TestOrtami.Mesajlar, m => m.Contains("Unexpected character"));
         }
 
         [Fact]

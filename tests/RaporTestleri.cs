@@ -333,6 +333,12 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             frm.Show();
             frm.btnRaporla.PerformClick();
             Assert.Contains("gider detay " + ek, RaporTestYardim.Cikti("GiderDetayliRapor"));
+            // A card search that matches no card gives an empty report, not an SQL error.
+            RaporTestYardim.CiktiSil("GiderDetayliRapor");
+            frm.kosul = " and giderAdi = 'Olmayan " + ek + "'";
+            frm.btnRaporla.PerformClick();
+            string bos = RaporTestYardim.Cikti("GiderDetayliRapor");
+            Assert.True(bos != "" && !bos.Contains("gider detay " + ek), string.Join(" | ", TestOrtami.Mesajlar));
         }
 
         [Fact]

@@ -145,9 +145,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
             Assert.Contains(Kontrol<DataGridView>(frm, "dgvKullaniciler").Rows.Cast<DataGridViewRow>(), r => r.Cells["kullanici"].Value.ToString() == ad);
 
             // Edit: the form comes back filled with the stored values; the stock "Yeni" right is taken away.
-            Sec(frm, ad);
-            Kontrol<Button>(frm, "btnKullaniciDuzenle").PerformClick();
-            var kai = IslemFormu();
+            var kai = DuzenlemeyeAc(frm, ad);
             Assert.Equal(ad, Kontrol<TextBox>(kai, "txtKullaniciAdi").Text);
             Assert.Equal("False", Ayar(kai, "cari_kart").AyarDeger);
             Ayar(kai, "stok_btnYeniStok").AyarDeger = "False";
@@ -183,9 +181,7 @@ namespace Csharp_Elnovan_Muhasebe.Tests
         public void YetkiSekmelerininHepsiTiklanabilir()
         {
             var frm = ListeyiAc();
-            Sec(frm, "admin");
-            Kontrol<Button>(frm, "btnKullaniciDuzenle").PerformClick();
-            var kai = IslemFormu();
+            var kai = DuzenlemeyeAc(frm, "admin");
             var tc = Kontrol<TabControl>(kai, "tabControl1");
             for (int i = 0; i < tc.TabCount; i++)
             {
